@@ -1,0 +1,38 @@
+namespace Garvaren.Automation1.Communication
+{
+    public enum CallbackSubcode : int
+    {
+        Custom = 2,
+        FileOpen = 3,
+        FileClose = 4,
+        FileCloseTaskHandles = 5,
+        FileReadBinary = 6,
+        FileReadText = 7,
+        FileWrite = 8,
+        FileSize = 9,
+        FileSetByteOffset = 10,
+        FileGetByteOffset = 11,
+        FileIsEof = 12,
+        DataCollectAddItem = 13,
+        DataCollectReset = 14,
+        DataCollectStart = 15,
+        DataCollectStop = 16,
+        ObjectFileLoad = 17,
+        FileCount = 18,
+        GetFileName = 19,
+        DirectoryCount = 20,
+        GetDirectoryName = 21,
+        AppMessageBox = 22,
+        AppMessageDisplay = 23,
+        AppMessageDisplayDismiss = 24,
+        AppMessageFileOpen = 25,
+        AppMessageFileSave = 26,
+        AppMessageInputBox = 27,
+        AppMessageLamp = 28,
+        AppMessageMenu = 29,
+        AppFrequencyResponseTriggerSinusoid = 30,
+        AppFrequencyResponseTriggerMultisine = 31,
+        AppFrequencyResponseTriggerWhiteNoise = 32,
+        DataCollectionFileDone = 33,
+    }
+}

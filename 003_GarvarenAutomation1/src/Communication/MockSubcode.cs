@@ -1,0 +1,12 @@
+namespace Garvaren.Automation1.Communication
+{
+  /// <summary>
+  /// Values count up from 1 in declared order.
+  /// </summary>
+  public enum MockSubcode
+  {
+    Empty = 1,
+    Large,
+    OnEvent,
+  }
+}

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+
+using Garvaren.Automation1.Communication.ClientServer;
+
+namespace Garvaren.Automation1.Communication.Requests.Callback
+{
+    /// <summary>
+    /// Acknowledgement for a lamp request. It has no fields, so the payload is only the 4-byte
+    /// version.
+    /// </summary>
+    public sealed class AppMessageLampResponse : IResponse
+    {
+        /// <summary>Creates an instance of AppMessageLampResponse.</summary>
+        public AppMessageLampResponse()
+        {
+        }
+        
+        /// <summary>
+        /// Any payload longer than the version fails the final position check.
+        /// </summary>
+        internal static AppMessageLampResponse CreateFrom(Message message)
+        {
+            if (message == null)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+            }
+            
+            if (message.RoutingKey.Opcode != (uint)OpcodeType.Callback)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+            }
+            
+            if (message.RoutingKey.Subcode != (uint)SubcodeCallback.AppLamp)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+            }
+            
+            AppMessageLampResponse response = new AppMessageLampResponse();
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(message.Data)))
+            {
+                if (reader.ReadInt32() != RequestVersion)
+                {
+                    throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+                }
+                
+                if (reader.BaseStream.Position != message.Data.Length)
+                {
+                    throw new InvalidDataException("Deserialization did not read the entire buffer.");
+                }
+            }
+            return response;
+        }
+        
+        Message IResponse.ToMessage(int contextKey)
+        {
+            // Always a 4-byte buffer, holding just the version stamp.
+            Byte[] data = new Byte[getMessageDataSize()];
+            using (BinaryWriter writer = new BinaryWriter(new MemoryStream(data)))
+            {
+                writer.Write(RequestVersion);
+                
+                if (writer.BaseStream.Position != data.Length)
+                {
+                    throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+                }
+            }
+            return new Message(new RoutingKey((uint)OpcodeType.Callback, (uint)SubcodeCallback.AppLamp, contextKey), data);
+        }
+        
+        private Int32 getMessageDataSize()
+        {
+            return 0
+                + 4
+                ;
+        }
+        
+        /// <summary>
+        /// Must stay equal to the version in AppMessageLampRequest.
+        /// </summary>
+        internal static readonly Int32 RequestVersion = 1395350511;
+    }
+}

@@ -1,0 +1,115 @@
+using Garvaren.Automation1.Communication.ClientServer;
+using Garvaren.Automation1.Common.StaticFunctions;
+using System.IO;
+using System.Linq;
+
+namespace Garvaren.Automation1.Communication.Requests.Callback
+{
+    /// <summary>
+    /// Implementation of the DataCollectReset response.
+    /// </summary>
+    public sealed class DataCollectResetResponse : Garvaren.Automation1.Communication.IResponse
+    {
+
+                #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the DataCollectReset response.
+        /// </summary>
+        public DataCollectResetResponse()
+        {
+        }
+
+
+        #endregion  
+        
+        #region Internal Members
+
+        /// <summary>
+        /// Creates a new instance of the DataCollectReset response from an existing message.
+        /// </summary>
+        /// <param name="message">The message containing the contents of an incoming response.</param>
+        internal static DataCollectResetResponse CreateFrom(Garvaren.Automation1.Communication.ClientServer.Message message)
+        {
+            // The response is checked the same way as the request, and it carries the same version
+            // value.
+            if (message == null)
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+            }
+
+            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+            }
+
+            if (message.RoutingKey.Subcode !=  CallbackRequestSubcodes.DataCollectReset) // Ensure the subcode is correct
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+            }
+
+            DataCollectResetResponse request = new DataCollectResetResponse();
+            // A response payload holds only the version integer.
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(message.Data)))
+            {
+                // Check request version
+                if (reader.ReadInt32() != RequestVersion)
+                {
+                    throw Garvaren.Automation1.Communication.ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+                }
+
+                // Extra trailing bytes mean a layout mismatch, so they are rejected.
+                if (reader.BaseStream.Position != message.Data.Length)
+                {
+                    throw new InvalidDataException("Deserialization did not read the entire buffer.");
+                }
+            }
+            return request;
+        }
+
+        /// <summary>
+        /// Serializes the contents of the DataCollectReset response into a Message instance.
+        /// This is helpful because we can factor out common code that works with Message instances.
+        /// For example, see the MessageDispatcher class.
+        /// </summary>        
+        /// <param name="contextKey">The context key that will be used to route the final message.</param>
+        /// <returns>A new Message instance that contains the contents of the serialized DataCollectReset response.</returns>
+        Message IResponse.ToMessage(int contextKey)
+        {
+            // The buffer is sized ahead of writing, and the position check below keeps the size
+            // and the writes in agreement.
+            byte[] data = new byte[getMessageDataSize()];
+            using (BinaryWriter writer = new BinaryWriter(new MemoryStream(data))) 
+            {
+                writer.Write(RequestVersion);
+                
+                if (writer.BaseStream.Position != data.Length)
+                {
+                    throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+                }
+            }
+            // The response travels under the same opcode and subcode as its request.
+            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectReset, contextKey), data);            
+        }
+
+        #endregion  
+
+        #region Private Members
+
+        /// <summary>
+        /// Request version
+        /// </summary>
+        internal static readonly int RequestVersion = unchecked((int)503647103);
+
+        /// <summary>
+        /// The payload is the version integer alone, 4 bytes.
+        /// </summary>
+        private int getMessageDataSize()
+        {
+            return sizeof(int);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,113 @@
+using Garvaren.Automation1.Communication.ClientServer;
+using Garvaren.Automation1.Common.StaticFunctions;
+using System.IO;
+using System.Linq;
+
+namespace Garvaren.Automation1.Communication.Requests.Callback
+{
+    /// <summary>
+    /// Implementation of the DataCollectStop response.
+    /// </summary>
+    public sealed class DataCollectStopResponse : Garvaren.Automation1.Communication.IResponse
+    {
+
+                #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the DataCollectStop response.
+        /// </summary>
+        public DataCollectStopResponse()
+        {
+        }
+
+
+        #endregion  
+        
+        #region Internal Members
+
+        /// <summary>
+        /// Creates a new instance of the DataCollectStop response from an existing message.
+        /// </summary>
+        /// <param name="message">The message containing the contents of an incoming response.</param>
+        internal static DataCollectStopResponse CreateFrom(Garvaren.Automation1.Communication.ClientServer.Message message)
+        {
+            // The response reuses the request's version and routing checks.
+            if (message == null)
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+            }
+
+            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+            }
+
+            if (message.RoutingKey.Subcode !=  CallbackRequestSubcodes.DataCollectStop) // Ensure the subcode is correct
+            {
+                throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+            }
+
+            DataCollectStopResponse request = new DataCollectStopResponse();
+            // The payload is the version integer only.
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(message.Data)))
+            {
+                // Check request version
+                if (reader.ReadInt32() != RequestVersion)
+                {
+                    throw Garvaren.Automation1.Communication.ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+                }
+
+                // Trailing bytes are treated as a layout mismatch.
+                if (reader.BaseStream.Position != message.Data.Length)
+                {
+                    throw new InvalidDataException("Deserialization did not read the entire buffer.");
+                }
+            }
+            return request;
+        }
+
+        /// <summary>
+        /// Serializes the contents of the DataCollectStop response into a Message instance.
+        /// This is helpful because we can factor out common code that works with Message instances.
+        /// For example, see the MessageDispatcher class.
+        /// </summary>        
+        /// <param name="contextKey">The context key that will be used to route the final message.</param>
+        /// <returns>A new Message instance that contains the contents of the serialized DataCollectStop response.</returns>
+        Message IResponse.ToMessage(int contextKey)
+        {
+            // The buffer size must equal the bytes written below.
+            byte[] data = new byte[getMessageDataSize()];
+            using (BinaryWriter writer = new BinaryWriter(new MemoryStream(data))) 
+            {
+                writer.Write(RequestVersion);
+                
+                if (writer.BaseStream.Position != data.Length)
+                {
+                    throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+                }
+            }
+            // The reply travels under the stop subcode.
+            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectStop, contextKey), data);            
+        }
+
+        #endregion  
+
+        #region Private Members
+
+        /// <summary>
+        /// Request version
+        /// </summary>
+        internal static readonly int RequestVersion = unchecked((int)-2025600820);
+
+        /// <summary>
+        /// The payload is the version integer, 4 bytes.
+        /// </summary>
+        private int getMessageDataSize()
+        {
+            return sizeof(int);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,101 @@
+using Garvaren.Automation1.Communication;
+using Garvaren.Automation1.Communication.ClientServer;
+using System.IO;
+
+namespace Garvaren.Automation1.Communication.Requests.Smc
+{
+    /// <summary>
+    /// Response for the ethercat initialize call.
+    /// This class is used internally. Users should interact with the corresponding high-level API calls instead.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("CommandFileCodeGenerator", "")]
+    public sealed class EthercatInitializeResponse : IResponse
+    {
+        internal static readonly int RequestVersion = 41673720;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EthercatInitializeResponse" /> class.
+        /// </summary>
+        public EthercatInitializeResponse()
+        {
+            return;
+        }
+
+        /// <summary>
+        /// Creates a response from a given message.
+        /// </summary>
+        /// <param name="message">The message to build from.</param>
+        /// <returns>The response built from the message.</returns>
+        internal static EthercatInitializeResponse CreateFrom(Message message)
+        {
+            if (message == null)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+            }
+            else if (message.RoutingKey.Opcode != 3)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+            }
+            else if (message.RoutingKey.Subcode != 144)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+            }
+
+            EthercatInitializeResponse responseInstance = new EthercatInitializeResponse();
+            using (BinaryReader deserialize_reader = new BinaryReader(new MemoryStream(message.Data)))
+            {
+                // Verify the request version matches
+                if (deserialize_reader.ReadInt32() != EthercatInitializeResponse.RequestVersion)
+                {
+                    throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+                }
+
+                // If we did not read the entire buffer, serialization must have diverged.
+                if (deserialize_reader.BaseStream.Position != message.Data.Length)
+                {
+                    throw new System.IO.InvalidDataException("Deserialization did not read the entire buffer.");
+                }
+            }
+
+            return responseInstance;
+        }
+
+        #region IMessageProvider
+
+        /// <summary>
+        /// Converts this to a message that can be sent as a response.
+        /// </summary>
+        /// <param name="contextKey">Context key of the expected request.</param>
+        /// <returns>This converted to a message.</returns>
+        Garvaren.Automation1.Communication.ClientServer.Message IResponse.ToMessage(int contextKey)
+        {
+            int responseMessageSize = this.getMessageDataSize();
+            byte[] responseMessageData = new byte[responseMessageSize];
+            using (BinaryWriter serialize_writer = new BinaryWriter(new MemoryStream(responseMessageData)))
+            {
+                serialize_writer.Write(EthercatInitializeResponse.RequestVersion);
+
+                // Make sure we filled up the entire expected buffer size
+                if (serialize_writer.BaseStream.Position != responseMessageData.Length)
+                {
+                    throw new System.IO.InvalidDataException("Serialization did not fill up the expected buffer size.");
+                }
+            }
+            return new Message(new RoutingKey(3, 144, contextKey), responseMessageData);
+        }
+
+        /// <summary>
+        /// Gets the size needed for the serialized message.
+        /// Used internally.
+        /// </summary>
+        /// <returns>The size in bytes that is needed for this message.</returns>
+        private int getMessageDataSize()
+        {
+            int msgSize = 0;
+            msgSize += 4;
+            return msgSize;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+
+using Garvaren.Automation1.Communication.ClientServer;
+
+namespace Garvaren.Automation1.Communication.Requests.Smc
+{
+    /// <summary>
+    /// Response to the <see cref="LoggingAssertRequest "/> request.
+    /// </summary>
+    public sealed class LoggingAssertResponse : IResponse
+    {
+        // Version number must be updated anytime the request/message format is changed.
+        internal static readonly int RequestVersion = -2081822530;
+
+        /// <summary>
+        /// Creates a response from the specified ClientServer.Message.
+        /// </summary>
+        /// <param name="message">Message containing a response.</param>
+        /// <returns>Response object created from the specified message.</returns>
+        /// <exception cref="ExceptionCommunication">Response and message field serialization version mismatch.</exception>
+        /// <exception cref="InvalidDataException">Deserialization did not read the entire buffer.</exception>
+        internal static LoggingAssertResponse CreateFrom(Message message)
+        {
+            if (message == null)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+            }
+
+            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+            }
+
+            if (message.RoutingKey.Subcode != (byte)RequestSubcode.LoggingAssert)
+            {
+                throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+            }
+
+            // There is nothing to fill; a successful decode only proves the routing and the
+            // version were right.
+            LoggingAssertResponse response = new LoggingAssertResponse();
+
+            using (BinaryReader reader = new BinaryReader(new MemoryStream(message.Data)))
+            {
+                // Read the response version.
+                int responseVersion = reader.ReadInt32();
+                // The version is the only payload.
+                if (responseVersion != RequestVersion)
+                {
+                    throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+                }
+
+                // Extra bytes after the version are rejected.
+                if (reader.BaseStream.Position != message.Data.Length)
+                {
+                    throw new InvalidDataException("Deserialization did not read the entire buffer.");
+                }
+            }
+
+            return response;
+        }
+
+        /// <summary>
+        /// Converts the response to a ClientServer.Message containing the version and fields of the response.
+        /// </summary>
+        /// <param name="contextKey">The messages context key. Can be used to pair messages.</param>
+        /// <returns>Message containing all fields in the response and the response version.</returns>
+        /// <exception cref="InvalidDataException">Serialization did not fill up the expected buffer size.</exception>
+        Message IResponse.ToMessage(int contextKey)
+        {
+            byte[] serializedResponse = new byte[this.getMessageDataSize()];
+
+            using (BinaryWriter writer = new BinaryWriter(new MemoryStream(serializedResponse)))
+            {
+                // Write the response version.
+                writer.Write(RequestVersion);
+
+                if (writer.BaseStream.Position != serializedResponse.Length)
+                {
+                    throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+                }
+            }
+
+            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.LoggingAssert, contextKey), serializedResponse);
+        }
+
+        /// <summary>
+        /// Gets the value that should be allocated to represent the response as a message for sending.
+        /// </summary>
+        /// <returns>Value that should be allocated to represent the response as a message for sending.</returns>
+        private int getMessageDataSize()
+        {
+            unchecked
+            {
+                // 4 bytes.
+                return 0
+                  + 4 // Version.
+                ;
+            }
+        }
+    }
+}

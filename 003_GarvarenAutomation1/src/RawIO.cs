@@ -1,0 +1,3 @@
+namespace Garvaren.Automation1
+{
+}

@@ -1,0 +1,7 @@
+namespace Garvaren.Ensemble.Parameters
+{
+    /// <summary>
+    /// Builds the parameter category for one axis, using the given creator.
+    /// </summary>
+    internal delegate AxisParameterCategory AxisParametersCreator(IParameterCreator creator, int axisNumber);
+}
