@@ -10,7 +10,7 @@ namespace Garvaren.Ensemble
     /// Collection of axis names
     /// </summary>
     [Serializable]
-    internal class AxisNamesCollection : Dictionary<int, string>
+    internal class AxisNamesCollection : Dictionary<int, string>, IDictionary<int, string>
     {
         /// <summary>
         /// Constructor

@@ -455,7 +455,7 @@ namespace Garvaren.Ensemble
 		{
 			lock (this) {
 				Int32 axisReEnumed = 0;
-				AxisMismatch axisMismatch = AxisMismatch.NoMismatch;
+				AxisMismatch axisMismatch = AxisMismatch.None;
 
 				Garvaren.Ensemble.Core.Wrapper.dllReEnumerateAxisMap(this, out axisReEnumed, out axisMismatch);
 				// After re-enumeration this object is marked disconnected, so a new Connect is

@@ -47,7 +47,7 @@ namespace Garvaren.Ensemble {
 		/// <param name="data"><c>T</c> array to take subarray from</param>
 		/// <param name="start"><c>Index</c> to start at?</param>
 		/// <param name="end"><c>Index</c> to end at?</param>
-		public static T[] SubArray<T>(T[] data, int start, int end) {
+		public static T[] SubArray<T>(this T[] data, int start, int end) {
 			// Both ends are inclusive: start 2 and end 4 give 3 elements. end equal to start - 1
 			// gives an empty array, and a smaller end throws.
 			T[] ret = new T[end - start + 1];
@@ -61,7 +61,7 @@ namespace Garvaren.Ensemble {
 
 		/// <summary>Flip an array.</summary>
 		/// <returns>The reversed array.</returns>
-		public static T[] Flip<T>(T[] data) {
+		public static T[] Flip<T>(this T[] data) {
 			T[] ret = new T[data.Length];
 			for (int i = 0; i < data.Length; i++)
 				ret[data.Length - i - 1] = data[i];

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Garvaren.Common.Collections;
-using Garvaren.Common.Helpers;
 using Garvaren.Ensemble.Core;
 using Garvaren.Ensemble.Information;
 

@@ -6,7 +6,7 @@ namespace Garvaren.Ensemble.Commands
 	/// </summary>
 	public class IOCommands : Garvaren.Ensemble.Commands.CommandCategory
 	{	// Constructors
-		internal IOCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
+		internal IOCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.Commands.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
 
 		/// <summary>
 		/// <para>This function returns Analog Input Data. Reads the value of the indicated analog input channel.</para>
@@ -335,7 +335,7 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// The enumerator turns the index array into the selected axes; the argument name given
 			// here is what an exception from that step reports.
-			Garvaren.Ensemble.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.AxisSelectionEnumerator(this.Controller, axisIndexes, "axisIndexes");
+			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisIndexes, "axisIndexes");
 			var StringBuilder = new System.Text.StringBuilder();
 			StringBuilder.Append("BRAKE ");
 			// Selecting no axes throws before any command is sent, so an empty BRAKE line is never
@@ -358,7 +358,7 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="OnOff">Indicates whether the brake is to be turned ON or OFF.</param>
 		public void Brake(System.Int32 axisIndex, OnOff OnOff)
 		{
-			Garvaren.Ensemble.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.AxisSelectionEnumerator(this.Controller, new System.Int32[]{axisIndex}, "axisIndex");
+			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, new System.Int32[]{axisIndex}, "axisIndex");
 			var StringBuilder = new System.Text.StringBuilder();
 			StringBuilder.Append("BRAKE ");
 			// A single index should always give a count of one, so this guards against the
@@ -379,7 +379,7 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// Names go through the same enumerator as indexes, so the text still uses the numeric
 			// "@n" form.
-			Garvaren.Ensemble.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.AxisSelectionEnumerator(this.Controller, axisNames, "axisNames");
+			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisNames, "axisNames");
 			var StringBuilder = new System.Text.StringBuilder();
 			StringBuilder.Append("BRAKE ");
 			if (_enumAxis.Count <= 0) throw new System.ArgumentOutOfRangeException(_enumAxis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -398,7 +398,7 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="OnOff">Indicates whether the brake is to be turned ON or OFF.</param>
 		public void Brake(System.String axisName, OnOff OnOff)
 		{
-			Garvaren.Ensemble.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.AxisSelectionEnumerator(this.Controller, new System.String[]{axisName}, "axisName");
+			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, new System.String[]{axisName}, "axisName");
 			var StringBuilder = new System.Text.StringBuilder();
 			StringBuilder.Append("BRAKE ");
 			// This also reports "AxisMask" as the parameter name even though the argument is
@@ -417,7 +417,7 @@ namespace Garvaren.Ensemble.Commands
 		public void Brake(Garvaren.Ensemble.AxisMask axisMask, OnOff OnOff)
 		{
 			// A mask with no bits set gives a count of zero and is rejected by the check below.
-			Garvaren.Ensemble.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.AxisSelectionEnumerator(this.Controller, axisMask, "axisMask");
+			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisMask, "axisMask");
 			var StringBuilder = new System.Text.StringBuilder();
 			StringBuilder.Append("BRAKE ");
 			if (_enumAxis.Count <= 0) throw new System.ArgumentOutOfRangeException(_enumAxis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);

@@ -7,7 +7,7 @@ namespace Garvaren.Ensemble.Commands
 	/// </summary>
 	public class MotionAdvancedCommands : Garvaren.Ensemble.Commands.CommandCategory
 	{	// Constructors
-		internal MotionAdvancedCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
+		internal MotionAdvancedCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.Commands.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
 
 		/// <summary>
 		/// <para>Motion until either a software limit or hardware limit occurs. Motion is initiated toward or away from the positive limit switch based upon the sign of the DIRECTION of the indicated axis. Hardware or software limits stop motion. This command is used to initially set limits. A hardware limit external fault or secondary limit condition will stop motion.</para>

@@ -3,6 +3,7 @@ using System.Text;
 namespace Garvaren.Ensemble.Commands
 {
     using System;
+    using AxisFunctions = AxesRootCommands;
 
     /// <summary>
     /// Contains commands for motion.

@@ -2,7 +2,6 @@ namespace Garvaren.Ensemble.Commands
 {
     using System;
     using System.Text;
-    using Garvaren.Common.Exceptions;
     using Garvaren.Common.Collections;
     /// <summary>
     /// The PSO commands.

@@ -8,7 +8,7 @@ namespace Garvaren.Ensemble.Commands
 	/// </summary>
 	public class RegisterCommands : Garvaren.Ensemble.Commands.CommandCategory
 	{	// Constructors
-		internal RegisterCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
+		internal RegisterCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.Commands.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
 
 		/// <summary>
 		/// <para>Acquires control of the indicated semaphore from this task. If the requested semaphore is not available, LOCK stops task processing until it can be acquired.</para>

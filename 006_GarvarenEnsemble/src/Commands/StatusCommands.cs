@@ -6,7 +6,7 @@ namespace Garvaren.Ensemble.Commands
 	/// </summary>
 	public class StatusCommands : Garvaren.Ensemble.Commands.CommandCategory
 	{	// Constructors
-		internal StatusCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
+		internal StatusCommands(Garvaren.Ensemble.Controller controller, System.Int32 taskNumber, Garvaren.Ensemble.Commands.AxisSelectionEnumerator axisEnumerator) : base(controller, taskNumber, axisEnumerator) { }
 
 		/// <summary>
 		/// <para>Returns the value of the axis position at the time the position marker event was triggered. This function is typically used when an encoder position maker event has been signaled. In that case, use a special function to accurately locate the position and then turn the encoder marker OFF.</para>

@@ -6,9 +6,7 @@ using Garvaren.Ensemble.Communication;
 using Garvaren.Ensemble.Exceptions;
 using Garvaren.Ensemble.Core;
 using System.Runtime.InteropServices;
-using Garvaren.Common.Logging;
 using Garvaren.Ensemble.Commands;
-using Garvaren.Ensemble.Trajectory;
 namespace Garvaren.Ensemble.Core
 {
 	internal static partial class Wrapper

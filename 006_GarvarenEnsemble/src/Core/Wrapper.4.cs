@@ -1052,12 +1052,12 @@ namespace Garvaren.Ensemble.Core
 		#region dllParameterFileGetDefault
 
 		/// <summary>
-		/// returnValue starts as Success. Every branch either overwrites it or throws, so that
+		/// returnValue starts as NoError. Every branch either overwrites it or throws, so that
 		/// initial value never reaches the resolver.
 		/// </summary>
 		public static void dllParameterFileGetDefault(ref System.IntPtr argument1)
 		{
-			var returnValue = ErrorCode.Success;
+			var returnValue = ErrorCode.NoError;
 			var error = new StringBuilder(10000);
 			if (IntPtr.Size == 4)
 			{

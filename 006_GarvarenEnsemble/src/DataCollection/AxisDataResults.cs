@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using Garvaren.Ensemble.Commands;
 using Garvaren.Ensemble.Core;
 using Garvaren.Ensemble.Exceptions;
-using Garvaren.Ensemble.FileIO;
 using Garvaren.Ensemble.Parameters;
 using Garvaren.Ensemble.Properties;
 using Garvaren.Ensemble.Status;

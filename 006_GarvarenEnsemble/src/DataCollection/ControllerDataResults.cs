@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Garvaren.Ensemble.Core;
 using Garvaren.Ensemble.Exceptions;
-using Garvaren.Ensemble.FileIO;
 using Garvaren.Ensemble.Parameters;
 using Garvaren.Ensemble.Status;
 using Garvaren.Common;

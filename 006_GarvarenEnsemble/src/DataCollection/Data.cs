@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.ComponentModel;
-using Garvaren.Common.IO;
 using Garvaren.Ensemble.Status;
 using Garvaren.Ensemble.Core;
 using Garvaren.Ensemble.Parameters;

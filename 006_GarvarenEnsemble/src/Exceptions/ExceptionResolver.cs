@@ -28,7 +28,7 @@ namespace Garvaren.Ensemble.Exceptions
         /// Constructor for category name
         /// </summary>
         /// <param name="data">Exception categories that are associated with the exception</param>
-        public CategoryAttribute(ExceptionCategory[] data)
+        public CategoryAttribute(params ExceptionCategory[] data)
         {
             this.names = data;
         }

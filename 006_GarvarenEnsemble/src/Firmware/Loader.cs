@@ -26,10 +26,10 @@ namespace Garvaren.Ensemble.Firmware
             FirmwareUpdateStatus lofs = new FirmwareUpdateStatus();
             // The path is made absolute before it is handed to the native loader, so a relative
             // name resolves against the current working directory. Any status other than
-            // DllNoError is thrown as a plain Exception carrying the status name.
+            // NoStatus is thrown as a plain Exception carrying the status name.
             Wrapper.dllLoadFirmware(new StringBuilder(Path.GetFullPath(mlodFileName)), out lofs); 
 
-            if (lofs.Status != dll_error.DllNoError) 
+            if (lofs.Status != UpdateStatus.NoStatus) 
                 throw new Exception(lofs.Status.ToString());
         }
 
@@ -66,7 +66,7 @@ namespace Garvaren.Ensemble.Firmware
             // the new firmware takes effect.
             Wrapper.dllBurnFirmware(out lofs);
 
-            if (lofs.Status != dll_error.DllNoError) 
+            if (lofs.Status != UpdateStatus.NoStatus) 
                 throw new Exception(lofs.Status.ToString());
         }
         /// <summary>

@@ -12,6 +12,6 @@ namespace Garvaren.Ensemble.Firmware
     {
         None = 0L,
         All = -1L,
-        E = 1L
+        Safety = 1L
     }
 }

@@ -119,7 +119,7 @@ namespace Garvaren.Ensemble.Information
 		{
 			return StructsInformation.getValueNames<TValue>(enumType, enumId, cultureInfo);
 		}
-		internal static string GetValueName(Enum enumValue, string enumId, CultureInfo cultureInfo)
+		internal static string GetValueName(Enum enumValue, string enumId, CultureInfo cultureInfo = null)
 		{
 			return StructsInformation.getValueName(enumValue, enumId, cultureInfo);
 		}

@@ -41,6 +41,7 @@ namespace Garvaren.Ensemble.Parameters
         /// XPath expressions for the parameter file layout. The "p" prefix only resolves through a
         /// namespace manager that maps it to Constants.ParametersNamespace.
         /// </summary>
+        internal const string Namespace = Constants.ParametersNamespace;
         private const string XPathConfiguration = "/p:configuration";
         private const string XPathParameters = XPathConfiguration + "/p:Parameters";
         private const string XPathData = XPathConfiguration + @"/p:Data";

@@ -11,7 +11,6 @@ namespace Garvaren.Ensemble.Parameters
     using Garvaren.Ensemble.Core;
     using Garvaren.Ensemble.Core.Internal;
     using Garvaren.Ensemble.Exceptions;
-    using Garvaren.Ensemble.Parameters.Exceptions;
 
     using Resources = Garvaren.Ensemble.Properties.Resources;
     using InfoResources = Garvaren.Ensemble.Properties.InfoResources;

@@ -236,7 +236,7 @@ namespace Garvaren.Ensemble.Parameters
             int code = WithinBounds(value);
             if (code != 0)
             {
-                var mode = (code < 0 ? Core.ErrorCode.ValueTooLow : Core.ErrorCode.ValueTooHigh);
+                var mode = (code < 0 ? Core.ErrorCode.ParameterValueTooSmall : Core.ErrorCode.ParameterValueTooLarge);
 
                 // When no controller is given, the exception is resolved without controller
                 // context.

@@ -1,6 +1,5 @@
 using Garvaren.Ensemble.Properties;
 using System;
-using Garvaren.Common.Attributes;
 
 
 namespace Garvaren.Ensemble.Parameters

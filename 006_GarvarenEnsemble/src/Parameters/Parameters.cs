@@ -1,5 +1,4 @@
 using Garvaren.Common;
-using Garvaren.Common.PropertyBinding;
 
 
 namespace Garvaren.Ensemble.Parameters

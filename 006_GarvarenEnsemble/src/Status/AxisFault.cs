@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Garvaren.Common;
 using Garvaren.Ensemble.Information;
-using Garvaren.Common.Attributes;
 using Garvaren.Ensemble.Communication;
 using System.Collections.ObjectModel;
 

@@ -66,7 +66,7 @@ namespace Garvaren.Ensemble.Tasks {
 				allTasks[i] = new Task(controller, (int)names[i]);
 				// The default task is left as a null slot in the public collection but stays
 				// reachable through AllTasks.
-				if (names[i] != TaskId.Default) {
+				if (names[i] != TaskId.TLibrary) {
 					tasks[i] = allTasks[i];
 				}
 			}

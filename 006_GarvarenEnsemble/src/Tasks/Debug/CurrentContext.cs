@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 namespace Garvaren.Ensemble.Tasks.Debug
 {
     using Properties;
+    using AeroBasic = Garvaren.AeroBasic;
     /// <summary>
     /// This object simply consists of a list of variables.
     /// </summary>

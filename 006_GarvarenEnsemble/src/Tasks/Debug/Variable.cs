@@ -6,6 +6,7 @@ namespace Garvaren.Ensemble.Tasks.Debug
     using Common;
     using Core;
     using Properties;
+    using AeroBasic = Garvaren.AeroBasic;
     using System.Collections;
     /// <summary>
     /// Base class for variables.  This can be an array, structure, or fundamental type.
