@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Garvaren.Ensemble.BaseClasses;
 using Garvaren.Ensemble.DataCollection;
 using Garvaren.Ensemble.Status;
-using Garvaren.Common.Automation.LabVIEW;
 using Garvaren.Common;
 using Garvaren.Common.Collections;
 

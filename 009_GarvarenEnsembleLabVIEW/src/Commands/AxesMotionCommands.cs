@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using CmdInternal = Garvaren.Ensemble.Commands;
 using EnCommands = Garvaren.Ensemble.Commands;
-using Garvaren.Ensemble.ErrorCodes;
 using LVSubVI = Garvaren.Ensemble.LabVIEW;
 using Garvaren.Ensemble.Commands;
 

@@ -1,5 +1,4 @@
 using Garvaren.Ensemble.Commands;
-using Garvaren.Ensemble.ErrorCodes;
 using Garvaren.Ensemble.LabVIEW;
 using Garvaren.Ensemble.Properties;
 

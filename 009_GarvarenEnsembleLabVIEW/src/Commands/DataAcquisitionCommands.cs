@@ -1,5 +1,4 @@
 using System;
-using Garvaren.Common.EventAggregation;
 using Garvaren.Ensemble.Commands;
 
 

@@ -4,16 +4,7 @@ using Garvaren.Ensemble;
 using Garvaren.Ensemble.LabVIEW;
 using Garvaren.Ensemble.Commands;
 using Garvaren.Ensemble.Information;
-using Garvaren.Common.Enums;
 using Garvaren.Common.Collections;
-using Garvaren.Common.Logging;
-using Garvaren.Common.Messaging;
-using Garvaren.Common.Messaging.Logging;
-using Garvaren.Common.Messaging.Memory;
-using Garvaren.Common.Messaging.TimeMarking;
-using Garvaren.Common.Messaging.Tracing;
-using ecLog = Garvaren.Common.Logging;
-using ecMsg = Garvaren.Common.Messaging;
 
 namespace Garvaren.Ensemble.LabVIEW.Commands
 {

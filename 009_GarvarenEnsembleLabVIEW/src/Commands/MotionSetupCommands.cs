@@ -4,16 +4,14 @@ using System.Text;
 using System.Threading;
 using Garvaren.Common.PropertyEditing;
 using Garvaren.Ensemble.Commands;
-using Garvaren.Ensemble.Commands.Motion;
-using Garvaren.Ensemble.Commands.Objects;
-using Garvaren.Ensemble.Commands.Units;
 using Garvaren.Ensemble.Information;
 using Garvaren.Ensemble.Parameters;
 using Garvaren.Ensemble.Properties;
-using Garvaren.Ensemble.Utilities;
 
 namespace Garvaren.Ensemble.LabVIEW.Commands
 {
+	using Resources = Garvaren.Ensemble.Properties.Resources;
+
 	/// <summary>
 	/// Represents motion configuration commands.
 	/// </summary>

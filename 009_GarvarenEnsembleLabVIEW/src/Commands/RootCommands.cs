@@ -1,6 +1,5 @@
 using System.Threading;
 using Garvaren.Ensemble.Commands;
-using Garvaren.Ensemble.ErrorCodes;
 using Garvaren.Ensemble.Properties;
 using LVSubVI = Garvaren.Ensemble.LabVIEW;
 
