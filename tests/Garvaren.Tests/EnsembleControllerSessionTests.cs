@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using Garvaren.Ensemble;
+using Xunit;
+
+namespace Garvaren.Tests
+{
+    // Part 006's controller session through the native stand-in (stubs/006_GarvarenEnsemble/native),
+    // which reports one controller with two drives of one axis each.
+    [Collection("Ensemble stand-in")]
+    public class EnsembleControllerSessionTests : IDisposable
+    {
+        public void Dispose() { Controller.Disconnect(); }
+
+        [Fact]
+        public void ConnectReadsAxesAndDrivesRunsCommandsAndDisconnects()
+        {
+            Controller controller = Controller.Connect()[0];
+            Assert.True(controller.IsConnected);
+            Assert.Equal(new[] { 0, 1 }, controller.Information.Axes.Select(axis => axis.Number).ToArray());
+            Assert.Equal(2, controller.Information.Drives.Count);
+            Assert.Same(controller.Information.Drives[1], controller.Information.Axes[1].Drive);
+
+            controller.Parameters.Axes[0].AxisName = "X";
+            controller.Parameters.Axes[1].AxisName = "Y";
+            controller.Commands.Axes["X", "Y"].Motion.Enable();
+            controller.Commands.Register.WriteDoubleGlobal(7, 3.25);
+            Assert.Equal(3.25, controller.Commands.Register.ReadDoubleGlobal(7));
+
+            Controller.Disconnect();
+            Assert.False(controller.IsConnected);
+            Assert.Equal(0, Controller.ConnectedControllers.Count);
+        }
+
+        [Fact]
+        public void CommandsNeedUniqueAxisNames()
+        {
+            Controller controller = Controller.Connect()[0];
+            controller.Parameters.Axes[0].AxisName = "X";
+            controller.Parameters.Axes[1].AxisName = "X";
+            Assert.Throws<InvalidOperationException>(() => controller.Commands.Motion.Enable(0));
+        }
+    }
+}
