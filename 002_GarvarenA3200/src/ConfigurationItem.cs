@@ -9,17 +9,17 @@ namespace Garvaren.A3200
   /// </summary>
   internal enum ConfigurationItem
   {
-    [Information.CustomDisplayName("Parameter File")]
+    [CustomDisplayName("Parameter File")]
     ParameterFile = 0,
-    [Information.CustomDisplayName("Calibration File 1D")]
+    [CustomDisplayName("Calibration File 1D")]
     CalibrationFile1D = 1,
-    [Information.CustomDisplayName("Calibration File 2D")]
+    [CustomDisplayName("Calibration File 2D")]
     CalibrationFile2D = 2,
-    [Information.CustomDisplayName("Calibration File Galvo 2D")]
+    [CustomDisplayName("Calibration File Galvo 2D")]
     CalibrationFileGalvo2D = 3,
-    [Information.CustomDisplayName("Calibration File Galvo GCal")]
+    [CustomDisplayName("Calibration File Galvo GCal")]
     CalibrationFileGalvoGCal = 4,
-    [Information.CustomDisplayName("Calibration File Galvo Power Correction")]
+    [CustomDisplayName("Calibration File Galvo Power Correction")]
     CalibrationFileGalvoPowerCorrection = 5,
   }
 }

@@ -13,7 +13,7 @@ namespace Garvaren.A3200
     /// checks.
     /// </summary>
     [Serializable]
-    class AxisNamesCollection : Dictionary<int, string>
+    class AxisNamesCollection : Dictionary<int, string>, IDictionary<int, string>
     {
         public AxisNamesCollection()
             : base()

@@ -70,7 +70,7 @@ namespace Garvaren.A3200
 		public const TaskId UnknownTask = (TaskId)(-1);
 
 		/// <summary>Parameters XML namespace.</summary>
-		public const string ParamsNs = "http://www.garvaren.com/xsd/Controller/Parameters/2009/";
+		public const string ParamsNs = "http://www.controller.example/xsd/Controller/Parameters/2009/";
 		/// <summary>Upgradable parameters XML namespace.</summary>
 		public const string UpgradableParamsNs = "http://www.garvaren.com/xsd/StandAlone/Parameters/2006/";
 

@@ -2,6 +2,8 @@ namespace Garvaren.A3200
 {
 	public enum DataCollectionSampleTrigger
 	{
+		[CustomDisplayName("Disabled")]
+		Disabled = 0,
 		[CustomDisplayName("On Any Change")]
 		OnAnyChange = 1,
 		[CustomDisplayName("On Increase")]

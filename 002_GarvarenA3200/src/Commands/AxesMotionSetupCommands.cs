@@ -7,13 +7,9 @@ using Garvaren.A3200.Information;
 using Garvaren.A3200.Status;
 using Garvaren.A3200.Tasks;
 using Garvaren.A3200.Parameters;
-using Garvaren.A3200.Parameters.Enumerators;
 using Garvaren.Common.Collections;
 using Garvaren.A3200.Variables;
 using Garvaren.A3200.Commands;
-using Garvaren.A3200.Commands.Enumerators;
-using Garvaren.A3200.Asynchronous;
-using Garvaren.A3200.Parameters.EnumeratorOptions;
 namespace Garvaren.A3200.Commands
 {
 	#region Class AxesMotionSetupCommands

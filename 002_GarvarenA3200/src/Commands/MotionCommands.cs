@@ -1,5 +1,4 @@
 using Garvaren.A3200.Information;
-using Garvaren.A3200.Runtime;
 using Garvaren.Common;
 using Garvaren.Common.Collections;
 using System;

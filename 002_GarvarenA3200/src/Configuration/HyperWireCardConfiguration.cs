@@ -79,7 +79,7 @@ namespace Garvaren.A3200.Configuration
                     _hardwareDevice hardwareDevice = allDevices[cardInd];
                     allInfo[cardInd] = new HyperWireCardInformation(hardwareDevice.busNumber, hardwareDevice.deviceNumber, hardwareDevice.functionNumber,
                         hardwareDevice.dwVendorId, hardwareDevice.dwDeviceId, 
-                        hardwareDevice.bIsUnderRtosControl == true ? RealTimeControlStatus.Yes : RealTimeControlStatus.No,
+                        hardwareDevice.bIsUnderRtosControl == true ? RealTimeControlStatus.UnderRealTimeControl : RealTimeControlStatus.NotUnderRealTimeControl,
                         hardwareDevice.szDescription);
                 }
             }

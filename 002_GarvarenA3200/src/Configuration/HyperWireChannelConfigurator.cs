@@ -106,7 +106,7 @@ namespace Garvaren.A3200.Configuration
         /// <summary>
         /// Gets information about the HyperWire card itself.
         /// </summary>
-        public HyperWireCardInformation HyperWireCardInformation
+        public Information.HyperWireCardInformation HyperWireCardInformation
         {
             get;
             private set;
@@ -170,7 +170,7 @@ namespace Garvaren.A3200.Configuration
             // because their setters and identify methods check membership in this list.
             this.drives = CreateDriveCommunicationInformation(this, loaderIdentify).AsReadOnly();
 
-            this.HyperWireCardInformation = new HyperWireCardInformation(
+            this.HyperWireCardInformation = new Information.HyperWireCardInformation(
                 new Version(
                     localCardLoaderInfo.dwFirmwareVersionMajor,
                     localCardLoaderInfo.dwFirmwareVersionMinor,

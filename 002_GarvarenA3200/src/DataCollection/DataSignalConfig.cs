@@ -2,7 +2,6 @@ namespace Garvaren.A3200.DataCollection
 {
     using System;
     using Garvaren.Common;
-    using Garvaren.Common.Xml;
     using Garvaren.A3200.SystemDLLWrapper;
 
 #region Globals

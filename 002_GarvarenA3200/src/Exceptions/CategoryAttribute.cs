@@ -10,7 +10,7 @@ namespace Garvaren.A3200.Exceptions
         /// Only one of the two constructors sets data per attribute: a category path or one
         /// specific error code. The resolver checks ErrorCode first and then ignores Names.
         /// </summary>
-        public CategoryAttribute(ExceptionCategory[] data)
+        public CategoryAttribute(params ExceptionCategory[] data)
         {
             this.names = data;
         }

@@ -130,7 +130,7 @@ namespace Garvaren.A3200.Exceptions
         {
             ErrorCode errorCode = (ErrorCode)err.Code;
 
-            if (errorCode == ErrorCode.Success)
+            if (errorCode == ErrorCode.NoError)
                 return null;
 
             if (!resolution.ContainsKey(errorCode))

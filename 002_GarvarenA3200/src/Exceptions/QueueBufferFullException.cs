@@ -6,7 +6,7 @@ namespace Garvaren.A3200.Exceptions
 	/// <summary>
 	/// A3200 exception related to queue buffer being full.
 	/// </summary>
-	[Category(ErrorCode.QueueBufferFull)]
+	[Category(SystemDLLWrapper.ErrorCode.QueueBufferFull)]
 	public class QueueBufferFullException : ProgramException
 	{
 		/// <summary>

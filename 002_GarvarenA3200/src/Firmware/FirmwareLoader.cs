@@ -165,7 +165,7 @@ namespace Garvaren.A3200.Firmware
         /// <summary>
         /// Gets the hyper wire card information.
         /// </summary>
-        public HyperWireCardInformation HyperWireCardInformation { get; private set; }
+        public Information.HyperWireCardInformation HyperWireCardInformation { get; private set; }
 
         /// <inheritdoc />
         public void Dispose()

@@ -35,7 +35,7 @@ namespace Garvaren.A3200.Parameters
         /// The constructor only forwards to init, so building this object and calling init again do
         /// the same work and create fresh parameter objects.
         /// </summary>
-        internal AxisMotorParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisMotorParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -44,7 +44,7 @@ namespace Garvaren.A3200.Parameters
         /// Every parameter is requested by its exact name string; renaming one here without the
         /// factory knowing that name changes which setting is created.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             // Each subgroup receives the same creator and context key, so all Motor settings refer
             // to one axis.

@@ -14,7 +14,7 @@ namespace Garvaren.A3200.Parameters
         private TypedParameter<float> PiezoSlewRateClamp_;
         private TypedParameter<int> PiezoDefaultServoState_;
 
-        internal AxisMotorPiezoParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisMotorPiezoParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -23,7 +23,7 @@ namespace Garvaren.A3200.Parameters
         /// The low and high voltage clamps are separate parameters, and nothing here checks that
         /// low stays below high.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             PiezoVoltsPerUnit_ = (TypedParameter<float>)creator.CreateAxis("PiezoVoltsPerUnit",contextKey);
             PiezoVoltageClampLow_ = (TypedParameter<float>)creator.CreateAxis("PiezoVoltageClampLow",contextKey);

@@ -19,7 +19,7 @@ namespace Garvaren.A3200.Parameters
         /// <summary>
         /// Built by AxisMotorParameterCategory with the parent's creator and context key.
         /// </summary>
-        internal AxisMotorStepperParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisMotorStepperParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -28,7 +28,7 @@ namespace Garvaren.A3200.Parameters
         /// Each name passed to CreateAxis must match a parameter the factory knows, and the
         /// declared field type must match what it returns, or the cast fails.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             StepperResolution_ = (TypedParameter<int>)creator.CreateAxis("StepperResolution",contextKey);
             StepperRunningCurrent_ = (TypedParameter<float>)creator.CreateAxis("StepperRunningCurrent",contextKey);

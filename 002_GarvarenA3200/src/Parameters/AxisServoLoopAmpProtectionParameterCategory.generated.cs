@@ -14,7 +14,7 @@ namespace Garvaren.A3200.Parameters
         private TypedParameter<float> MotorResistance_;
         private TypedParameter<float> MotorBackEMFConstant_;
 
-        internal AxisServoLoopAmpProtectionParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisServoLoopAmpProtectionParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -23,7 +23,7 @@ namespace Garvaren.A3200.Parameters
         /// Names passed to CreateAxis must match the factory's parameter names, since the casts
         /// below depend on the returned type.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             LinearAmpMaxPower_ = (TypedParameter<float>)creator.CreateAxis("LinearAmpMaxPower",contextKey);
             LinearAmpDeratingFactor_ = (TypedParameter<float>)creator.CreateAxis("LinearAmpDeratingFactor",contextKey);

@@ -25,7 +25,7 @@ namespace Garvaren.A3200.Parameters
         private TypedParameter<double> GainKsi2_;
         private TypedParameter<float> GainJff_;
 
-        internal AxisServoLoopGainsParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisServoLoopGainsParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -34,7 +34,7 @@ namespace Garvaren.A3200.Parameters
         /// The order of creation here matches the order of the array passed to the base init, and
         /// that array order is how the category lists the gains.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             GainKpos_ = (TypedParameter<double>)creator.CreateAxis("GainKpos",contextKey);
             GainKi_ = (TypedParameter<double>)creator.CreateAxis("GainKi",contextKey);

@@ -15,7 +15,7 @@ namespace Garvaren.A3200.Parameters
         private TypedParameter<int> ServoSetup_;
         private TypedParameter<float> FeedforwardAdvance_;
 
-        internal AxisServoLoopParameterCategory(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal AxisServoLoopParameterCategory(IParameterCreator creator,System.Int32 contextKey)
         {
             init(creator,contextKey);
         }
@@ -24,7 +24,7 @@ namespace Garvaren.A3200.Parameters
         /// All four subgroups share this creator and context key, so they describe the same axis as
         /// their parent.
         /// </summary>
-        internal override void init(Garvaren.A3200.IParameterCreator creator,System.Int32 contextKey)
+        internal override void init(IParameterCreator creator,System.Int32 contextKey)
         {
             AmpProtection_ = new AxisServoLoopAmpProtectionParameterCategory(creator,contextKey);
             Gains_ = new AxisServoLoopGainsParameterCategory(creator,contextKey);

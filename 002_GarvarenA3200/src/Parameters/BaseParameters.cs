@@ -5,9 +5,7 @@ using System.Xml;
 
 using Garvaren.Common;
 using Garvaren.Common.Collections;
-using Garvaren.A3200.Communication;
 using Garvaren.A3200.Exceptions;
-using Garvaren.A3200.Internals;
 using Garvaren.A3200.Properties;
 using Garvaren.A3200.SystemDLLWrapper;
 

@@ -70,7 +70,7 @@ namespace Garvaren.A3200.Parameters
 		public void SaveToFile(String fileName)
 		{
 			// A relative name resolves against the current working directory.
-			ParameterFile file = new ParameterFile(System.IO.Path.GetFullPath(fileName), this);
+			ParameterFile file = new ParameterFile(global::System.IO.Path.GetFullPath(fileName), this);
 			file.Save();
 		}
 

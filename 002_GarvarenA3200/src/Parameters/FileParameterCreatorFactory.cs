@@ -4,7 +4,6 @@ using System.IO;
 namespace Garvaren.A3200.Parameters
 {
     using Garvaren.A3200.Exceptions;
-	using Garvaren.Common.Exceptions;
 
     internal static class FileParameterCreatorFactory
     {

@@ -25,7 +25,7 @@ namespace Garvaren.A3200.Status
       get
       {
         return
-          Garvaren.Global.GetEnumNamesValues<int>(typeof(InternalEnum));
+          Global.GetEnumNamesValues<int>(typeof(InternalEnum));
       } // get
     } // BitValues
 
@@ -48,7 +48,7 @@ namespace Garvaren.A3200.Status
       get
       {
         return
-          Garvaren.Global.GetEnumActiveBits<int>(typeof(InternalEnum), integerValue);
+          Global.GetEnumActiveBits<int>(typeof(InternalEnum), integerValue);
       } // get
 
     } // ActiveBits

@@ -1,7 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices;
 
-namespace Garvaren.A3200.SystemDLLWrapper
+namespace Garvaren.A3200
 {
     /// <summary>
     /// This class stores error information from functions making up the controller API.  A property is returned on most function calls allowing errors

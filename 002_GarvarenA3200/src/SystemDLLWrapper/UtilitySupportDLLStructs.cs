@@ -2,9 +2,7 @@
 namespace Garvaren.A3200.SystemDLLWrapper
 {
     using System.Runtime.InteropServices;
-    using A3200.Cfg;
     using A3200.Parameters.Fieldbus;
-    using A3200.Remote;
 
     /// <content>
     /// A list of structures.

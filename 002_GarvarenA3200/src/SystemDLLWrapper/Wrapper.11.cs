@@ -16,7 +16,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
             
             // The default ErrorData is never returned. Every path either overwrites it with the
             // native result or throws first.
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             // IntPtr.Size is fixed for the life of the process, so each call always reaches the
             // same native build. A 32-bit process can only load the x86 image and a 64-bit process
             // only the x64 image.
@@ -47,7 +47,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData regSetString(string pszRegKeyPath_, string pszKey_, string pszValue_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = regSetStringx86(pszRegKeyPath_, pszKey_, pszValue_);
@@ -73,7 +73,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData regGetString(string pszRegKeyPath_, string pszKey_, StringBuilder pszValue_, Int32 dwValueBytes_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = regGetStringx86(pszRegKeyPath_, pszKey_, pszValue_, dwValueBytes_);
@@ -98,7 +98,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData regSetDWORD(string pszRegKeyPath_, string pszKey_, Int32 dword_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = regSetDWORDx86(pszRegKeyPath_, pszKey_, dword_);
@@ -123,7 +123,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData regGetDWORD(string pszRegKeyPath_, string pszKey_, ref Int32 pDword_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = regGetDWORDx86(pszRegKeyPath_, pszKey_, ref pDword_);
@@ -147,7 +147,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetControllerInfo(StringBuilder szControllerId_, Int32 dwControllerIdBytes_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetControllerInfox86(szControllerId_, dwControllerIdBytes_);
@@ -172,7 +172,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetWatchdogInfo(ref tagAERINT_REG_WATCHDOG_INFO pInfo_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetWatchdogInfox86(ref pInfo_);
@@ -197,7 +197,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetProductKey(StringBuilder szProductKey_, Int32 len_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetProductKeyx86(szProductKey_, len_);
@@ -222,7 +222,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetActiveOptions(ref tagAERINT_REG_ACTIVEOPTIONS pOptions_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetActiveOptionsx86(ref pOptions_);
@@ -247,7 +247,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetDiagnosticAccess(StringBuilder pszAccess_, Int32 dwAccessBytes_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetDiagnosticAccessx86(pszAccess_, dwAccessBytes_);
@@ -271,7 +271,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetDeviceInfo(ref tagAERINT_REG_DEVICE_INFO pInfo_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetDeviceInfox86(ref pInfo_);
@@ -296,7 +296,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegSetDeviceInfo(tagAERINT_REG_DEVICE_INFO Device_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegSetDeviceInfox86(Device_);
@@ -321,7 +321,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegGetCommServiceTimeoutDefault(ref Int32 pdwCommServiceTimeoutMsec_, ref Int32 pdwCommServiceTimeoutNumTimes_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegGetCommServiceTimeoutDefaultx86(ref pdwCommServiceTimeoutMsec_, ref pdwCommServiceTimeoutNumTimes_);
@@ -349,7 +349,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegEnumeratePCICardsConditional([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] _hardwareDevice[] paoDevices_, Int32 maxNum_, ref Int32 actualNum_, bool bFiber_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegEnumeratePCICardsConditionalx86(paoDevices_, maxNum_, ref actualNum_, bFiber_);
@@ -374,7 +374,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegEnumerateAllFirewireCards([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] _hardwareDevice[] paoDevices_, Int32 maxNum_, ref Int32 actualNum_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegEnumerateAllFirewireCardsx86(paoDevices_, maxNum_, ref actualNum_);
@@ -399,7 +399,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegEnumerateAllHyperWireCards([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] _hardwareDevice[] paoDevices_, Int32 maxNum_, ref Int32 actualNum_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegEnumerateAllHyperWireCardsx86(paoDevices_, maxNum_, ref actualNum_);
@@ -424,7 +424,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegIsINtimeAutoloadActive(StringBuilder pszAutoloadKey_, ref bool pbAutoloadActive_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegIsINtimeAutoloadActivex86(pszAutoloadKey_, ref pbAutoloadActive_);
@@ -449,7 +449,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData aerRegIsINtimeISTACKConfigured(ref bool pbStackConfigured_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = aerRegIsINtimeISTACKConfiguredx86(ref pbStackConfigured_);
@@ -474,7 +474,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData AerEncodePassword(StringBuilder iv_pInputString_, ref Int32 pdwEncodedOutput_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = AerEncodePasswordx86(iv_pInputString_, ref pdwEncodedOutput_);
@@ -502,7 +502,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData GenerateArcSplineFromBezier(ref CURVE pBezier_, ref BEZIER_SETUP pSetup_, ref ARC_SPLINE_BUFFER pWorkingBuffer_, IntPtr pfnOutputAnArc_, IntPtr pfnOutputALine_, IntPtr pfnOutputAJump_, IntPtr pvData_, double dToleranceToUse_, Int32 ulMaxRecurseLevels_, ref Int32 pulNumberOfSegments_, ref BEZIER_STATISTICS pStatistics_, bool bFinalArcSpline_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = GenerateArcSplineFromBezierx86(ref pBezier_, ref pSetup_, ref pWorkingBuffer_, pfnOutputAnArc_, pfnOutputALine_, pfnOutputAJump_, pvData_, dToleranceToUse_, ulMaxRecurseLevels_, ref pulNumberOfSegments_, ref pStatistics_, bFinalArcSpline_);
@@ -551,7 +551,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusGetNumDevices(IntPtr hMachineConfig_, ref Int32 pdwNumDevices_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusGetNumDevicesx86(hMachineConfig_, ref pdwNumDevices_);
@@ -575,7 +575,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusGetDevice(IntPtr hMachineConfig_, Int32 dwDeviceIndex_, ref _HILSCHER_DEVICE_ENTRY pDeviceEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusGetDevicex86(hMachineConfig_, dwDeviceIndex_, ref pDeviceEntry_);
@@ -600,7 +600,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusSetDevice(IntPtr hMachineConfig_, Int32 dwDeviceIndex_, ref _HILSCHER_DEVICE_ENTRY pDeviceEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusSetDevicex86(hMachineConfig_, dwDeviceIndex_, ref pDeviceEntry_);
@@ -624,7 +624,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusRemoveDevice(IntPtr hMachineConfig_, Int32 dwDeviceIndex_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusRemoveDevicex86(hMachineConfig_, dwDeviceIndex_);
@@ -649,7 +649,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusAddDevice(IntPtr hMachineConfig_, ref _HILSCHER_DEVICE_ENTRY pDeviceEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusAddDevicex86(hMachineConfig_, ref pDeviceEntry_);
@@ -674,7 +674,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusImport(IntPtr hMachineConfig_, IntPtr hMachineConfigToImport_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusImportx86(hMachineConfig_, hMachineConfigToImport_);
@@ -698,7 +698,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusGetMapFile(IntPtr hMachineConfig_, StringBuilder szMapFilePath_, Int32 bufferSize_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusGetMapFilex86(hMachineConfig_, szMapFilePath_, bufferSize_);
@@ -722,7 +722,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfFieldbusSetMapFile(IntPtr hMachineConfig_, string szMapFilePath_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfFieldbusSetMapFilex86(hMachineConfig_, szMapFilePath_);
@@ -746,7 +746,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfToolTableGetNumTools(IntPtr hMachineConfig_, ref Int32 pdwNumTools_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableGetNumToolsx86(hMachineConfig_, ref pdwNumTools_);
@@ -767,7 +767,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         
         static public ErrorData UtilMachineConfToolTableGetTool(IntPtr hMachineConfig_, Int32 dwToolIndex_, ref tagAERINT_TOOL_TABLE_ENTRY pToolEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableGetToolx86(hMachineConfig_, dwToolIndex_, ref pToolEntry_);
@@ -791,7 +791,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfToolTableSetTool(IntPtr hMachineConfig_, Int32 dwToolIndex_, tagAERINT_TOOL_TABLE_ENTRY toolEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableSetToolx86(hMachineConfig_, dwToolIndex_, toolEntry_);
@@ -815,7 +815,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfToolTableRemoveTool(IntPtr hMachineConfig_, Int32 dwToolIndex_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableRemoveToolx86(hMachineConfig_, dwToolIndex_);
@@ -839,7 +839,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfToolTableAddTool(IntPtr hMachineConfig_, tagAERINT_TOOL_TABLE_ENTRY toolEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableAddToolx86(hMachineConfig_, toolEntry_);
@@ -860,7 +860,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         
         static public ErrorData UtilMachineConfToolTableImport(IntPtr hMachineConfig_, IntPtr hMachineConfigToImport_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfToolTableImportx86(hMachineConfig_, hMachineConfigToImport_);
@@ -908,7 +908,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfOpen(ref IntPtr phMachineConfig_, string pszFile_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfOpenx86(ref phMachineConfig_, pszFile_);
@@ -955,7 +955,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfSave(IntPtr hMachineConfig_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfSavex86(hMachineConfig_);
@@ -979,7 +979,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfImport(IntPtr hMachineConfig_, IntPtr hMachineConfigToImport_, Int32 settings_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfImportx86(hMachineConfig_, hMachineConfigToImport_, settings_);
@@ -1003,7 +1003,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfProgAutoGetNumPrograms(IntPtr hMachineConfig_, ref Int32 pdwNumPrograms_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoGetNumProgramsx86(hMachineConfig_, ref pdwNumPrograms_);
@@ -1024,7 +1024,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         
         static public ErrorData UtilMachineConfProgAutoGetProgram(IntPtr hMachineConfig_, Int32 dwProgramIndex_, ref tagAERINT_PROGRAM_AUTOMATION_ENTRY pProgramEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoGetProgramx86(hMachineConfig_, dwProgramIndex_, ref pProgramEntry_);
@@ -1048,7 +1048,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfProgAutoSetProgram(IntPtr hMachineConfig_, Int32 dwProgramIndex_, tagAERINT_PROGRAM_AUTOMATION_ENTRY programEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoSetProgramx86(hMachineConfig_, dwProgramIndex_, programEntry_);
@@ -1072,7 +1072,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfProgAutoRemoveProgram(IntPtr hMachineConfig_, Int32 dwProgramIndex_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoRemoveProgramx86(hMachineConfig_, dwProgramIndex_);
@@ -1093,7 +1093,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         
         static public ErrorData UtilMachineConfProgAutoAddProgram(IntPtr hMachineConfig_, tagAERINT_PROGRAM_AUTOMATION_ENTRY programEntry_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoAddProgramx86(hMachineConfig_, programEntry_);
@@ -1114,7 +1114,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         
         static public ErrorData UtilMachineConfProgAutoImport(IntPtr hMachineConfig_, IntPtr hMachineConfigToImport_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfProgAutoImportx86(hMachineConfig_, hMachineConfigToImport_);
@@ -1139,7 +1139,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// </summary>
         static public ErrorData UtilMachineConfParamFileGet(IntPtr hMachineConfig_, StringBuilder pszParameterFilePath_, Int32 dwFilePathCount_) {
             
-            Garvaren.A3200.SystemDLLWrapper.ErrorData localReturn = new Garvaren.A3200.SystemDLLWrapper.ErrorData();
+            ErrorData localReturn = new ErrorData();
             if ((IntPtr.Size == 4))
             {
                 localReturn = UtilMachineConfParamFileGetx86(hMachineConfig_, pszParameterFilePath_, dwFilePathCount_);

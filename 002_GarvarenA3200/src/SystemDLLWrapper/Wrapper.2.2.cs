@@ -115,7 +115,7 @@ namespace Garvaren.A3200.SystemDLLWrapper {
         /// <summary>
         /// Gets information about the specified drive.
         /// </summary>
-        public static ErrorData AerInfoGetDriveInfo(System.IntPtr hAerCtrl_, int driveNumber_, ref Garvaren.A3200.tagAER_DRIVE_INFO pDriveInfo_) {
+        public static ErrorData AerInfoGetDriveInfo(System.IntPtr hAerCtrl_, int driveNumber_, ref tagAER_DRIVE_INFO pDriveInfo_) {
             ErrorData ret = default(ErrorData);
             if((System.IntPtr.Size == 4)) {
                 ret = AerInfoGetDriveInfox86(hAerCtrl_, driveNumber_, ref pDriveInfo_);

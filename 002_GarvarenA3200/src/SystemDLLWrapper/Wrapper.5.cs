@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Security;
 
-using Garvaren.A3200.Fieldbus;
 
 namespace Garvaren.A3200.SystemDLLWrapper
 {
@@ -318,7 +317,7 @@ namespace Garvaren.A3200.SystemDLLWrapper
 			return data;
 		}
 
-		public static Garvaren.A3200.ErrorData getDataCollectionStatus( IntPtr hAerCtrl_, ref Garvaren.A3200.DataCollection.DATACOLLECTION_STATUS pDataCollectionStatus_ )
+		public static Garvaren.A3200.ErrorData getDataCollectionStatus( IntPtr hAerCtrl_, ref DATACOLLECTION_STATUS pDataCollectionStatus_ )
 		{
 			Garvaren.A3200.ErrorData data = new Garvaren.A3200.ErrorData();
 

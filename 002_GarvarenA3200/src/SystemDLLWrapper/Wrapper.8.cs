@@ -7,9 +7,6 @@ using System.Windows.Forms;
 
 namespace Garvaren.A3200.SystemDLLWrapper
 {
-    using ErrorCallback = Garvaren.A3200.SystemDLLWrapper.ErrorCallback;
-    using StateChangeCallback = Garvaren.A3200.SystemDLLWrapper.StateChangeCallback;
-    using StartupCallback = Garvaren.A3200.SystemDLLWrapper.StartupCallback;
 
     internal static partial class Wrapper
     {

@@ -1,6 +1,7 @@
-namespace Garvaren.A3200.SystemDLLWrapper
+namespace Garvaren.A3200
 {
     using System.Runtime.InteropServices;
+    using Garvaren.A3200.SystemDLLWrapper;
     
     
     /// <summary>

@@ -60,7 +60,7 @@ namespace Garvaren.A3200.Tasks
     public void Associate(TaskId taskId)
     {
       // Main is rejected before the controller is asked, so associating with it always throws.
-      if (taskId == TaskId.Main)
+      if (taskId == TaskId.TLibrary)
       {
         throw new NotImplementedException();
       }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Garvaren.A3200.Exceptions;
 using Garvaren.A3200.SystemDLLWrapper;
-using Garvaren.A3200.Systems;
 
 namespace Garvaren.A3200.Tasks
 {

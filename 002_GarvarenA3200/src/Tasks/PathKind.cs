@@ -1,4 +1,3 @@
-using Garvaren.A3200.Programs;
 using System;
 
 namespace Garvaren.A3200.Tasks

@@ -34,14 +34,14 @@ namespace Garvaren.A3200.Tasks
         private readonly GetValueDelegate getProgramValueDelegate = delegate(Variable v)
         {
             double retValue = 0;
-            ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarProgramGetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, (uint)v.ContextKey, v.Number, ref retValue));
+            ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarProgramGetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, v.ContextKey, v.Number, ref retValue));
             return retValue;
         };
 
         private readonly SetValueDelegate setProgramValueDelegate = delegate(Variable v, object value)
         {
             double arg1 = Convert.ToDouble(value);
-            ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarProgramSetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, (uint)v.ContextKey, v.Number, arg1));
+            ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarProgramSetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, v.ContextKey, v.Number, arg1));
         };
 
         private static readonly String[] StackVariableNames = { "$O", "$P", "$Q", "$R", "$L", "$I", "$J", "$K", "$stack40", "$stack41", "$stack42", "$stack43", "$stack44", "$stack45", "$stack46", "$stack47", "$stack48", "$stack49", "$stack50", "$stack51"};
@@ -61,14 +61,14 @@ namespace Garvaren.A3200.Tasks
             GetValueDelegate getStackValueDelegate = delegate(Variable v)
             {
                 double retValue = 0;
-                ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarStackGetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, (uint)v.ContextKey, v.Number, ref retValue));
+                ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarStackGetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, v.ContextKey, v.Number, ref retValue));
                 return retValue;
             };
 
             SetValueDelegate setStackValueDelegate = delegate(Variable v, object value)
             {
                 double arg1 = Convert.ToDouble(value);
-                ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarStackSetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, (uint)v.ContextKey, v.Number, arg1));
+                ExceptionResolver.ResolveThrow(v.Controller, SystemDLLWrapper.Wrapper.AerVarStackSetDouble(v.Controller.Tasks.AllTasks[(int)v.ContextKey].TaskControllerHandle.Value, v.ContextKey, v.Number, arg1));
             };
 
             TypedVariable<double>[] stackVariables = new TypedVariable<double>[NumStackVariables];
@@ -81,8 +81,8 @@ namespace Garvaren.A3200.Tasks
                 var info = CoreVariableHelper.InstantiateCoreInfoStruct();
                 info.taskIndex = (byte)this.task.Number;
                 info.arrayDimension[0].dwValue = i;
-                info.ptrType = (uint)SystemDLLWrapper._PTR_TYPE.PTR_STACK;
-                info.typeCast = (uint)SystemDLLWrapper.VariableTypeCast.VAR_CAST_DOUBLE;
+                info.ptrType = (byte)SystemDLLWrapper.PtrType.DBL_CSPARM_VAR;
+                info.typeCast = (byte)SystemDLLWrapper.TypeCast.Double;
                 stackVariables[i] = new TypedVariable<double>(this.controller, VariableType.Double, VariableContext.Stack, this.task.Number, i, name, getStackValueDelegate, setStackValueDelegate, info);
             }
 
@@ -198,7 +198,7 @@ namespace Garvaren.A3200.Tasks
             IntPtr compilerHandle = IntPtr.Zero;
             ExceptionResolver.ResolveThrow(SystemDLLWrapper.Wrapper.AerCompilerOpen(ref compilerHandle));
             SystemDLLWrapper.CompilerHandle nativeCompilerHandle = new SystemDLLWrapper.CompilerHandle(compilerHandle);
-            ExceptionResolver.ResolveThrow(SystemDLLWrapper.Wrapper.AerCompilerCompileFile(compilerHandle, programFile, (uint)SystemDLLWrapper.CompilerAodValid.AODATT_ALL));
+            ExceptionResolver.ResolveThrow(SystemDLLWrapper.Wrapper.AerCompilerCompileFile(compilerHandle, programFile, (int)AerCompilerFlags.Default));
             this.currentProgram = new SourcePathCompilerHandlePair( objectID, nativeCompilerHandle);
 
             // Populate the new model collection
@@ -245,8 +245,8 @@ namespace Garvaren.A3200.Tasks
                 if (elements == 1)
                 {
                     var info = CoreVariableHelper.GetVariableInfoForName(this.controller, name);
-                    info.ptrType = (uint)SystemDLLWrapper._PTR_TYPE.PTR_PROGRAM;
-                    info.typeCast = (uint)SystemDLLWrapper.VariableTypeCast.VAR_CAST_DOUBLE;
+                    info.ptrType = (byte)SystemDLLWrapper.PtrType.DBL_PROGRAM_VAR;
+                    info.typeCast = (byte)SystemDLLWrapper.TypeCast.Double;
                     info.taskIndex = (byte)this.task.Number;
                     info.arrayDimension[0].dwValue = index;
                     this.programVariables.Add(new TypedVariable<double>(this.controller, VariableType.Double, VariableContext.Program, this.task.Number, index, name, this.getProgramValueDelegate, this.setProgramValueDelegate, info));
@@ -259,8 +259,8 @@ namespace Garvaren.A3200.Tasks
                         // The info is looked up by the base name without a subscript; the element
                         // is selected through arrayDimension.
                         var info = CoreVariableHelper.GetVariableInfoForName(this.controller, name);
-                        info.ptrType = (uint)SystemDLLWrapper._PTR_TYPE.PTR_PROGRAM;
-                        info.typeCast = (uint)SystemDLLWrapper.VariableTypeCast.VAR_CAST_DOUBLE;
+                        info.ptrType = (byte)SystemDLLWrapper.PtrType.DBL_PROGRAM_VAR;
+                        info.typeCast = (byte)SystemDLLWrapper.TypeCast.Double;
                         info.taskIndex = (byte)this.task.Number;
                         info.arrayDimension[0].dwValue = index + j;
                         this.programVariables.Add(new TypedVariable<double>(this.controller, VariableType.Double, VariableContext.Program, this.task.Number, index + j, variableName, this.getProgramValueDelegate, this.setProgramValueDelegate, info));

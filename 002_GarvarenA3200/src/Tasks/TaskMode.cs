@@ -1,6 +1,5 @@
 using System;
 using Garvaren.A3200.Information;
-using Garvaren.Common.Attributes;
 
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -18,16 +18,16 @@ namespace Garvaren.A3200.Tasks
     private readonly static short[] TaskStatusItems =
       new short[]
         {
-          (short)TaskDataSignal.FaultNumber,
-          (short)TaskDataSignal.FaultType,
-          (short)TaskDataSignal.WarningNumber,
-          (short)TaskDataSignal.WarningType,
-          (short)TaskDataSignal.Mode,
+          (short)TaskDataSignal.TaskErrorCode,
+          (short)TaskDataSignal.TaskErrorLocation,
+          (short)TaskDataSignal.TaskWarningCode,
+          (short)TaskDataSignal.TaskWarningLocation,
+          (short)TaskDataSignal.TaskMode,
           (short)TaskDataSignal.TaskState,
-          (short)TaskDataSignal.StatusBits0,
-          (short)TaskDataSignal.StatusBits1,
-          (short)TaskDataSignal.StatusBits2,
-          (short)TaskDataSignal.Queue,
+          (short)TaskDataSignal.TaskStatus0,
+          (short)TaskDataSignal.TaskStatus1,
+          (short)TaskDataSignal.TaskStatus2,
+          (short)TaskDataSignal.QueueStatus,
           (short)TaskDataSignal.MFO,
           (short)TaskDataSignal.ExecutionMode
         };
@@ -50,7 +50,7 @@ namespace Garvaren.A3200.Tasks
         alltasks[i] = new Task(controller, (int)taskIds[i]);
         // Main stays as a null entry in the public collection, so index positions still equal task
         // numbers. AllTasks keeps every task, Main included.
-        if (taskIds[i] != TaskId.Main)
+        if (taskIds[i] != TaskId.TLibrary)
         {
           idlist[i] = alltasks[i];
         }

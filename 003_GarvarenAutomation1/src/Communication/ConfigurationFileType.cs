@@ -17,5 +17,18 @@ namespace Garvaren.Automation1.Communication
         AccessControl = 12,
         ChecklistItems = 13,
         StartUp = 14,
+        AxisMapping = 15,
+        SafetySetup = 16,
+        AuxInput = 17,
+        AuxOutput = 18,
+        AeroScriptInteractiveCommand = 19,
+        AeroScriptMappings = 20,
+        Sm1kUpgradeSettings = 21,
+        OsConfig = 22,
+        AtiIfcConfig = 23,
+        AxisCalibration = 24,
+        AxisMap = 25,
+        ApplicationState = 26,
+        FpgaCalibration = 27,
     }
 }

@@ -850,6 +850,9 @@ namespace Garvaren.Automation1.Communication
         OperationException_VersionedConfiguration_StartUpFutureVersionDetected = 92026,
         OperationException_VersionedConfiguration_StartUpOldVersionDetected = 92027,
         OperationException_VersionedConfiguration_StartUpSchemaMismatch = 92028,
+        InternalErrorException_VersionedConfiguration_McdVersionNotFound = 92029,
+        OperationException_VersionedConfiguration_McdOldVersionDetected = 92030,
+        OperationException_VersionedConfiguration_McdFutureVersionDetected = 92031,
         OperationException_VirtualDriveConfiguration_InvalidMultiAxis = 93000,
         OperationException_VirtualDriveConfiguration_InvalidType = 93001,
         OperationException_VirtualDriveConfiguration_GalvoNotSupported = 93002,
@@ -890,6 +893,11 @@ namespace Garvaren.Automation1.Communication
         ArgumentException_API_StatusConfigInvalidTask = 96026,
         ArgumentException_API_InvalidControllerDistanceUnit = 96027,
         ArgumentException_API_InvalidControllerTimeUnit = 96028,
+        ArgumentException_API_InvalidArgumentCombination = 96029,
+        ArgumentException_API_InvalidPath = 96030,
+        OperationException_API_CommandQueueEnded = 96031,
+        OperationException_API_CommandQueueFull = 96032,
+        OperationException_API_IndustrialEthernetMappingAlreadyExists = 96033,
         /// <summary>
         /// Casting an Int32 that is not listed here to ErrorId is legal in C#. It produces an
         /// unnamed value rather than throwing. Enum.IsDefined tells listed values apart from
@@ -922,5 +930,6 @@ namespace Garvaren.Automation1.Communication
         InternalErrorException_Ethernet_GetConfigurationError = 101003,
         InternalErrorException_StartUpConfiguration_AutoStartControllerNotFound = 102000,
         InternalErrorException_StartUpConfiguration_AutoStartControllerInvalid = 102001,
+        InternalErrorException_MappingsConfiguration_FileInvalid = 103000,
     }
 }

@@ -3,7 +3,7 @@ namespace Garvaren.Automation1.Communication
 	/// <summary>
 	/// ExceptionResolver
 	/// </summary>
-	public class ExceptionResolver
+	public partial class ExceptionResolver
 	{
 		/// <summary>
 		/// ResolveMessage
@@ -1615,6 +1615,12 @@ namespace Garvaren.Automation1.Communication
 					return string.Format("The start-up configuration was created in an older software version. Upgrade the configuration or your system might not run correctly", integerToken0, stringToken0);
 				case 92028:
 					return string.Format("The start-up configuration is from a different version of software and this version of software cannot use it.", integerToken0, stringToken0);
+				case 92029:
+					return string.Format("The machine controller definition file does not say which version it is.", integerToken0, stringToken0);
+				case 92030:
+					return string.Format("The machine controller definition file is from an older version of software and this version of software cannot use it.", integerToken0, stringToken0);
+				case 92031:
+					return string.Format("The machine controller definition file is from a newer version of software and this version of software cannot use it.", integerToken0, stringToken0);
 				case 93000:
 					return string.Format("The multi-axis virtual drive configuration is not valid.", integerToken0, stringToken0);
 				case 93001:
@@ -1694,6 +1700,16 @@ namespace Garvaren.Automation1.Communication
 					return string.Format("The controller distance unit ({0}) is not supported.", integerToken0, stringToken0);
 				case 96028:
 					return string.Format("The controller time unit ({0}) is not supported.", integerToken0, stringToken0);
+				case 96029:
+					return string.Format("The combination of arguments is not valid.", integerToken0, stringToken0);
+				case 96030:
+					return string.Format("The path is not valid.", integerToken0, stringToken0);
+				case 96031:
+					return string.Format("The command queue has ended and no longer takes commands.", integerToken0, stringToken0);
+				case 96032:
+					return string.Format("The command queue on task {0} is full.", integerToken0, stringToken0);
+				case 96033:
+					return string.Format("An industrial ethernet mapping named {1} already exists.", integerToken0, stringToken0);
 				case 97000:
 					// Reports a code the controller sent that this software cannot translate. The
 					// integer token carries that code, just as the default branch shows the error
@@ -1750,6 +1766,8 @@ namespace Garvaren.Automation1.Communication
 				// Any code without a case falls here. Only the error itself is formatted, and the
 				// tokens are dropped. For example, error 123456 gives "Unknown error, no message
 				// (ID 123456)." Negative codes also land here.
+				case 103000:
+					return string.Format("The AeroScript mappings configuration file is not valid: {1}.", integerToken0, stringToken0);
 				default:
 					return string.Format("Unknown error, no message (ID {0}).", error);
 			}

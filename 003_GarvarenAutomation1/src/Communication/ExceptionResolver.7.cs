@@ -8,7 +8,7 @@ namespace Garvaren.Automation1.Communication
 	/// that base, so a new code goes after the last one in its family and must not reach the next
 	/// family's base.
 	/// </summary>
-	public class ExceptionResolver
+	public partial class ExceptionResolver
 	{
 		/// <summary>
 		/// ProgramAutomationConfiguration starts at 0x0000FA05, which is 64005, not on the family

@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Communication.Exceptions;
 using Garvaren.Automation1.Communication.Requests.Server;
 using System;
 
@@ -28,7 +27,7 @@ namespace Garvaren.Automation1.Communication
                     // unique per method and contextKey. Called with contextKey 7, this touches
                     // only (3, 92, 7) and leaves (3, 92, 8) and (3, 93, 7) alone. contextKey is
                     // passed through unchecked, so 0 and negative values are used as given.
-                    RoutingKey key = new RoutingKey((byte?)3, 92, contextKey);
+                    RoutingKey key = new RoutingKey(3, 92, contextKey);
 
                     // Declared outside the lock so that the catch block can still reach the
                     // captured handler.
@@ -98,7 +97,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 93. SmcTaskStep(2) drops only (3, 93, 2), and a step handler under
                     // another contextKey stays registered.
-                    RoutingKey key = new RoutingKey((byte?)3, 93, contextKey);
+                    RoutingKey key = new RoutingKey(3, 93, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -144,7 +143,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 94. A call with contextKey 0 drops only (3, 94, 0), because 0 is an
                     // ordinary key value here.
-                    RoutingKey key = new RoutingKey((byte?)3, 94, contextKey);
+                    RoutingKey key = new RoutingKey(3, 94, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -187,7 +186,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 96, with 95 skipped between this and the breakpoint listing.
                     // SmcTestBandwidth(4) drops only (3, 96, 4).
-                    RoutingKey key = new RoutingKey((byte?)3, 96, contextKey);
+                    RoutingKey key = new RoutingKey(3, 96, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -229,7 +228,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcStatusGetSmcDebugData(int contextKey)
                 {
                     // Subcode 97. SmcStatusGetSmcDebugData(1) drops only (3, 97, 1).
-                    RoutingKey key = new RoutingKey((byte?)3, 97, contextKey);
+                    RoutingKey key = new RoutingKey(3, 97, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -271,7 +270,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcInfoGetStopwatches(int contextKey)
                 {
                     // Subcode 98. SmcInfoGetStopwatches(3) drops only (3, 98, 3).
-                    RoutingKey key = new RoutingKey((byte?)3, 98, contextKey);
+                    RoutingKey key = new RoutingKey(3, 98, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -314,7 +313,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 99. SmcInfoReset(-1) drops only (3, 99, -1), because negative keys
                     // are not rejected.
-                    RoutingKey key = new RoutingKey((byte?)3, 99, contextKey);
+                    RoutingKey key = new RoutingKey(3, 99, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -356,7 +355,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcObjectFileGetMemory(int contextKey)
                 {
                     // Subcode 100. SmcObjectFileGetMemory(5) drops only (3, 100, 5).
-                    RoutingKey key = new RoutingKey((byte?)3, 100, contextKey);
+                    RoutingKey key = new RoutingKey(3, 100, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -401,7 +400,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 101, distinct from 92, so removing all-breakpoints handling leaves
                     // single-breakpoint removal registered.
-                    RoutingKey key = new RoutingKey((byte?)3, 101, contextKey);
+                    RoutingKey key = new RoutingKey(3, 101, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -445,7 +444,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 102. This is the task-level counterpart of subcode 101, and each is
                     // withdrawn on its own.
-                    RoutingKey key = new RoutingKey((byte?)3, 102, contextKey);
+                    RoutingKey key = new RoutingKey(3, 102, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -489,7 +488,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcTaskGetCallstack(int contextKey)
                 {
                     // Subcode 103. SmcTaskGetCallstack(6) drops only (3, 103, 6).
-                    RoutingKey key = new RoutingKey((byte?)3, 103, contextKey);
+                    RoutingKey key = new RoutingKey(3, 103, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -533,7 +532,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 105, with 104 skipped. SmcAsyncExecuteBlockCommand(2) drops only (3,
                     // 105, 2).
-                    RoutingKey key = new RoutingKey((byte?)3, 105, contextKey);
+                    RoutingKey key = new RoutingKey(3, 105, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -575,7 +574,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncSetNodeChannels(int contextKey)
                 {
                     // Subcode 106. SmcAsyncSetNodeChannels(9) drops only (3, 106, 9).
-                    RoutingKey key = new RoutingKey((byte?)3, 106, contextKey);
+                    RoutingKey key = new RoutingKey(3, 106, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -618,7 +617,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncBlinkDrives(int contextKey)
                 {
                     // Subcode 107. SmcAsyncBlinkDrives(1) drops only (3, 107, 1).
-                    RoutingKey key = new RoutingKey((byte?)3, 107, contextKey);
+                    RoutingKey key = new RoutingKey(3, 107, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -661,7 +660,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncCommandWithArguments(int contextKey)
                 {
                     // Subcode 108. SmcAsyncCommandWithArguments(4) drops only (3, 108, 4).
-                    RoutingKey key = new RoutingKey((byte?)3, 108, contextKey);
+                    RoutingKey key = new RoutingKey(3, 108, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -703,7 +702,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncGetDrivePortNumber(int contextKey)
                 {
                     // Subcode 109. SmcAsyncGetDrivePortNumber(2) drops only (3, 109, 2).
-                    RoutingKey key = new RoutingKey((byte?)3, 109, contextKey);
+                    RoutingKey key = new RoutingKey(3, 109, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -744,7 +743,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncGetAliveAxesMask(int contextKey)
                 {
                     // Subcode 110. SmcAsyncGetAliveAxesMask(3) drops only (3, 110, 3).
-                    RoutingKey key = new RoutingKey((byte?)3, 110, contextKey);
+                    RoutingKey key = new RoutingKey(3, 110, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -786,7 +785,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncGetNumberOfAliveNodes(int contextKey)
                 {
                     // Subcode 111. SmcAsyncGetNumberOfAliveNodes(8) drops only (3, 111, 8).
-                    RoutingKey key = new RoutingKey((byte?)3, 111, contextKey);
+                    RoutingKey key = new RoutingKey(3, 111, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -827,7 +826,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncCardSendCommand(int contextKey)
                 {
                     // Subcode 112. SmcAsyncCardSendCommand(5) drops only (3, 112, 5).
-                    RoutingKey key = new RoutingKey((byte?)3, 112, contextKey);
+                    RoutingKey key = new RoutingKey(3, 112, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -869,7 +868,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcAsyncCardWriteFirmware(int contextKey)
                 {
                     // Subcode 113. SmcAsyncCardWriteFirmware(1) drops only (3, 113, 1).
-                    RoutingKey key = new RoutingKey((byte?)3, 113, contextKey);
+                    RoutingKey key = new RoutingKey(3, 113, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -911,7 +910,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcStatusGetDriveTimers(int contextKey)
                 {
                     // Subcode 114. SmcStatusGetDriveTimers(2) drops only (3, 114, 2).
-                    RoutingKey key = new RoutingKey((byte?)3, 114, contextKey);
+                    RoutingKey key = new RoutingKey(3, 114, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -952,7 +951,7 @@ namespace Garvaren.Automation1.Communication
                 public void SmcResetSetVirtualDriveConfiguration(int contextKey)
                 {
                     // Subcode 115. SmcResetSetVirtualDriveConfiguration(3) drops only (3, 115, 3).
-                    RoutingKey key = new RoutingKey((byte?)3, 115, contextKey);
+                    RoutingKey key = new RoutingKey(3, 115, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -997,7 +996,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 117, with 116 skipped. Read and write of drive memory use separate
                     // subcodes and are withdrawn independently.
-                    RoutingKey key = new RoutingKey((byte?)3, 117, contextKey);
+                    RoutingKey key = new RoutingKey(3, 117, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)
@@ -1041,7 +1040,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Subcode 118. SmcDriveMemoryWrite(4) drops only (3, 118, 4), and the read
                     // handler under 117 stays registered.
-                    RoutingKey key = new RoutingKey((byte?)3, 118, contextKey);
+                    RoutingKey key = new RoutingKey(3, 118, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> registration = null;
                     lock (registrationList.registrationLock)

@@ -1,9 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Communication.Configuration;
-using Garvaren.Automation1.Communication.Logging;
-using Garvaren.Automation1.Communication.NoExceptions;
-using Garvaren.Automation1.Communication.Requests.ClientServer;
-using Garvaren.Automation1.Communication.Requests.ControllerCapabilitiesQuery;
 using Garvaren.Automation1.Communication.Requests.Licensing;
 using Garvaren.Automation1.Communication.Requests.Mock;
 using Garvaren.Automation1.Communication.Requests.Server;

@@ -1,7 +1,6 @@
 namespace Garvaren.Automation1.Communication
 {
     using System;
-    using Garvaren.Automation1.Communication.Connections;
     using Garvaren.Automation1.Communication.Requests;
     using Garvaren.Automation1.Communication.Requests.CTransformation;
 

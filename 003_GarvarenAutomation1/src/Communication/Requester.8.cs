@@ -1,7 +1,6 @@
 namespace Garvaren.Automation1.Communication
 {
     using Garvaren.Automation1.Communication.ClientServer;
-    using Garvaren.Automation1.Communication.Exceptions;
     using Garvaren.Automation1.Communication.Requests;
     using Garvaren.Automation1.Communication.Requests.Server;
     using Garvaren.Automation1.Communication.Requests.Smc;
@@ -78,7 +77,7 @@ namespace Garvaren.Automation1.Communication
                     // example, TaskCommandExecute for node 0 and for node 1 are two separate keys,
                     // while registering it twice for node 0 throws. contextKey is not range
                     // checked here.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.TaskCommandExecute, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.TaskCommandExecute, contextKey);
 
                     // Declared outside the try so the catch can put back whatever was read under
                     // the lock.
@@ -183,7 +182,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Same scheme as SmcTaskCommandExecute, keyed by the ObjectFileList subcode
                     // and node number; a second registration for the same node throws.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileList, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileList, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -264,7 +263,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the ObjectFileAddBreakpoint subcode and node number, with the same
                     // opcode 3 as the other methods here.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileAddBreakpoint, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileAddBreakpoint, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -345,7 +344,7 @@ namespace Garvaren.Automation1.Communication
                     // Keyed by the ObjectFileDeleteBreakpoint subcode and node number. This key is
                     // separate from the add and delete-all breakpoint keys, so each needs its own
                     // registration.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileDeleteBreakpoint, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileDeleteBreakpoint, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -425,7 +424,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the TaskStep subcode and node number; a handler for node 0 does not
                     // receive requests keyed to any other node.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.TaskStep, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.TaskStep, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -505,7 +504,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the ObjectFileListBreakpoints subcode and node number, with the
                     // same lock, duplicate and rollback rules as SmcTaskCommandExecute.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileListBreakpoints, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileListBreakpoints, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -585,7 +584,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the TestBandwidth subcode and node number; registering it twice for
                     // one node throws a duplicate registration error.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.TestBandwidth, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.TestBandwidth, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -665,7 +664,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the StatusGetSmcDebugData subcode and node number, with opcode 3
                     // like every other method in this file.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.StatusGetSmcDebugData, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.StatusGetSmcDebugData, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -745,7 +744,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the InfoGetStopwatches subcode and node number; each node needs its
                     // own call.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.InfoGetStopwatches, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.InfoGetStopwatches, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -825,7 +824,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the InfoReset subcode and node number, using the same check, store,
                     // announce and rollback order as the methods above.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.InfoReset, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.InfoReset, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -904,7 +903,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the ObjectFileGetMemory subcode and node number; a second
                     // registration for the same node throws.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileGetMemory, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileGetMemory, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -985,7 +984,7 @@ namespace Garvaren.Automation1.Communication
                     // Keyed by the ObjectFileDeleteAllBreakpoints subcode and node number. This is
                     // separate from the TaskDeleteAllBreakpoints key, which uses a different
                     // subcode.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.ObjectFileDeleteAllBreakpoints, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.ObjectFileDeleteAllBreakpoints, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -1065,7 +1064,7 @@ namespace Garvaren.Automation1.Communication
                     // Keyed by the TaskDeleteAllBreakpoints subcode and node number. This is
                     // distinct from the ObjectFileDeleteAllBreakpoints key, so both can be
                     // registered for the same node.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.TaskDeleteAllBreakpoints, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.TaskDeleteAllBreakpoints, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -1145,7 +1144,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the TaskGetCallstack subcode and node number; registering twice for
                     // one node throws.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.TaskGetCallstack, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.TaskGetCallstack, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -1224,7 +1223,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the AsyncExecuteBlockCommand subcode and node number, with the same
                     // rules as SmcTaskCommandExecute.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.AsyncExecuteBlockCommand, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.AsyncExecuteBlockCommand, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -1303,7 +1302,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the AsyncSetNodeChannels subcode and node number; each node is
                     // registered separately.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.AsyncSetNodeChannels, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.AsyncSetNodeChannels, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 
@@ -1382,7 +1381,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // Keyed by the AsyncBlinkDrives subcode and node number; a second registration
                     // for the same node throws a duplicate registration error.
-                    var contextedRoutingKey = new RoutingKey(3, (int)RequestIdentifier.SmcNamespace.AsyncBlinkDrives, contextKey);
+                    var contextedRoutingKey = new RoutingKey(3, (int)SmcSubcode.AsyncBlinkDrives, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> oldHandler = null;
 

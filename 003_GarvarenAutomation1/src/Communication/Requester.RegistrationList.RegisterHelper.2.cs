@@ -4,9 +4,7 @@ namespace Garvaren.Automation1.Communication
     using Garvaren.Automation1.Communication.ClientServer;
     using Garvaren.Automation1.Communication.Requests;
     using Garvaren.Automation1.Communication.Requests.Callback;
-    using Garvaren.Automation1.Communication.Requests.Query;
     using Garvaren.Automation1.Communication.Requests.Server;
-    using Garvaren.Automation1.Communication.Requests.Sync;
 
 
     public sealed partial class Requester 
@@ -29,7 +27,7 @@ namespace Garvaren.Automation1.Communication
                 {
                     // contextKey is passed unchanged into the routing key and into the server
                     // request; any Int32 is accepted.
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackCustom, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.Custom, contextKey);
                     // Starts as null so the catch can write back a defined value even if the
                     // failure happens before TryGetValue assigns it.
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
@@ -91,7 +89,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileOpen(System.Func<FileOpenRequest, RequestMetadata, FileOpenResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileOpen, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileOpen, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -130,7 +128,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileClose(System.Func<FileCloseRequest, RequestMetadata, FileCloseResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileClose, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileClose, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -169,7 +167,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileCloseTaskHandles(System.Func<FileCloseTaskHandlesRequest, RequestMetadata, FileCloseTaskHandlesResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileCloseTaskHandles, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileCloseTaskHandles, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -208,7 +206,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileReadBinary(System.Func<FileReadBinaryRequest, RequestMetadata, FileReadBinaryResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileReadBinary, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileReadBinary, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -247,7 +245,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileReadText(System.Func<FileReadTextRequest, RequestMetadata, FileReadTextResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileReadText, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileReadText, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -286,7 +284,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileWrite(System.Func<FileWriteRequest, RequestMetadata, FileWriteResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileWrite, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileWrite, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -325,7 +323,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileSize(System.Func<FileSizeRequest, RequestMetadata, FileSizeResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileSize, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileSize, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -364,7 +362,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileSetByteOffset(System.Func<FileSetByteOffsetRequest, RequestMetadata, FileSetByteOffsetResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileSetByteOffset, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileSetByteOffset, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -403,7 +401,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileGetByteOffset(System.Func<FileGetByteOffsetRequest, RequestMetadata, FileGetByteOffsetResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileGetByteOffset, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileGetByteOffset, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -442,7 +440,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileIsEof(System.Func<FileIsEofRequest, RequestMetadata, FileIsEofResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileIsEof, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileIsEof, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -481,7 +479,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectAddItem(System.Func<DataCollectAddItemRequest, RequestMetadata, DataCollectAddItemResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackDataCollectAddItem, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectAddItem, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -520,7 +518,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectReset(System.Func<DataCollectResetRequest, RequestMetadata, DataCollectResetResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackDataCollectReset, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectReset, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -559,7 +557,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectStart(System.Func<DataCollectStartRequest, RequestMetadata, DataCollectStartResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackDataCollectStart, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectStart, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -598,7 +596,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectStop(System.Func<DataCollectStopRequest, RequestMetadata, DataCollectStopResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackDataCollectStop, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectStop, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -637,7 +635,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackObjectFileLoad(System.Func<ObjectFileLoadRequest, RequestMetadata, ObjectFileLoadResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackObjectFileLoad, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.ObjectFileLoad, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {
@@ -676,7 +674,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileCount(System.Func<FileCountRequest, RequestMetadata, FileCountResponse> newHandler, Int32 contextKey)
                 {
-                    RoutingKey routingKey = new RoutingKey(OpcodeGroup.Callback, OpcodeSubcode.CallbackFileCount, contextKey);
+                    RoutingKey routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileCount, contextKey);
                     System.Func<IRequest, RequestMetadata, IResponse> previousHandler = null;
                     try
                     {

@@ -1,12 +1,7 @@
 using System;
 using Garvaren.Automation1.Communication.Requests;
-using Garvaren.Automation1.Communication.Requests.BackChannel;
-using Garvaren.Automation1.Communication.Requests.DebugSocket;
-using Garvaren.Automation1.Communication.Requests.Device;
 using Garvaren.Automation1.Communication.Requests.Server;
 using Garvaren.Automation1.Communication.Requests.Sequence;
-using Garvaren.Automation1.Transport;
-using Garvaren.Automation1.Communication.Responses;
 using Garvaren.Automation1.Communication.ClientServer;
 
 namespace Garvaren.Automation1.Communication

@@ -1,5 +1,4 @@
 using System;
-using Garvaren.Automation1.Communication.Buffers;
 using Garvaren.Automation1.Communication.ClientServer;
 using Garvaren.Automation1.Communication.Requests.Server;
 
@@ -25,7 +24,7 @@ namespace Garvaren.Automation1.Communication
                     // contextKey is part of the key, so the same opcode and subcode under two
                     // different context keys are separate routes, and only the one matching
                     // contextKey is touched. No range check is made on contextKey here.
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.UserDirectoryCreate, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.UserDirectoryCreate, contextKey);
 
                     // This starts as null so the catch block can read it even when the failure
                     // comes before TryGetValue runs. A null value there means nothing is restored.
@@ -96,7 +95,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileUserDirectoryDelete(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.UserDirectoryDelete, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.UserDirectoryDelete, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -137,7 +136,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileUserDirectoryMove(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.UserDirectoryMove, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.UserDirectoryMove, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -178,7 +177,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileUserDirectoryRename(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.UserDirectoryRename, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.UserDirectoryRename, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -219,7 +218,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileUserDirectoryExists(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.UserDirectoryExists, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.UserDirectoryExists, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -260,7 +259,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileListUserFileMetadata(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.ListUserFileMetadata, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.ListUserFileMetadata, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -301,7 +300,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileGetServerLogs(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.GetServerLogs, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.GetServerLogs, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -342,7 +341,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void FileBenchmark(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.File, FileSubcode.Benchmark, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.File, (int)FileSubcode.Benchmark, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -383,7 +382,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CTransformationStartProcess(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.CTransformation, CTransformationSubcode.StartProcess, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.CTransformation, (int)CTransformationSubcode.StartProcess, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -425,7 +424,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CTransformationStopProcess(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.CTransformation, CTransformationSubcode.StopProcess, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.CTransformation, (int)CTransformationSubcode.StopProcess, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -466,7 +465,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackCustom(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.Custom, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.Custom, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -507,7 +506,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileOpen(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileOpen, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileOpen, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -548,7 +547,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileClose(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileClose, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileClose, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -589,7 +588,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileCloseTaskHandles(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileCloseTaskHandles, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileCloseTaskHandles, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -630,7 +629,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileReadBinary(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileReadBinary, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileReadBinary, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -671,7 +670,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileReadText(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileReadText, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileReadText, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -712,7 +711,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileWrite(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileWrite, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileWrite, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -753,7 +752,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileSize(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileSize, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileSize, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -794,7 +793,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileSetByteOffset(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileSetByteOffset, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileSetByteOffset, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -835,7 +834,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileGetByteOffset(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileGetByteOffset, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileGetByteOffset, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -876,7 +875,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackFileIsEof(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.FileIsEof, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileIsEof, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -917,7 +916,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectAddItem(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.DataCollectAddItem, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectAddItem, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -958,7 +957,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectReset(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.DataCollectReset, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectReset, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 
@@ -999,7 +998,7 @@ namespace Garvaren.Automation1.Communication
                 /// </summary>
                 public void CallbackDataCollectStart(int contextKey)
                 {
-                    var routingKey = new RoutingKey(Opcode.Callback, CallbackSubcode.DataCollectStart, contextKey);
+                    var routingKey = new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectStart, contextKey);
 
                     Func<IRequest, RequestMetadata, IResponse> requestCallback = null;
 

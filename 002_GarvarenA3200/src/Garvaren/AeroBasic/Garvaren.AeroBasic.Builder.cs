@@ -38,7 +38,7 @@ namespace Garvaren.AeroBasic
             // The path is made absolute before it reaches the native compiler, so a relative name
             // resolves against this process's current directory at build time, not wherever the
             // compiler might resolve it.
-            Converter<CompilerHandle, ErrorData> compilationCode = (CompilerHandle compilerHandle) => Wrapper.AerCompilerCompileFile(compilerHandle.Value, Path.GetFullPath(fileName), (int)CompileFlags.NONE);
+            Converter<CompilerHandle, ErrorData> compilationCode = (CompilerHandle compilerHandle) => Wrapper.AerCompilerCompileFile(compilerHandle.Value, Path.GetFullPath(fileName), (int)AerCompilerFlags.Default);
             return Helper(compilationCode, settings);
         }
 
@@ -62,7 +62,7 @@ namespace Garvaren.AeroBasic
         {
             // The source text is compiled as given, with no file path, so reported locations come
             // from the compiler's own naming.
-            Converter<CompilerHandle, ErrorData> compilationCode = (CompilerHandle compilerHandle) => Wrapper.AerCompilerCompileString(compilerHandle.Value, sourceCode, (int)CompileFlags.NONE, null);
+            Converter<CompilerHandle, ErrorData> compilationCode = (CompilerHandle compilerHandle) => Wrapper.AerCompilerCompileString(compilerHandle.Value, sourceCode, (int)AerCompilerFlags.Default, null);
             return Helper(compilationCode, settings);
         }
 
@@ -98,7 +98,7 @@ namespace Garvaren.AeroBasic
                 int numErrors = 0;
                 // Errors are read after both a successful and a failed compile; a count of zero
                 // yields an empty, not null, result list.
-                Wrapper.AerCompilerErrsGetNumOf(compilerHandle.Value, ErrorType.All, ref numErrors).ResolveThrow();
+                Wrapper.AerCompilerErrsGetNumOf(compilerHandle.Value, (int)CompilerErrorType.Information, ref numErrors).ResolveThrow();
 
                 CompilerResult[] compilerResults = new CompilerResult[numErrors];
                 for (int i = 0; i < numErrors; ++i)

@@ -4,7 +4,6 @@ using Garvaren.A3200.SystemDLLWrapper;
 using Garvaren.A3200.Units;
 using Garvaren.A3200.Variables;
 using Garvaren.Common.Collections;
-using Garvaren.Common.Diagnostics;
 using System;
 using System.Collections.Generic;
 
@@ -252,7 +251,7 @@ namespace Garvaren.A3200.Status.Custom
                         var mData = (_PTR_DATA)record.metadata;
 
                         // Format bits.
-                        if (record.itemCode == (int)TaskStatusSignal.ProgramBitByNameBool || record.itemCode == (int)TaskStatusSignal.ProgramBitByNameString)
+                        if (record.itemCode == (int)SystemStatusSignal.VirtualBinaryInput || record.itemCode == (int)SystemStatusSignal.VirtualBinaryOutput)
                         {
                             Int32 value = (int)results[index];
                             // Keeps only the one bit picked by the first array dimension, modulo

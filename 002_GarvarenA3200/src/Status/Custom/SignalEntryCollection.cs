@@ -11,7 +11,7 @@ namespace Garvaren.A3200.Status.Custom
     [Serializable]
     public abstract class SignalEntryCollection<TEntry> :
         ICollection<TEntry>
-        where TEntry : SignalEntry
+        where TEntry : class
     {
         /// <summary>
         /// The container where the entries are stored.

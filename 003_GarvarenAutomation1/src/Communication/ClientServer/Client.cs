@@ -43,6 +43,8 @@ namespace Garvaren.Automation1.Communication.ClientServer
 
         public bool IsLoggedIn => networkLayer.IsConnected;
 
+        public bool IsCommunicationEncrypted => networkLayer is TlsNetworkLayer;
+
         public System.Func<Message, MessageId, Message> ProcessIncomingMessageHandler { get; set; }
 
         /// <summary>

@@ -27,12 +27,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
             
-            if (message.RoutingKey.Opcode != (uint)OpcodeType.Callback)
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             
-            if (message.RoutingKey.Subcode != (uint)SubcodeCallback.FrequencyResponseTriggerSinusoid)
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.AppFrequencyResponseTriggerSinusoid)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -66,7 +66,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey((uint)OpcodeType.Callback, (uint)SubcodeCallback.FrequencyResponseTriggerSinusoid, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.AppFrequencyResponseTriggerSinusoid, contextKey), data);
         }
         
         private Int32 getMessageDataSize()

@@ -40,12 +40,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
             
-            if (message.RoutingKey.Opcode != (uint)OpcodeType.Callback)
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             
-            if (message.RoutingKey.Subcode != (uint)SubcodeCallback.AppInputBox)
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.AppMessageInputBox)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -86,7 +86,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey((uint)OpcodeType.Callback, (uint)SubcodeCallback.AppInputBox, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.AppMessageInputBox, contextKey), data);
         }
         
         /// <summary>

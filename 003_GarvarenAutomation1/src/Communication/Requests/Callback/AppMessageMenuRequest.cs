@@ -61,12 +61,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
             
-            if (message.RoutingKey.Opcode != (uint)OpcodeType.Callback)
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             
-            if (message.RoutingKey.Subcode != (uint)SubcodeCallback.AppMenu)
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.AppMessageMenu)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -163,7 +163,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey((uint)OpcodeType.Callback, (uint)SubcodeCallback.AppMenu, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.AppMessageMenu, contextKey), data);
         }
         
         /// <summary>

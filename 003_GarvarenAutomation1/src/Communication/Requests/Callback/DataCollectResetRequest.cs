@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Common.StaticFunctions;
 using System.IO;
 using System.Linq;
 
@@ -38,12 +37,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 
             // Opcode and subcode are both checked so that a message routed to another callback
             // cannot be parsed with this layout.
-            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback) // Ensure the opcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != CallbackRequestSubcodes.DataCollectReset) // Ensure the subcode is correct
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.DataCollectReset) // Ensure the subcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -114,7 +113,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 
             // The routing key pairs with the checks in CreateFrom, so a message built here parses
             // only as this request or its response.
-            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectReset, contextKey), data);            
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectReset, contextKey), data);            
         }
 
         #endregion  

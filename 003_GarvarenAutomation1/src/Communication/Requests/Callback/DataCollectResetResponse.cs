@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Common.StaticFunctions;
 using System.IO;
 using System.Linq;
 
@@ -38,12 +37,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback) // Ensure the opcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode !=  CallbackRequestSubcodes.DataCollectReset) // Ensure the subcode is correct
+            if (message.RoutingKey.Subcode !=  (int)CallbackSubcode.DataCollectReset) // Ensure the subcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -89,7 +88,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
             }
             // The response travels under the same opcode and subcode as its request.
-            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectReset, contextKey), data);            
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectReset, contextKey), data);            
         }
 
         #endregion  

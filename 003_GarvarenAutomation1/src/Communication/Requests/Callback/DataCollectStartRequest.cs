@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Common.StaticFunctions;
 using System;
 using System.IO;
 using System.Linq;
@@ -73,12 +72,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback) // Ensure the opcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != CallbackRequestSubcodes.DataCollectStart) // Ensure the subcode is correct
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.DataCollectStart) // Ensure the subcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -167,7 +166,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
             }
 
-            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectStart, contextKey), data);            
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectStart, contextKey), data);            
         }
 
         #endregion  

@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Common.StaticFunctions;
 using System.IO;
 using System.Linq;
 
@@ -37,12 +36,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback) // Ensure the opcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode !=  CallbackRequestSubcodes.DataCollectStart) // Ensure the subcode is correct
+            if (message.RoutingKey.Subcode !=  (int)CallbackSubcode.DataCollectStart) // Ensure the subcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -89,7 +88,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
             }
             // The routing key matches the request so that the reply is parsed by
             // DataCollectStartResponse.
-            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.DataCollectStart, contextKey), data);            
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.DataCollectStart, contextKey), data);            
         }
 
         #endregion  

@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Common.StaticFunctions;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -81,12 +80,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpcodes.Callbacks) // Ensure the opcode is correct
+            if (message.RoutingKey.Opcode != (int)Opcode.Callback) // Ensure the opcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != CallbackRequestSubcodes.FileCount) // Ensure the subcode is correct
+            if (message.RoutingKey.Subcode != (int)CallbackSubcode.FileCount) // Ensure the subcode is correct
             {
                 throw Garvaren.Automation1.Communication.ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -200,7 +199,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
             }
 
             // The routing key matches the FileCount subcode checked in CreateFrom.
-            return new Message(new RoutingKey((int)RequestOpcodes.Callbacks, CallbackRequestSubcodes.FileCount, contextKey), data);            
+            return new Message(new RoutingKey((int)Opcode.Callback, (int)CallbackSubcode.FileCount, contextKey), data);            
         }
 
         #endregion  

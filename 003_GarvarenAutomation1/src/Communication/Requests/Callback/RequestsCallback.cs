@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Garvaren.Automation1.Communication;
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Communication.Exceptions;
 using Garvaren.Automation1.Communication.Requests;
 
 namespace Garvaren.Automation1.Communication.Requests.Callback

@@ -61,7 +61,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     // change kind. The path bytes are not decoded as text here.
                     value.UserFileChanges[i].RootedUserFilePath = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
                     Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.UserFileChanges[i].RootedUserFilePath, () => reader.ReadByte());
-                    value.UserFileChanges[i].ChangeKind = (Garvaren.Automation1.Communication.Requests.File.FileSystemChangeKind)reader.ReadInt32();
+                    value.UserFileChanges[i].ChangeKind = (Garvaren.Automation1.Communication.FileSystemChangeKind)reader.ReadInt32();
                 }
 
                 value.ConfigurationFileChanges = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<ConfigurationFileChange>(reader.ReadInt32(), () => new ConfigurationFileChange());
@@ -69,8 +69,8 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 {
                     // Each configuration entry is a fixed 8 bytes, file type then change kind,
                     // both cast from Int32 without a range check.
-                    value.ConfigurationFileChanges[i].FileType.Value = (Garvaren.Automation1.Communication.Requests.File.ConfigurationFileType)reader.ReadInt32();
-                    value.ConfigurationFileChanges[i].ChangeKind = (Garvaren.Automation1.Communication.Requests.File.FileSystemChangeKind)reader.ReadInt32();
+                    value.ConfigurationFileChanges[i].FileType.Value = (Garvaren.Automation1.Communication.ConfigurationFileType)reader.ReadInt32();
+                    value.ConfigurationFileChanges[i].ChangeKind = (Garvaren.Automation1.Communication.FileSystemChangeKind)reader.ReadInt32();
                 }
 
                 // Any bytes left after both arrays make the whole message invalid.

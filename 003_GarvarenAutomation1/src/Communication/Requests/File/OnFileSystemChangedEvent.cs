@@ -44,11 +44,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != OpcodeKey.UserFileExists)
+            if (message.RoutingKey.Opcode != (int)Opcode.File)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != SubcodeKey.StandaloneEvent)
+            if (message.RoutingKey.Subcode != (int)FileSubcode.OnFileSystemChanged)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -154,7 +154,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(OpcodeKey.UserFileExists, SubcodeKey.StandaloneEvent, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.File, (int)FileSubcode.OnFileSystemChanged, contextKey), data);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System.IO;
 using System;
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Transport;
 using Garvaren.Automation1.Communication;
 
 namespace Garvaren.Automation1.Communication.Requests.File {

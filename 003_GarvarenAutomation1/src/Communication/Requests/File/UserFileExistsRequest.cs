@@ -66,11 +66,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != OpcodeKey.UserFileExists)
+            if (message.RoutingKey.Opcode != (int)Opcode.File)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != SubcodeKey.Standalone)
+            if (message.RoutingKey.Subcode != (int)FileSubcode.UserFileExists)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -156,7 +156,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(OpcodeKey.UserFileExists, SubcodeKey.Standalone, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.File, (int)FileSubcode.UserFileExists, contextKey), data);
         }
 
         /// <summary>

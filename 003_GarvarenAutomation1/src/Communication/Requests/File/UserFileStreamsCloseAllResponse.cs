@@ -25,11 +25,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != OpcodeKey.UserFileExists)
+            if (message.RoutingKey.Opcode != (int)Opcode.File)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != SubcodeKey.Standalone3)
+            if (message.RoutingKey.Subcode != (int)FileSubcode.UserFileStreamsCloseAll)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -63,7 +63,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(OpcodeKey.UserFileExists, SubcodeKey.Standalone3, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.File, (int)FileSubcode.UserFileStreamsCloseAll, contextKey), data);
         }
 
         /// <summary>

@@ -46,12 +46,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)KnownOpcodes.Sequence)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)SequenceServiceOpcodes.AsyncBoardReset)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.AsyncBoardReset)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -108,7 +108,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
             }
 
-            return new Message(new RoutingKey((byte)KnownOpcodes.Sequence, (byte)SequenceServiceOpcodes.AsyncBoardReset, contextKey), _messageBytes);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.AsyncBoardReset, contextKey), _messageBytes);
         }
 
         /// <summary>

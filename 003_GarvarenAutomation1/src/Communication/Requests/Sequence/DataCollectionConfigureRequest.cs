@@ -48,7 +48,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.DataCollectionConfigureRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.DataCollectionConfigure)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -152,8 +152,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.DataCollectionConfigureRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.DataCollectionConfigure,
+                    contextKey: contextKey),
                 reqData);
         }
 

@@ -38,7 +38,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             }
             // The subcode must be the configure request's subcode. Replies share it with their
             // request.
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.DataCollectionConfigureRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.DataCollectionConfigure)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -86,8 +86,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.DataCollectionConfigureRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.DataCollectionConfigure,
+                    contextKey: contextKey),
                 resData);
         }
 

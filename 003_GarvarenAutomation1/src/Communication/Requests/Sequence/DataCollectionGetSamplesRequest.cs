@@ -67,7 +67,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.DataCollectionGetSamplesRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.DataCollectionGetSamples)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -191,8 +191,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.DataCollectionGetSamplesRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.DataCollectionGetSamples,
+                    contextKey: contextKey),
                 reqData);
         }
 

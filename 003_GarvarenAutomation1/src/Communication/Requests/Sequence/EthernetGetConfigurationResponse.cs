@@ -213,12 +213,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
             // The opcode and subcode are checked before the payload is read, so a message meant
             // for another service or another call never gets parsed as this layout.
-            if (message.RoutingKey.Opcode != (byte)KnownOpcodes.Sequence)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)SequenceServiceOpcodes.EthernetGetConfiguration)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.EthernetGetConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -369,7 +369,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
             }
 
-            return new Message(new RoutingKey((byte)KnownOpcodes.Sequence, (byte)SequenceServiceOpcodes.EthernetGetConfiguration, contextKey), _messageBytes);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.EthernetGetConfiguration, contextKey), _messageBytes);
         }
 
         private int getMessageDataSize()

@@ -29,12 +29,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)KnownOpcodes.Sequence)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)SequenceServiceOpcodes.EthernetSetConfiguration)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.EthernetSetConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -74,7 +74,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
             }
 
-            return new Message(new RoutingKey((byte)KnownOpcodes.Sequence, (byte)SequenceServiceOpcodes.EthernetSetConfiguration, contextKey), _messageBytes);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.EthernetSetConfiguration, contextKey), _messageBytes);
         }
 
         private int getMessageDataSize()

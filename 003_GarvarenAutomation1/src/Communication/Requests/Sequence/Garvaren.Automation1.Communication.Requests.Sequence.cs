@@ -66,7 +66,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     // UInt32 fields are followed by four Int32 version parts, 84 bytes in all.
                     value.NodeInfo[i].NodeId = reader.ReadUInt32();
                     value.NodeInfo[i].DriveId = reader.ReadUInt32();
-                    value.NodeInfo[i].DriveType = reader.ReadUInt32();
+                    value.NodeInfo[i].DriveHardwareType = reader.ReadUInt32();
                     value.NodeInfo[i].CommunicationChannel = reader.ReadUInt32();
                     value.NodeInfo[i].BackplaneSlot = reader.ReadUInt32();
                     value.NodeInfo[i].NumberOfChannels = reader.ReadUInt32();
@@ -80,15 +80,15 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     value.NodeInfo[i].ControllerFamily = reader.ReadUInt32();
                     value.NodeInfo[i].MainBoardOldestCompatibleFirmwareVersion = reader.ReadUInt32();
                     value.NodeInfo[i].ExpansionBoardOldestCompatibleFirmwareVersion = reader.ReadUInt32();
-                    value.NodeInfo[i].AmplifierOldestCompatibleFirmwareVersion = reader.ReadUInt32();
+                    value.NodeInfo[i].AmplifierBoardOldestCompatibleFirmwareVersion = reader.ReadUInt32();
                     value.NodeInfo[i].CurrentFirmwareVersion.Major = reader.ReadInt32();
                     value.NodeInfo[i].CurrentFirmwareVersion.Minor = reader.ReadInt32();
                     value.NodeInfo[i].CurrentFirmwareVersion.Patch = reader.ReadInt32();
                     value.NodeInfo[i].CurrentFirmwareVersion.Build = reader.ReadInt32();
-                    // DriveName is a length-prefixed raw byte array, and no text encoding is
+                    // DriveHardwareTypeName is a length-prefixed raw byte array, and no text encoding is
                     // applied here.
-                    value.NodeInfo[i].DriveName = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
-                    Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.NodeInfo[i].DriveName, () => reader.ReadByte());
+                    value.NodeInfo[i].DriveHardwareTypeName = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
+                    Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.NodeInfo[i].DriveHardwareTypeName, () => reader.ReadByte());
                 }
 
                 // The card block has no count prefix and always follows the last node.
@@ -130,7 +130,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 {
                     writer.Write(this.NodeInfo[i].NodeId);
                     writer.Write(this.NodeInfo[i].DriveId);
-                    writer.Write(this.NodeInfo[i].DriveType);
+                    writer.Write(this.NodeInfo[i].DriveHardwareType);
                     writer.Write(this.NodeInfo[i].CommunicationChannel);
                     writer.Write(this.NodeInfo[i].BackplaneSlot);
                     writer.Write(this.NodeInfo[i].NumberOfChannels);
@@ -144,15 +144,15 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     writer.Write(this.NodeInfo[i].ControllerFamily);
                     writer.Write(this.NodeInfo[i].MainBoardOldestCompatibleFirmwareVersion);
                     writer.Write(this.NodeInfo[i].ExpansionBoardOldestCompatibleFirmwareVersion);
-                    writer.Write(this.NodeInfo[i].AmplifierOldestCompatibleFirmwareVersion);
+                    writer.Write(this.NodeInfo[i].AmplifierBoardOldestCompatibleFirmwareVersion);
                     writer.Write(this.NodeInfo[i].CurrentFirmwareVersion.Major);
                     writer.Write(this.NodeInfo[i].CurrentFirmwareVersion.Minor);
                     writer.Write(this.NodeInfo[i].CurrentFirmwareVersion.Patch);
                     writer.Write(this.NodeInfo[i].CurrentFirmwareVersion.Build);
-                    // DriveName_Length is written first as the prefix, and the bytes themselves
+                    // DriveHardwareTypeName_Length is written first as the prefix, and the bytes themselves
                     // follow.
-                    writer.Write(this.NodeInfo[i].DriveName_Length);
-                    Garvaren.Automation1.Communication.SerializationHelper.SerializeArray(this.NodeInfo[i].DriveName, (System.Byte serialize_value) =>
+                    writer.Write(this.NodeInfo[i].DriveHardwareTypeName_Length);
+                    Garvaren.Automation1.Communication.SerializationHelper.SerializeArray(this.NodeInfo[i].DriveHardwareTypeName, (System.Byte serialize_value) =>
                     {
                         writer.Write(serialize_value);
                     });
@@ -214,7 +214,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 result += 4;
                 result += 4;
                 result += 4;
-                result += this.NodeInfo[i].DriveName_Length;
+                result += this.NodeInfo[i].DriveHardwareTypeName_Length;
             }
 
             // Card block: two versions of 4 Int32 parts each, plus CardRevision and ActiveLanes,
@@ -519,7 +519,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             {
                 // The step is cast from the raw Int32 without a range check, so values that are
                 // not defined in FirmwareLoadStep pass through unchanged.
-                value.CurrentStep = (Garvaren.Automation1.Communication.Requests.Sequence.FirmwareLoadStep)reader.ReadInt32();
+                value.CurrentStep = (Garvaren.Automation1.Communication.FirmwareLoadStep)reader.ReadInt32();
                 // Eight-byte IEEE double, little-endian as written by BinaryWriter.
                 value.Progress = reader.ReadDouble();
                 if (reader.BaseStream.Position != message.Data.Length)
@@ -604,8 +604,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(message.Data)))
             {
                 // Both state values are cast from Int32 without validation.
-                value.CurrentState = (Garvaren.Automation1.Communication.Requests.Sequence.ControllerState)reader.ReadInt32();
-                value.PreviousState = (Garvaren.Automation1.Communication.Requests.Sequence.ControllerState)reader.ReadInt32();
+                value.CurrentState = (Garvaren.Automation1.Communication.ControllerState)reader.ReadInt32();
+                value.PreviousState = (Garvaren.Automation1.Communication.ControllerState)reader.ReadInt32();
                 value.Error.Code = reader.ReadInt32();
                 value.Error.Location = reader.ReadInt32();
                 if (reader.BaseStream.Position != message.Data.Length)

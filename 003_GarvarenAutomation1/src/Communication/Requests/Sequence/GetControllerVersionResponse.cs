@@ -57,12 +57,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)KnownOpcodes.Sequence)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)SequenceServiceOpcodes.GetControllerVersion)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.GetControllerVersion)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -124,7 +124,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
             }
 
-            return new Message(new RoutingKey((byte)KnownOpcodes.Sequence, (byte)SequenceServiceOpcodes.GetControllerVersion, contextKey), _messageBytes);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.GetControllerVersion, contextKey), _messageBytes);
         }
 
         /// <summary>

@@ -55,12 +55,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
             // Opcode and subcode are checked before the payload is touched, so a message meant for
             // another handler is rejected without reading its bytes.
-            if (message.RoutingKey.Opcode != Opcode.SequenceExecution)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (ushort)Subcode.ResponseVariableOpcode.GetLatchedDebugData)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.GetLatchedSmcDebugData)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -493,7 +493,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
             // The routing key repeats the opcode and subcode that CreateFrom checks, so a message
             // built here passes those checks.
-            return new Message(new RoutingKey(Opcode.SequenceExecution, (ushort)Subcode.ResponseVariableOpcode.GetLatchedDebugData, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.GetLatchedSmcDebugData, contextKey), messageData);
         }
         /// <summary>
         /// Computes the exact byte count that ToMessage writes. Each term mirrors one write, in the

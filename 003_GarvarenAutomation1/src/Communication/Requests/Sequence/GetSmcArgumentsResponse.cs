@@ -67,12 +67,12 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)KnownOpcodes.Sequence)
+            if (message.RoutingKey.Opcode != (int)Opcode.Sequence)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)SequenceServiceOpcodes.GetSmcArguments)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.GetSmcArguments)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -130,7 +130,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
             }
 
-            return new Message(new RoutingKey((byte)KnownOpcodes.Sequence, (byte)SequenceServiceOpcodes.GetSmcArguments, contextKey), _messageBytes);
+            return new Message(new RoutingKey((int)Opcode.Sequence, (int)SequenceSubcode.GetSmcArguments, contextKey), _messageBytes);
         }
 
         /// <summary>

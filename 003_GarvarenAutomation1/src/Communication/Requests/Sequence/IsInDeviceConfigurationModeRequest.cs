@@ -36,7 +36,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             // The subcode decides the type. A mismatch throws before the data is opened.
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.IsInDeviceConfigurationModeRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.IsInDeviceConfigurationMode)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -101,8 +101,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.IsInDeviceConfigurationModeRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.IsInDeviceConfigurationMode,
+                    contextKey: contextKey),
                 reqData);
         }
 

@@ -48,7 +48,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.IsInDeviceConfigurationModeRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.IsInDeviceConfigurationMode)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -116,8 +116,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.IsInDeviceConfigurationModeRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.IsInDeviceConfigurationMode,
+                    contextKey: contextKey),
                 resData);
         }
 

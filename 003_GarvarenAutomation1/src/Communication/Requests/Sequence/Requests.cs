@@ -2,7 +2,6 @@ using System.IO;
 using System.Text;
 using Garvaren.Automation1.Communication;
 using Garvaren.Automation1.Communication.ClientServer;
-using Garvaren.Automation1.Communication.Exceptions;
 using Garvaren.Automation1.Communication.Requests;
 
 namespace Garvaren.Automation1.Communication.Requests.Sequence

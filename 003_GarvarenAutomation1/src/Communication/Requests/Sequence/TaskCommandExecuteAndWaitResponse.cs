@@ -36,7 +36,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (Int32)SequenceRequestSubcode.TaskCommandExecuteAndWaitRequest)
+            if (message.RoutingKey.Subcode != (int)SequenceSubcode.TaskCommandExecuteAndWait)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -89,8 +89,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             return new Message(
                 new RoutingKey(
                     opcode: (Int32)Opcode.Sequence,
-                    subcode: (Int32)SequenceRequestSubcode.TaskCommandExecuteAndWaitRequest,
-                    key: contextKey),
+                    subcode: (int)SequenceSubcode.TaskCommandExecuteAndWait,
+                    contextKey: contextKey),
                 resData);
         }
 

@@ -43,14 +43,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // CardSfpCommand is the subcode the response also checks, so the request and the reply
             // are routed as one pair.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.CardSfpCommand)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AsyncCardSfpCommand)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -126,7 +126,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.CardSfpCommand, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AsyncCardSfpCommand, contextKey), serializedRequest);
         }
 
         /// <summary>

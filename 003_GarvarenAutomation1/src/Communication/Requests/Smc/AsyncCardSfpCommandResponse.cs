@@ -44,12 +44,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.CardSfpCommand)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AsyncCardSfpCommand)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -104,7 +104,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.CardSfpCommand, contextKey), serializedResponse);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AsyncCardSfpCommand, contextKey), serializedResponse);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply that carries a single drive port number under routing opcode 3, subcode 109. The
     /// payload is always 8 bytes: the version int, then the port as a uint.
     /// </summary>
-    public sealed class AsyncGetDrivePortNumberResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class AsyncGetDrivePortNumberResponse : Garvaren.Automation1.Communication.IResponse
     {
         public uint PortNumber { get; internal set; }
         /// <summary>
@@ -136,7 +136,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Request with no fields. Its payload is only the 4-byte version, and its reply is
     /// AsyncGetAliveAxesMaskResponse under opcode 3, subcode 110.
     /// </summary>
-    public sealed class AsyncGetAliveAxesMaskRequest : Garvaren.Automation1.Communication.Requests.Smc.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncGetAliveAxesMaskResponse>
+    public sealed class AsyncGetAliveAxesMaskRequest : Garvaren.Automation1.Communication.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncGetAliveAxesMaskResponse>
     {
         public AsyncGetAliveAxesMaskRequest()
         {
@@ -233,7 +233,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply under opcode 3, subcode 110. Its 8-byte payload is the version followed by
     /// AliveAxesMask as a uint.
     /// </summary>
-    public sealed class AsyncGetAliveAxesMaskResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class AsyncGetAliveAxesMaskResponse : Garvaren.Automation1.Communication.IResponse
     {
         public uint AliveAxesMask { get; internal set; }
         private AsyncGetAliveAxesMaskResponse()
@@ -325,7 +325,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Field-free request under opcode 3, subcode 111. Its payload is only the 4-byte version, and
     /// AsyncGetNumberOfAliveNodesResponse decodes the reply.
     /// </summary>
-    public sealed class AsyncGetNumberOfAliveNodesRequest : Garvaren.Automation1.Communication.Requests.Smc.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncGetNumberOfAliveNodesResponse>
+    public sealed class AsyncGetNumberOfAliveNodesRequest : Garvaren.Automation1.Communication.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncGetNumberOfAliveNodesResponse>
     {
         public AsyncGetNumberOfAliveNodesRequest()
         {
@@ -417,7 +417,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply under opcode 3, subcode 111. The payload is the version, then NumberOfAliveNodes as a
     /// uint, 8 bytes in all.
     /// </summary>
-    public sealed class AsyncGetNumberOfAliveNodesResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class AsyncGetNumberOfAliveNodesResponse : Garvaren.Automation1.Communication.IResponse
     {
         public uint NumberOfAliveNodes { get; internal set; }
         private AsyncGetNumberOfAliveNodesResponse()
@@ -507,7 +507,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Request under opcode 3, subcode 112 that carries one HyperWireCardCommand. The payload is
     /// the version, then an int count, then that many uint words.
     /// </summary>
-    public sealed class AsyncCardSendCommandRequest : Garvaren.Automation1.Communication.Requests.Smc.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncCardSendCommandResponse>
+    public sealed class AsyncCardSendCommandRequest : Garvaren.Automation1.Communication.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncCardSendCommandResponse>
     {
         /// <summary>
         /// Starts with an instance so that CreateFrom, which uses the private constructor, can
@@ -624,7 +624,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply under opcode 3, subcode 112 that holds one HyperWireCardResponse. It is a fixed 12
     /// bytes: version, CommandEcho, Data.
     /// </summary>
-    public sealed class AsyncCardSendCommandResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class AsyncCardSendCommandResponse : Garvaren.Automation1.Communication.IResponse
     {
         /// <summary>
         /// Default instance so CreateFrom can set CommandEcho and Data on a response built by the
@@ -726,7 +726,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Request under opcode 3, subcode 113 that carries a list of commands, each with its own word
     /// array. Outer count, then for each command its count and its words.
     /// </summary>
-    public sealed class AsyncCardWriteFirmwareRequest : Garvaren.Automation1.Communication.Requests.Smc.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncCardWriteFirmwareResponse>
+    public sealed class AsyncCardWriteFirmwareRequest : Garvaren.Automation1.Communication.IRequest<Garvaren.Automation1.Communication.Requests.Smc.AsyncCardWriteFirmwareResponse>
     {
         /// <summary>
         /// Starts empty, so a request left unset serializes as version plus a zero count, 8 bytes
@@ -874,7 +874,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply under opcode 3, subcode 113 that holds one CommandEcho/Data pair per entry. The
     /// entries follow a single int count.
     /// </summary>
-    public sealed class AsyncCardWriteFirmwareResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class AsyncCardWriteFirmwareResponse : Garvaren.Automation1.Communication.IResponse
     {
         /// <summary>
         /// Starts empty, so an unset reply serializes to 8 bytes: version and a zero count.
@@ -998,7 +998,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Request under opcode 3, subcode 114 that carries one uint AxisMask. The payload is 8 bytes:
     /// version, then mask.
     /// </summary>
-    public sealed class StatusGetDriveTimersRequest : Garvaren.Automation1.Communication.Requests.Smc.IRequest<Garvaren.Automation1.Communication.Requests.Smc.StatusGetDriveTimersResponse>
+    public sealed class StatusGetDriveTimersRequest : Garvaren.Automation1.Communication.IRequest<Garvaren.Automation1.Communication.Requests.Smc.StatusGetDriveTimersResponse>
     {
         public uint AxisMask { get; internal set; }
         private StatusGetDriveTimersRequest()
@@ -1106,7 +1106,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
     /// Reply under opcode 3, subcode 114. Layout: a count of DriveTimers, then for each one a
     /// record count followed by its records. Each record is two uints and a double.
     /// </summary>
-    public sealed class StatusGetDriveTimersResponse : Garvaren.Automation1.Communication.Requests.Smc.IResponse
+    public sealed class StatusGetDriveTimersResponse : Garvaren.Automation1.Communication.IResponse
     {
         /// <summary>
         /// Starts empty, so a reply built without timers serializes to 8 bytes: version and a zero

@@ -56,7 +56,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             // These routing checks run before any byte is read, so a message meant for another
             // request type is never parsed with this layout.
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -247,7 +247,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             // Subcode 42 must match the subcode checked in CreateFrom. Otherwise the receiver
             // rejects the message with a subcode mismatch.
-            return new Message(new RoutingKey(Opcode.Smc, 42, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 42, contextKey), data);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -373,7 +373,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 43, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 43, contextKey), data);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -480,7 +480,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 43, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 43, contextKey), data);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -580,7 +580,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 44, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 44, contextKey), data);
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -655,7 +655,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 44, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 44, contextKey), data);
         }
 
         private int getMessageDataSize()
@@ -685,7 +685,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -732,7 +732,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 45, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 45, contextKey), data);
         }
 
         private int getMessageDataSize()
@@ -762,7 +762,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -800,7 +800,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 45, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 45, contextKey), data);
         }
 
         private int getMessageDataSize()
@@ -830,7 +830,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -877,7 +877,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 46, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 46, contextKey), data);
         }
 
         private int getMessageDataSize()
@@ -930,7 +930,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -1030,7 +1030,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 46, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 46, contextKey), data);
         }
 
         /// <summary>
@@ -1089,7 +1089,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != Opcode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
@@ -1146,7 +1146,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
                 }
             }
-            return new Message(new RoutingKey(Opcode.Smc, 48, contextKey), data);
+            return new Message(new RoutingKey((int)Opcode.Smc, 48, contextKey), data);
         }
 
         /// <summary>

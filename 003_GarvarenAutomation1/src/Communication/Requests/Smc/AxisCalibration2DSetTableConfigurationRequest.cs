@@ -45,11 +45,11 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.AxisCalibration2DSetTableConfigurationRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AxisCalibration2DSetTableConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -170,7 +170,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
             // The reply is routed under the same subcode as the request, not a separate response
             // code.
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.AxisCalibration2DSetTableConfigurationRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AxisCalibration2DSetTableConfiguration, contextKey), buffer);
         }
 
         /// <summary>

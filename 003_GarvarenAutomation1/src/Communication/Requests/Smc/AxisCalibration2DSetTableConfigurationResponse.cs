@@ -26,12 +26,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             // Checks the request subcode, because replies are sent under the request's code.
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.AxisCalibration2DSetTableConfigurationRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AxisCalibration2DSetTableConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -72,7 +72,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.AxisCalibration2DSetTableConfigurationRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AxisCalibration2DSetTableConfiguration, contextKey), buffer);
         }
 
         private int getMessageDataSize()

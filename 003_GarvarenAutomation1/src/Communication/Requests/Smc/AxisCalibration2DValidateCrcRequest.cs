@@ -37,11 +37,11 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.AxisCalibration2DValidateCrcRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AxisCalibration2DValidateCrc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -97,7 +97,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
             // The reply must be decoded with the same subcode, which
             // AxisCalibration2DValidateCrcResponse checks.
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.AxisCalibration2DValidateCrcRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AxisCalibration2DValidateCrc, contextKey), buffer);
         }
 
         private int getMessageDataSize()

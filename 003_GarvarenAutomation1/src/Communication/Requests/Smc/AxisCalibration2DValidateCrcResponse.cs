@@ -25,12 +25,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
             // Replies share the request's subcode, so this is the expected code.
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.AxisCalibration2DValidateCrcRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.AxisCalibration2DValidateCrc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -71,7 +71,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.AxisCalibration2DValidateCrcRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.AxisCalibration2DValidateCrc, contextKey), buffer);
         }
 
         private int getMessageDataSize()

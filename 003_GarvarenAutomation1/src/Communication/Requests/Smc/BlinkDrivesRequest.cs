@@ -44,13 +44,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // The BlinkDrives subcode is shared with the response.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.BlinkDrives)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.BlinkDrives)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -122,7 +122,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.BlinkDrives, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.BlinkDrives, contextKey), serializedRequest);
         }
 
         /// <summary>

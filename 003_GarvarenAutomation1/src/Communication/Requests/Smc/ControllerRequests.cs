@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using Garvaren.Automation1.Communication.Requests;
-using Garvaren.Automation1.Communication.Messages;
 using Garvaren.Automation1.Communication.ClientServer;
 
 namespace Garvaren.Automation1.Communication.Requests.Smc

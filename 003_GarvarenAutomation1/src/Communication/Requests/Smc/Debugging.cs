@@ -97,7 +97,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfileaddbreakpoint)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileAddBreakpoint)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -160,7 +160,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfileaddbreakpoint, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileAddBreakpoint, contextKey), messageBuffer);
     }
 
     /// <summary>
@@ -215,7 +215,7 @@ public sealed class ObjectFileAddBreakpointResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfileaddbreakpoint)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileAddBreakpoint)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -250,7 +250,7 @@ public sealed class ObjectFileAddBreakpointResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfileaddbreakpoint, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileAddBreakpoint, contextKey), messageBuffer);
     }
 
     private Int32 getMessageDataSize()
@@ -346,7 +346,7 @@ public sealed class ObjectFileAddBreakpointResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfiledeletebreakpoint)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileDeleteBreakpoint)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -409,7 +409,7 @@ public sealed class ObjectFileAddBreakpointResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfiledeletebreakpoint, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileDeleteBreakpoint, contextKey), messageBuffer);
     }
 
     /// <summary>
@@ -463,7 +463,7 @@ public sealed class ObjectFileDeleteBreakpointResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfiledeletebreakpoint)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileDeleteBreakpoint)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -498,7 +498,7 @@ public sealed class ObjectFileDeleteBreakpointResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfiledeletebreakpoint, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileDeleteBreakpoint, contextKey), messageBuffer);
     }
 
     private Int32 getMessageDataSize()

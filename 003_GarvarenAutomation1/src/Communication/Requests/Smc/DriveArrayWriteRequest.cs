@@ -42,7 +42,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleDriveArrayWrite)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.DriveArrayWrite)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -119,7 +119,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleDriveArrayWrite, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.DriveArrayWrite, contextKey), result);
         }
         
         private int getMessageDataSize()

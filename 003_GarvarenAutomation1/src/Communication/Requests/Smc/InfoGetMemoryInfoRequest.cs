@@ -46,14 +46,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // The opcode alone is shared by every request here, so the subcode is what tells this
             // request apart from the others.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.InfoGetMemoryInfo)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.InfoGetMemoryInfo)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -151,7 +151,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.InfoGetMemoryInfo, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.InfoGetMemoryInfo, contextKey), serializedRequest);
         }
 
         /// <summary>

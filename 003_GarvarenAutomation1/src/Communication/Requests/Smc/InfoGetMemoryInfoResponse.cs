@@ -44,12 +44,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.InfoGetMemoryInfo)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.InfoGetMemoryInfo)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -75,14 +75,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 // check.
                 response.MemoryInfo.MemoryItems = SerializationHelper.CreateArray<StringValue>(
                     count: reader.ReadInt32(),
-                    init: () => { return new StringValue(); });
+                    create_value: () => { return new StringValue(); });
 
                 for (int i = 0; i < response.MemoryInfo.MemoryItems_Length; i++)
                 {
                     // Each item is a four-byte length prefix followed by that many raw bytes.
                     response.MemoryInfo.MemoryItems[i].Value = SerializationHelper.CreateArray<byte>(
                         count: reader.ReadInt32(),
-                        init: () => { return default; });
+                        create_value: () => { return default; });
 
                     SerializationHelper.DeserializeArray(response.MemoryInfo.MemoryItems[i].Value, () => { return reader.ReadByte(); });
                 }
@@ -130,7 +130,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.InfoGetMemoryInfo, contextKey), serializedResponse);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.InfoGetMemoryInfo, contextKey), serializedResponse);
         }
 
         /// <summary>

@@ -52,13 +52,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // IoGet is the subcode IoGetResponse checks as well.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.IoGet)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.IoGet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -137,7 +137,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.IoGet, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.IoGet, contextKey), serializedRequest);
         }
 
         /// <summary>

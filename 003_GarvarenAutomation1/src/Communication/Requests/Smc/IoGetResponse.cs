@@ -44,12 +44,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.IoGet)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.IoGet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -102,7 +102,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.IoGet, contextKey), serializedResponse);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.IoGet, contextKey), serializedResponse);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleIoSet)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.IoSet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -109,7 +109,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleIoSet, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.IoSet, contextKey), result);
         }
         
         private int getMessageDataSize()

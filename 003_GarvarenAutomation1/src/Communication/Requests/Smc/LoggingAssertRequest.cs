@@ -44,13 +44,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // LoggingAssert routes both the request and its response.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.LoggingAssert)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.LoggingAssert)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -137,7 +137,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.LoggingAssert, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.LoggingAssert, contextKey), serializedRequest);
         }
 
         /// <summary>

@@ -27,12 +27,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.LoggingAssert)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.LoggingAssert)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -82,7 +82,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.LoggingAssert, contextKey), serializedResponse);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.LoggingAssert, contextKey), serializedResponse);
         }
 
         /// <summary>

@@ -43,14 +43,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (byte)RequestOpcode.Custom)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // This subcode has to match the one LoggingLevelSetResponse checks, or the reply
             // cannot be decoded.
-            if (message.RoutingKey.Subcode != (byte)RequestSubcode.LoggingLevelSet)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.LoggingLevelSet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -124,7 +124,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((byte)RequestOpcode.Custom, (byte)RequestSubcode.LoggingLevelSet, contextKey), serializedRequest);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.LoggingLevelSet, contextKey), serializedRequest);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfilelist)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileList)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -80,7 +80,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfilelist, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileList, contextKey), messageBuffer);
     }
 
     private Int32 getMessageDataSize()
@@ -157,7 +157,7 @@ public sealed class ObjectFileListResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcObjectfilelist)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.ObjectFileList)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -250,7 +250,7 @@ public sealed class ObjectFileListResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcObjectfilelist, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.ObjectFileList, contextKey), messageBuffer);
     }
 
     /// <summary>

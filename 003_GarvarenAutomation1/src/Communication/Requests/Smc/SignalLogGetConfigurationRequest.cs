@@ -28,7 +28,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
             // The subcode alone separates this from the other version-only requests, such as
             // SignalLogResetRequest.
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetConfiguration)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.SignalLogGetConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -83,7 +83,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetConfiguration, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.SignalLogGetConfiguration, contextKey), result);
         }
         
         private int getMessageDataSize()

@@ -34,7 +34,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetConfiguration)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.SignalLogGetConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -146,7 +146,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetConfiguration, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.SignalLogGetConfiguration, contextKey), result);
         }
         
         private int getMessageDataSize()

@@ -31,7 +31,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetSamples)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.SignalLogGetSamples)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -94,7 +94,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogGetSamples, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.SignalLogGetSamples, contextKey), result);
         }
         
         private int getMessageDataSize()

@@ -27,7 +27,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
             // The subcode keeps this apart from the get-configuration request, whose payload has
             // the same four-byte shape.
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogReset)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.SignalLogReset)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -81,7 +81,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogReset, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.SignalLogReset, contextKey), result);
         }
         
         private int getMessageDataSize()

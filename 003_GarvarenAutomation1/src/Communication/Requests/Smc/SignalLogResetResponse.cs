@@ -25,7 +25,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogReset)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.SignalLogReset)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -69,7 +69,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleSignalLogReset, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.SignalLogReset, contextKey), result);
         }
         
         private int getMessageDataSize()

@@ -25,11 +25,11 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.StatusGetAllTaskStatusRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.StatusGetAllTaskStatus)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -80,7 +80,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.StatusGetAllTaskStatusRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.StatusGetAllTaskStatus, contextKey), buffer);
         }
 
         private int getMessageDataSize()

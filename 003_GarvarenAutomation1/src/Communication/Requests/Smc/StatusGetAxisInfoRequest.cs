@@ -48,11 +48,11 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
-            if (message.RoutingKey.Opcode != RoutingKeyOpcodes.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
-            if (message.RoutingKey.Subcode != (ushort)SmcSubopcodes.StatusGetAxisInfoRequest)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.StatusGetAxisInfo)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -109,7 +109,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey(RoutingKeyOpcodes.Smc, (ushort)SmcSubopcodes.StatusGetAxisInfoRequest, contextKey), buffer);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.StatusGetAxisInfo, contextKey), buffer);
         }
 
         private int getMessageDataSize()

@@ -57,13 +57,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // Shares the TaskCommandGetAxis subcode with the request type.
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TaskCommandGetAxis)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetAxis)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -113,7 +113,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TaskCommandGetAxis, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetAxis, contextKey),
                 data);
         }
 

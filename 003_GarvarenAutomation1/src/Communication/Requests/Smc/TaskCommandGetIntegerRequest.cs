@@ -28,7 +28,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)Automation1.Communication.Requests.Smc.Subcode.SampleTaskCommandGetInteger)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetInteger)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -90,7 +90,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
             
             return new Message(
-                new RoutingKey((int)Opcode.Smc, (int)Automation1.Communication.Requests.Smc.Subcode.SampleTaskCommandGetInteger, contextKey), result);
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetInteger, contextKey), result);
         }
         
         private int getMessageDataSize()

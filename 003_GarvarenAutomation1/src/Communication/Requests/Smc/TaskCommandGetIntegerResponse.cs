@@ -59,12 +59,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
             // Opcode and subcode together identify this message type; a message with another
             // subcode would be misread as a long.
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TaskCommandGetInteger)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetInteger)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -120,7 +120,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TaskCommandGetInteger, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetInteger, contextKey),
                 data);
         }
 

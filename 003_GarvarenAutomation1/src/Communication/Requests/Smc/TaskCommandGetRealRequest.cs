@@ -57,14 +57,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // The subcode must be TaskCommandGetReal; the same subcode is used by the response,
             // which is told apart only by the direction it travels.
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TaskCommandGetReal)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetReal)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -142,7 +142,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TaskCommandGetReal, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetReal, contextKey),
                 data);
         }
 

@@ -57,13 +57,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // Shares the TaskCommandGetReal subcode with the request type.
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TaskCommandGetReal)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetReal)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -114,7 +114,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TaskCommandGetReal, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetReal, contextKey),
                 data);
         }
 

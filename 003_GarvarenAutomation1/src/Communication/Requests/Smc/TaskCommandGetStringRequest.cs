@@ -57,13 +57,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // The subcode must be TaskCommandGetString, which the response shares.
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TaskCommandGetString)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandGetString)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -139,7 +139,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TaskCommandGetString, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TaskCommandGetString, contextKey),
                 data);
         }
 

@@ -63,7 +63,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcTaskStop)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskStop)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -121,7 +121,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcTaskStop, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.TaskStop, contextKey), messageBuffer);
     }
 
     /// <summary>
@@ -166,7 +166,7 @@ public sealed class TaskStopResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcTaskStop)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskStop)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -201,7 +201,7 @@ public sealed class TaskStopResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcTaskStop, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.TaskStop, contextKey), messageBuffer);
     }
 
     private Int32 getMessageDataSize()
@@ -276,7 +276,7 @@ public sealed class TaskStopResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcTaskCommandExecute)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandExecute)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -338,7 +338,7 @@ public sealed class TaskStopResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcTaskCommandExecute, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.TaskCommandExecute, contextKey), messageBuffer);
     }
 
     /// <summary>
@@ -415,7 +415,7 @@ public sealed class TaskCommandExecuteResponse : IResponse
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
         }
 
-        if (message.RoutingKey.Subcode != (Byte)Subcode.SmcTaskCommandExecute)
+        if (message.RoutingKey.Subcode != (int)SmcSubcode.TaskCommandExecute)
         {
             throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
         }
@@ -473,7 +473,7 @@ public sealed class TaskCommandExecuteResponse : IResponse
             }
         }
 
-        return new Message(new RoutingKey((Byte)Opcode.Smc, (Byte)Subcode.SmcTaskCommandExecute, contextKey), messageBuffer);
+        return new Message(new RoutingKey((Byte)Opcode.Smc, (int)SmcSubcode.TaskCommandExecute, contextKey), messageBuffer);
     }
 
     /// <summary>

@@ -40,13 +40,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if (message.RoutingKey.Opcode != (int)RequestOpCode.Smc)
+            if (message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
             // The subcode must be TransformationGetStatus, which the response type also uses.
-            if (message.RoutingKey.Subcode != (int)RequestSubcode.TransformationGetStatus)
+            if (message.RoutingKey.Subcode != (int)SmcSubcode.TransformationGetStatus)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -121,7 +121,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             }
 
             return new Message(
-                new RoutingKey((int)RequestOpCode.Smc, (int)RequestSubcode.TransformationGetStatus, contextKey),
+                new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.TransformationGetStatus, contextKey),
                 data);
         }
 

@@ -77,12 +77,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.ResetSetVirtualDriveConfiguration)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.ResetSetVirtualDriveConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -165,7 +165,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.ResetSetVirtualDriveConfiguration, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.ResetSetVirtualDriveConfiguration, contextKey), messageData);
         }
 
         /// <summary>
@@ -210,12 +210,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.ResetSetVirtualDriveConfiguration)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.ResetSetVirtualDriveConfiguration)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -253,7 +253,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.ResetSetVirtualDriveConfiguration, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.ResetSetVirtualDriveConfiguration, contextKey), messageData);
         }
 
         private int getMessageDataSize()
@@ -299,12 +299,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.DriveMemoryRead)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.DriveMemoryRead)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -361,7 +361,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.DriveMemoryRead, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.DriveMemoryRead, contextKey), messageData);
         }
 
         /// <summary>
@@ -416,12 +416,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.DriveMemoryRead)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.DriveMemoryRead)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -465,7 +465,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.DriveMemoryRead, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.DriveMemoryRead, contextKey), messageData);
         }
 
         /// <summary>
@@ -526,12 +526,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.DriveMemoryWrite)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.DriveMemoryWrite)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -592,7 +592,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.DriveMemoryWrite, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.DriveMemoryWrite, contextKey), messageData);
         }
 
         /// <summary>
@@ -629,12 +629,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.DriveMemoryWrite)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.DriveMemoryWrite)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -670,7 +670,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.DriveMemoryWrite, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.DriveMemoryWrite, contextKey), messageData);
         }
 
         private int getMessageDataSize()
@@ -710,12 +710,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.FlashParameterGet)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.FlashParameterGet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -766,7 +766,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.FlashParameterGet, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.FlashParameterGet, contextKey), messageData);
         }
 
         private int getMessageDataSize()
@@ -804,12 +804,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.FlashParameterGet)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.FlashParameterGet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -850,7 +850,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.FlashParameterGet, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.FlashParameterGet, contextKey), messageData);
         }
 
         /// <summary>
@@ -902,12 +902,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.FlashParameterSet)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.FlashParameterSet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -960,7 +960,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.FlashParameterSet, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.FlashParameterSet, contextKey), messageData);
         }
 
         /// <summary>
@@ -994,12 +994,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.FlashParameterSet)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.FlashParameterSet)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -1035,7 +1035,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.FlashParameterSet, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.FlashParameterSet, contextKey), messageData);
         }
 
         private int getMessageDataSize()
@@ -1072,12 +1072,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
             }
 
-            if(message.RoutingKey.Opcode != (UInt32)RequestOpcode.Smc)
+            if(message.RoutingKey.Opcode != (int)Opcode.Smc)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
             }
 
-            if(message.RoutingKey.Subcode != (UInt32)SmcRequestSubcode.FlashParameterCommit)
+            if(message.RoutingKey.Subcode != (int)SmcSubcode.FlashParameterCommit)
             {
                 throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
             }
@@ -1126,7 +1126,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
             }
 
-            return new Message(new RoutingKey((UInt32)RequestOpcode.Smc, (UInt32)SmcRequestSubcode.FlashParameterCommit, contextKey), messageData);
+            return new Message(new RoutingKey((int)Opcode.Smc, (int)SmcSubcode.FlashParameterCommit, contextKey), messageData);
         }
 
         /// <summary>

@@ -1,0 +1,212 @@
+using System.IO;
+using Garvaren.Automation1.Communication.ClientServer;
+
+namespace Garvaren.Automation1.Communication.Requests.Smc
+{
+	/// <summary>
+	/// Reads task integer variables of one task.
+	/// </summary>
+	public sealed class VariableGetTaskIntegersRequest : IRequest<VariableGetTaskIntegersResponse>
+	{
+		/// <summary>
+		/// Must match VariableGetTaskIntegersResponse.RequestVersion.
+		/// </summary>
+		internal static readonly int RequestVersion = 1755694109;
+
+		private VariableGetTaskIntegersRequest()
+		{
+		}
+
+		public VariableGetTaskIntegersRequest(uint taskIndex, int startingIndex, int numValues)
+		{
+			this.TaskIndex = taskIndex;
+			this.StartingIndex = startingIndex;
+			this.NumValues = numValues;
+		}
+
+		/// <summary>The task whose variables are read.</summary>
+		public uint TaskIndex { get; internal set; }
+
+		/// <summary>The index of the first variable.</summary>
+		public int StartingIndex { get; internal set; }
+
+		/// <summary>The number of variables to read.</summary>
+		public int NumValues { get; internal set; }
+
+		internal static VariableGetTaskIntegersRequest CreateFrom(Message message)
+		{
+			if (message == null)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+			}
+
+			if (message.RoutingKey.Opcode != 3)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+			}
+
+			if (message.RoutingKey.Subcode != 151)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+			}
+
+			var request = new VariableGetTaskIntegersRequest();
+
+			using (var reader = new BinaryReader(new MemoryStream(message.Data)))
+			{
+				if (reader.ReadInt32() != RequestVersion)
+				{
+					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+				}
+
+				request.TaskIndex = reader.ReadUInt32();
+				request.StartingIndex = reader.ReadInt32();
+				request.NumValues = reader.ReadInt32();
+
+				if (reader.BaseStream.Position != message.Data.Length)
+				{
+					throw new InvalidDataException("Deserialization did not read the entire buffer.");
+				}
+			}
+
+			return request;
+		}
+
+		VariableGetTaskIntegersResponse IRequest<VariableGetTaskIntegersResponse>.CreateResponse(Message message)
+		{
+			return VariableGetTaskIntegersResponse.CreateFrom(message);
+		}
+
+		IResponse IRequest.CreateResponse(Message message)
+		{
+			return VariableGetTaskIntegersResponse.CreateFrom(message);
+		}
+
+		Message IRequest.ToMessage(int contextKey)
+		{
+			var messageData = new byte[getMessageDataSize()];
+
+			using (var writer = new BinaryWriter(new MemoryStream(messageData)))
+			{
+				writer.Write(RequestVersion);
+				writer.Write(this.TaskIndex);
+				writer.Write(this.StartingIndex);
+				writer.Write(this.NumValues);
+				if (writer.BaseStream.Position != messageData.Length)
+				{
+					throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+				}
+			}
+
+			return new Message(new RoutingKey(3, 151, contextKey), messageData);
+		}
+
+		private int getMessageDataSize()
+		{
+			return sizeof(int)
+				+ sizeof(uint)
+				+ sizeof(int)
+				+ sizeof(int);
+		}
+	}
+
+	/// <summary>
+	/// Reply to the task integer variable read: the values.
+	/// </summary>
+	public sealed class VariableGetTaskIntegersResponse : IResponse
+	{
+		/// <summary>
+		/// Must match VariableGetTaskIntegersRequest.RequestVersion.
+		/// </summary>
+		internal static readonly int RequestVersion = 1755694109;
+
+		private VariableGetTaskIntegersResponse()
+		{
+		}
+
+		public VariableGetTaskIntegersResponse(long[] values)
+		{
+			this.Values = values;
+		}
+
+		/// <summary>The values read.</summary>
+		public long[] Values { get; internal set; } = new long[0];
+
+		internal int Values_Length
+		{
+			get { return Values.Length; }
+		}
+
+		internal static VariableGetTaskIntegersResponse CreateFrom(Message message)
+		{
+			if (message == null)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_NullRequestGiven();
+			}
+
+			if (message.RoutingKey.Opcode != 3)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageOpcodeMismatch();
+			}
+
+			if (message.RoutingKey.Subcode != 151)
+			{
+				throw ExceptionResolver.InternalErrorException_RequestTranslation_MessageSubcodeMismatch();
+			}
+
+			var response = new VariableGetTaskIntegersResponse();
+
+			using (var reader = new BinaryReader(new MemoryStream(message.Data)))
+			{
+				if (reader.ReadInt32() != RequestVersion)
+				{
+					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
+				}
+
+				response.Values = SerializationHelper.CreateArray(readArrayLength(reader), () => default(long));
+				SerializationHelper.DeserializeArray(response.Values, () => reader.ReadInt64());
+
+				if (reader.BaseStream.Position != message.Data.Length)
+				{
+					throw new InvalidDataException("Deserialization did not read the entire buffer.");
+				}
+			}
+
+			return response;
+		}
+
+		Message IResponse.ToMessage(int contextKey)
+		{
+			var messageData = new byte[getMessageDataSize()];
+
+			using (var writer = new BinaryWriter(new MemoryStream(messageData)))
+			{
+				writer.Write(RequestVersion);
+				writer.Write(this.Values.Length);
+				SerializationHelper.SerializeArray(this.Values, (serialize_value) => writer.Write(serialize_value));
+				if (writer.BaseStream.Position != messageData.Length)
+				{
+					throw new InvalidDataException("Serialization did not fill up the expected buffer size.");
+				}
+			}
+
+			return new Message(new RoutingKey(3, 151, contextKey), messageData);
+		}
+
+		private int getMessageDataSize()
+		{
+			return sizeof(int)
+				+ sizeof(int) + (sizeof(long) * this.Values.Length);
+		}
+
+		private static int readArrayLength(BinaryReader reader)
+		{
+			var length = reader.ReadInt32();
+			if (length < 0 || length > reader.BaseStream.Length - reader.BaseStream.Position)
+			{
+				throw new InvalidDataException("Array length exceeds the remaining message data.");
+			}
+			return length;
+		}
+	}
+}
