@@ -76,8 +76,7 @@ namespace Garvaren.Automation1.DotNet
 
         private object getActiveNumericParmaeter(Parameter parameter)
         {
-            // Gantry primary axes are excluded so that only the one requested value comes back.
-            var request = new ParameterGetDoublesRequest(includeGantryPrimaryAxes: false, new[] { new ParameterIdContextPair(parameter.Id, parameter.ContextKey) });
+            var request = new ParameterGetDoublesRequest(queryDrives: false, new[] { new ParameterIdContextPair(parameter.Id, parameter.ContextKey) });
             ParameterGetDoublesResponse response = requester.Send.SmcParameterGetDoubles(request);
 
             if (response.Values.Length != 1)

@@ -7,7 +7,6 @@ using System.Threading;
 using Garvaren.Automation1.Communication;
 using Garvaren.Automation1.Communication.Requests.Sequence;
 using Garvaren.Automation1.Communication.Requests.Smc;
-using Garvaren.Automation1.Communication.Responses.Smc;
 
 
 namespace Garvaren.Automation1.DotNet
@@ -96,7 +95,7 @@ namespace Garvaren.Automation1.DotNet
 
                 var results = status.GetStatusItems(configuration);
 
-                var isRunning = (TaskState)results.Task[TaskStatusItem.TaskState, TaskIndex].Value == TaskState.Running;
+                var isRunning = (TaskState)results.Task[TaskStatusItem.TaskState, TaskIndex].Value == TaskState.QueueRunning;
                 var lineNumber = (int)results.Task[TaskStatusItem.CommandQueueLineNumber, TaskIndex].Value;
                 var executedCount = (int)results.Task[TaskStatusItem.CommandQueueExecutedCount, TaskIndex].Value;
                 var unexecutedCount = (int)results.Task[TaskStatusItem.CommandQueueUnexecutedCount, TaskIndex].Value;

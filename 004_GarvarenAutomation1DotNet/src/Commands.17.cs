@@ -27,7 +27,7 @@ namespace Garvaren.Automation1.DotNet
             /// <para>The task to execute the command.</para>
             /// <para>Not required for single-task controllers.</para>
             /// </param>
-            public void SetupAxisSpeed([System.Diagnostics.CodeAnalysis.NotNull()] string [] axes, double [] speeds, string executionTaskName)
+            public void SetupAxisSpeed([JetBrains.Annotations.NotNull()] string [] axes, double [] speeds, string executionTaskName)
             {
                 // Null is rejected here, before the loop reads the array.
                 if (null == axes)

@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.SocketCommands;
 
 namespace Garvaren.Automation1.DotNet
 {

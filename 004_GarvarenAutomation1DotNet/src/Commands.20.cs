@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Internal;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -9,20 +9,8 @@ namespace Garvaren.Automation1.DotNet
 		/// <summary>
 		/// Provides access to IO commands.
 		/// </summary>
-		public sealed class IOCommands
+		public sealed partial class IOCommands
 		{
-			/// <summary>
-			/// The axis set is read through Value on every validation, so each call checks against
-			/// whatever axis set the lazy wrapper currently holds rather than a copy taken when
-			/// this object was built.
-			/// </summary>
-			private readonly RefreshableLazy<AxisSet> refreshableAxisSet;
-
-			/// <summary>
-			/// Every command built in this class goes out through this executer; this class only
-			/// validates arguments and formats AeroScript text.
-			/// </summary>
-			private readonly ICommandExecuter commandExecuter;
     
 			/// <summary>
 			/// Configure the analog output to a pulse training vector.

@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using System.Security;
 
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.DataStructures;
 
 namespace Garvaren.Automation1.DotNet
 {

@@ -57,7 +57,7 @@ namespace Garvaren.Automation1.DotNet
         {
             // The properties are assigned inside the initializer, so each property and its
             // AllParameters entry are the same object.
-            var allParameters = new List<Parameter>
+            var allParameters = new List<Parameter>(new Parameter[]
             {
                 this.AsciiInterfaceFaultCharacter = new IntegerParameter(ControllerContext.System, contextKey, 120, "AsciiInterfaceFaultCharacter", null, 35, 127, 1, getParameter, setParameter),
                 this.AsciiInterfaceInvalidCharacter = new IntegerParameter(ControllerContext.System, contextKey, 119, "AsciiInterfaceInvalidCharacter", null, 33, 127, 1, getParameter, setParameter),
@@ -65,7 +65,7 @@ namespace Garvaren.Automation1.DotNet
                 this.AsciiInterfaceSetup = new IntegerParameter(ControllerContext.System, contextKey, 100, "AsciiInterfaceSetup", null, 65536, null, null, getParameter, setParameter),
                 this.AsciiInterfaceSuccessCharacter = new IntegerParameter(ControllerContext.System, contextKey, 118, "AsciiInterfaceSuccessCharacter", null, 37, 127, 1, getParameter, setParameter),
                 this.AsciiInterfaceTerminatingCharacter = new IntegerParameter(ControllerContext.System, contextKey, 117, "AsciiInterfaceTerminatingCharacter", null, 10, 127, 0, getParameter, setParameter),
-            };
+            });
 
             // Wrapping the list in a read-only view stops callers from adding or removing
             // parameters through AllParameters.

@@ -41,10 +41,10 @@ namespace Garvaren.Automation1.DotNet
 		{
 			switch (changeKind)
 			{
-				case FileSystemChangeKind.Set:
+				case FileSystemChangeKind.Modified:
 					return ConfigurationChangeType.Set;
 
-				case FileSystemChangeKind.Removed:
+				case FileSystemChangeKind.Deleted:
 					return ConfigurationChangeType.Removed;
 
 				// Any other change kind throws rather than being mapped to Unchanged.

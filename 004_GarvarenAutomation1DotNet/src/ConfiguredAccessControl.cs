@@ -30,7 +30,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// The oldest compatible version is passed so files older than the supported format are
 			// refused here, not misread below.
-			VersionedXmlFile.LoadXmlFromBytes(content, Constants.OldestCompatibleAccessControlFileVersion, out XElement rootElement);
+			VersionedXmlFile.LoadXmlFromBytes(content, Constants.SupportedAccessControlSchemaVersion, Constants.OldestCompatibleAccessControlFileVersion, out XElement rootElement);
 
 			// The null-conditional guards a load that yields no root element; that case and a
 			// missing IsEnabled element both end at the same error.
@@ -58,6 +58,7 @@ namespace Garvaren.Automation1.DotNet
 		internal override byte[] GetBytes()
 		{
 			return VersionedXmlFile.CreateAsBytes(
+				Constants.SupportedAccessControlSchemaVersion,
 				Constants.OldestCompatibleAccessControlFileVersion,
 				new XElement(nameof(IsEnabled), IsEnabled));
 		}

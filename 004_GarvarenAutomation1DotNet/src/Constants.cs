@@ -59,6 +59,11 @@ namespace Garvaren.Automation1.DotNet
         internal static int DefaultTaskIndex { get; } = 1;
 
         /// <summary>
+        /// Gets the context key of system parameters and other items of the system context.
+        /// </summary>
+        internal static int SystemContextKey { get; } = 0;
+
+        /// <summary>
         /// Gets the IP address of the controller for drive based products.
         /// </summary>
         internal static string DriveBasedControllerUsbIpAddress { get; } = "192.168.7.1";

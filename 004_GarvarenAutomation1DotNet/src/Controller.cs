@@ -143,13 +143,13 @@ namespace Garvaren.Automation1.DotNet
                 (serverHeartbeatEvent, metadata) =>
                 {
                     // Do nothing.  The fact that the event is sent will let the API layer know that communication is live.
-                });
+                }, Constants.SystemContextKey);
             // State events arrive on another thread. The handler clears the flags that Start, Stop
             // and Reset wait on, so it must be registered before any of them can be called.
             this.Requester.Register.SequenceOnControllerStateChanged((controllerStateChangeEvent, metadata) =>
             {
                 this.handleControllerStateChange(controllerStateChangeEvent);
-            });
+            }, Constants.SystemContextKey);
 
             // A failure to register for file-system events is ignored, so the constructor still
             // returns a working Controller. In that case the Files.Changed and Configuration
@@ -164,7 +164,7 @@ namespace Garvaren.Automation1.DotNet
                     {
                         // Only a change to the compiler mappings file clears the include and
                         // import cache; other configuration changes keep it.
-                        if (fileSystemChangedEvent.ConfigurationFileChanges.Any(change => change.FileType.Value == ConfigurationFileType.CompilerMappingsFile))
+                        if (fileSystemChangedEvent.ConfigurationFileChanges.Any(change => change.FileType.Value == ConfigurationFileType.AeroScriptMappings))
                         {
                             this.refreshableCompilerIncludeAndImportCache.Refresh();
                         }
@@ -189,7 +189,7 @@ namespace Garvaren.Automation1.DotNet
                     {
                         // INTENTIONALLY EMPTY
                     }
-                });
+                }, Constants.SystemContextKey);
             }
             catch
             {
@@ -322,7 +322,7 @@ namespace Garvaren.Automation1.DotNet
             TcpNetworkLayer tcpNetworkLayer = TcpNetworkLayer.ConnectTo(host, port);
             try
             {
-                ClientRequestLayer requestLayer = ClientRequestLayer.LogIn(tcpNetworkLayer, userName, password);
+                ClientRequestLayer requestLayer = ClientRequestLayer.LogIn(tcpNetworkLayer, userName, password, null);
                 return new Controller(requestLayer, host, port);
             }
             catch (Exception)
@@ -403,7 +403,7 @@ namespace Garvaren.Automation1.DotNet
             TlsNetworkLayer tlsNetworkLayer = TlsNetworkLayer.ConnectToSecure(host, Requester.DefaultTlsPort, expectedCertificate);
             try
             {
-                ClientRequestLayer requestLayer = ClientRequestLayer.LogIn(tlsNetworkLayer, userName, password);
+                ClientRequestLayer requestLayer = ClientRequestLayer.LogIn(tlsNetworkLayer, userName, password, null);
                 return new Controller(requestLayer, host, Requester.DefaultTlsPort);
             }
             catch (Exception)
@@ -478,7 +478,7 @@ namespace Garvaren.Automation1.DotNet
                     this.isStarting = true;
                 }
 
-                this.Requester.Send.SequenceStartAndInitialize(new StartAndInitializeRequest(ControllerRunLevel.Running));
+                this.Requester.Send.SequenceStartAndInitialize(new StartAndInitializeRequest(ControllerRunLevel.Full));
 
                 bool shouldWaitForStarting;
                 lock (this.controllerStateLock)
@@ -585,7 +585,7 @@ namespace Garvaren.Automation1.DotNet
                     this.isResetting = true;
                 }
 
-                this.Requester.Send.SequenceResetAndInitialize(new ResetAndInitializeRequest(ControllerRunLevel.Running));
+                this.Requester.Send.SequenceResetAndInitialize(new ResetAndInitializeRequest(ControllerRunLevel.Full));
 
                 bool isWaitingForResetting;
                 lock (this.controllerStateLock)
@@ -678,44 +678,44 @@ namespace Garvaren.Automation1.DotNet
             // Handle internal stuff.
             var previousState = controllerStateChangeEvent.PreviousState;
             var currentState = controllerStateChangeEvent.CurrentState;
-            if (previousState == ControllerState.Uninitialized && currentState == ControllerState.EnteringDeviceConfigurationMode)
+            if (previousState == ControllerState.Dead && currentState == ControllerState.EnteringDeviceConfigurationMode)
             {
                 this.handleEnteringDeviceConfigurationMode(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Uninitialized && currentState == ControllerState.Starting)
+            else if (previousState == ControllerState.Dead && currentState == ControllerState.EnteringFullRunningMode)
             {
                 this.handleStarting(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.EnteringDeviceConfigurationMode && currentState == ControllerState.InDeviceConfigurationMode)
+            else if (previousState == ControllerState.EnteringDeviceConfigurationMode && currentState == ControllerState.DeviceConfigurationMode)
             {
                 this.handleEnteredDeviceConfigurationMode(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.InDeviceConfigurationMode && currentState == ControllerState.Uninitialized)
+            else if (previousState == ControllerState.DeviceConfigurationMode && currentState == ControllerState.Dead)
             {
                 this.handleExitedDeviceConfigurationMode(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Starting && currentState == ControllerState.Running)
+            else if (previousState == ControllerState.EnteringFullRunningMode && currentState == ControllerState.FullRunningMode)
             {
                 this.handleStarted(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Running && currentState == ControllerState.Uninitialized)
+            else if (previousState == ControllerState.FullRunningMode && currentState == ControllerState.Dead)
             {
                 this.handleStopped(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Running && currentState == ControllerState.EnteringDeviceConfigurationMode)
+            else if (previousState == ControllerState.FullRunningMode && currentState == ControllerState.EnteringDeviceConfigurationMode)
             {
                 this.handleStopped(controllerStateChangeEvent);
                 this.handleEnteringDeviceConfigurationMode(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Running && currentState == ControllerState.Resetting)
+            else if (previousState == ControllerState.FullRunningMode && currentState == ControllerState.Resetting)
             {
                 this.handleResetting(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Resetting && currentState == ControllerState.Uninitialized)
+            else if (previousState == ControllerState.Resetting && currentState == ControllerState.Dead)
             {
                 this.handleStopped(controllerStateChangeEvent);
             }
-            else if (previousState == ControllerState.Resetting && currentState == ControllerState.Running)
+            else if (previousState == ControllerState.Resetting && currentState == ControllerState.FullRunningMode)
             {
                 this.handleResetDone(controllerStateChangeEvent);
             }

@@ -20,16 +20,16 @@ namespace Garvaren.Automation1.DotNet
 			this.controllerEventArgsCreator = controllerEventArgsCreator ?? throw new ArgumentNullException(nameof(controllerEventArgsCreator));
 			// Each file gets the same requester, its file type, a display name and a factory that
 			// builds the typed object from the file's raw bytes.
-			this.ControllerName = new Configuration<ControllerName>(requester, ConfigurationFileType.ControllerName, "Controller Name", bytes => new ControllerName(bytes));
+			this.ControllerName = new Configuration<ControllerName>(requester, ConfigurationFileType.Names, "Controller Name", bytes => new ControllerName(bytes));
 			this.Parameters = new Configuration<ConfiguredParameters>(requester, ConfigurationFileType.Parameters, "Parameters", bytes => new ConfiguredParameters(bytes));
-			this.HyperWireCommunication = new Configuration<HyperWireCommunication>(requester, ConfigurationFileType.HyperWireCommunicationFile, "HyperWire Communication", bytes => new HyperWireCommunication(bytes));
-			this.HyperWireCard = new Configuration<ConfiguredHyperWireCard>(requester, ConfigurationFileType.HyperWireCardFile, "HyperWire Card", bytes => new ConfiguredHyperWireCard(bytes));
-			this.Calibration1DFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Calibration1D, "Calibration 1D File", bytes => new CalibrationFile(bytes));
-			this.Calibration2DFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Calibration2D, "Calibration 2D File", bytes => new CalibrationFile(bytes));
-			this.Galvo2DCalibrationFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Galvo2DCalibration, "Galvo 2D Calibration File", bytes => new CalibrationFile(bytes));
-			this.GalvoPowerCorrectionFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.GalvoPowerCorrection, "Galvo Power Correction File", bytes => new CalibrationFile(bytes));
+			this.HyperWireCommunication = new Configuration<HyperWireCommunication>(requester, ConfigurationFileType.HyperWireCommunication, "HyperWire Communication", bytes => new HyperWireCommunication(bytes));
+			this.HyperWireCard = new Configuration<ConfiguredHyperWireCard>(requester, ConfigurationFileType.HyperWireCard, "HyperWire Card", bytes => new ConfiguredHyperWireCard(bytes));
+			this.Calibration1DFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Calibration1DFile, "Calibration 1D File", bytes => new CalibrationFile(bytes));
+			this.Calibration2DFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Calibration2DFile, "Calibration 2D File", bytes => new CalibrationFile(bytes));
+			this.Galvo2DCalibrationFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.Galvo2DCalibrationFile, "Galvo 2D Calibration File", bytes => new CalibrationFile(bytes));
+			this.GalvoPowerCorrectionFile = new Configuration<CalibrationFile>(requester, ConfigurationFileType.GalvoPowerCorrectionFile, "Galvo Power Correction File", bytes => new CalibrationFile(bytes));
 			this.ProgramAutomation = new Configuration<ConfiguredProgramAutomation>(requester, ConfigurationFileType.ProgramAutomation, "Program Automation", bytes => new ConfiguredProgramAutomation(bytes));
-			this.ControllerStartUp = new Configuration<ConfiguredControllerStartUp>(requester, ConfigurationFileType.ControllerStartUp, "Controller Start-up", bytes => new ConfiguredControllerStartUp(bytes));
+			this.ControllerStartUp = new Configuration<ConfiguredControllerStartUp>(requester, ConfigurationFileType.StartUp, "Controller Start-up", bytes => new ConfiguredControllerStartUp(bytes));
 			this.AeroScriptMappings = new Configuration<ConfiguredAeroScriptMappings>(requester, ConfigurationFileType.AeroScriptMappings, "AeroScript Mappings", bytes => new ConfiguredAeroScriptMappings(bytes));
 		}
 
@@ -153,21 +153,21 @@ namespace Garvaren.Automation1.DotNet
 				// this class exposes as properties.
 				this.onChanged(
 					this.controllerEventArgsCreator.CreateConfigurationChangedEventArgs(
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.ControllerName)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Names)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Parameters)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.HyperWireCommunicationFile)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.HyperWireCardFile)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Calibration1D)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Calibration2D)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Galvo2DCalibration)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.GalvoPowerCorrection)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.HyperWireCommunication)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.HyperWireCard)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Calibration1DFile)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Calibration2DFile)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Galvo2DCalibrationFile)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.GalvoPowerCorrectionFile)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.AxisMapping)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.SafetySetup)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.AuxInput)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.ProgramAutomation)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.AuxOutput)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.AeroScriptInteractiveCommand)),
-						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.ControllerStartUp)),
+						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.StartUp)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.AeroScriptMappings)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.Sm1kUpgradeSettings)),
 						ConfigurationChange.CreateFrom(changes.SingleOrDefault(change => change.FileType.Value == ConfigurationFileType.OsConfig)),

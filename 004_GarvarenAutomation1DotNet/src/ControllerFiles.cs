@@ -26,7 +26,7 @@ namespace Garvaren.Automation1.DotNet
         /// <summary>
         /// Gets whether the controller file was changed.
         /// </summary>
-        public bool HasChanged => this.TypeOfChange != ControllerFileChangeType.NotChanged;
+        public bool HasChanged => this.TypeOfChange != ControllerFileChangeType.Unchanged;
 
         /// <summary>
         /// Gets the kind of change that was made to the controller file.

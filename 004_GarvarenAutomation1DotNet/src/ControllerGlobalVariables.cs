@@ -1,5 +1,5 @@
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Requests.Sequence;
+using Garvaren.Automation1.Communication.Requests.Smc;
 using System;
 using System.Linq;
 
@@ -34,7 +34,7 @@ namespace Garvaren.Automation1.DotNet
 			// A count of one is requested, so First reads the only element; if the controller
 			// returns no values, First throws InvalidOperationException rather than returning a
 			// default.
-			return requester.Send.SequenceSmcVariableGetGlobalIntegers(new SmcVariableGetGlobalIntegersRequest(globalIntegerIndex, 1)).Values.First();
+			return requester.Send.SmcVariableGetGlobalIntegers(new VariableGetGlobalIntegersRequest(globalIntegerIndex, 1)).Values.First();
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			// The response array is returned as is, so its length is whatever the controller sent
 			// back and the caller receives that array itself.
-			return requester.Send.SequenceSmcVariableGetGlobalIntegers(new SmcVariableGetGlobalIntegersRequest(startingGlobalIntegerIndex, numberOfVariables)).Values;
+			return requester.Send.SmcVariableGetGlobalIntegers(new VariableGetGlobalIntegersRequest(startingGlobalIntegerIndex, numberOfVariables)).Values;
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Garvaren.Automation1.DotNet
 			// Only numberOfVariables elements are copied from the response; if the controller
 			// returns fewer, Array.Copy throws ArgumentException and the target array may already
 			// be partly written.
-			Array.Copy(requester.Send.SequenceSmcVariableGetGlobalIntegers(new SmcVariableGetGlobalIntegersRequest(startingGlobalIntegerIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetGlobalIntegers(new VariableGetGlobalIntegersRequest(startingGlobalIntegerIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			// A single value goes out as a one-element array, using the same range request as
 			// SetIntegers.
-			requester.Send.SequenceSmcVariableSetGlobalIntegers(new SmcVariableSetGlobalIntegersRequest(globalIntegerIndex, new[] { integerValue }));
+			requester.Send.SmcVariableSetGlobalIntegers(new VariableSetGlobalIntegersRequest(globalIntegerIndex, new[] { integerValue }));
 		}
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// The caller's array is passed straight into the request without a copy, so it should
 			// not be changed while the call is running.
-			requester.Send.SequenceSmcVariableSetGlobalIntegers(new SmcVariableSetGlobalIntegersRequest(startingGlobalIntegerIndex, integerValues));
+			requester.Send.SmcVariableSetGlobalIntegers(new VariableSetGlobalIntegersRequest(startingGlobalIntegerIndex, integerValues));
 		}
 
 		/// <summary>
@@ -152,7 +152,7 @@ namespace Garvaren.Automation1.DotNet
 			// takes a whole array and would otherwise send every element of the caller's buffer.
 			var valuesToSet = new long[numberOfVariables];
 			Array.Copy(integerValues, integerValuesOffset, valuesToSet, 0, numberOfVariables);
-			requester.Send.SequenceSmcVariableSetGlobalIntegers(new SmcVariableSetGlobalIntegersRequest(startingGlobalIntegerIndex, valuesToSet));
+			requester.Send.SmcVariableSetGlobalIntegers(new VariableSetGlobalIntegersRequest(startingGlobalIntegerIndex, valuesToSet));
 		}
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			// Same rule as GetInteger: a count of one is requested, and an empty response makes
 			// First throw.
-			return requester.Send.SequenceSmcVariableGetGlobalReals(new SmcVariableGetGlobalRealsRequest(globalRealIndex, 1)).Values.First();
+			return requester.Send.SmcVariableGetGlobalReals(new VariableGetGlobalRealsRequest(globalRealIndex, 1)).Values.First();
 		}
 
 		/// <summary>
@@ -181,7 +181,7 @@ namespace Garvaren.Automation1.DotNet
 		/// <returns>The values of the range of variables.</returns>
 		public double[] GetReals(int startingGlobalRealIndex, int numberOfVariables)
 		{
-			return requester.Send.SequenceSmcVariableGetGlobalReals(new SmcVariableGetGlobalRealsRequest(startingGlobalRealIndex, numberOfVariables)).Values;
+			return requester.Send.SmcVariableGetGlobalReals(new VariableGetGlobalRealsRequest(startingGlobalRealIndex, numberOfVariables)).Values;
 		}
 
 		/// <summary>
@@ -212,7 +212,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// Values are copied into the caller's array at the offset, and the response array
 			// itself is then dropped.
-			Array.Copy(requester.Send.SequenceSmcVariableGetGlobalReals(new SmcVariableGetGlobalRealsRequest(startingGlobalRealIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetGlobalReals(new VariableGetGlobalRealsRequest(startingGlobalRealIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -225,7 +225,7 @@ namespace Garvaren.Automation1.DotNet
 		/// <param name="realValue">The value to set the variable to.</param>
 		public void SetReal(int globalRealIndex, double realValue)
 		{
-			requester.Send.SequenceSmcVariableSetGlobalReals(new SmcVariableSetGlobalRealsRequest(globalRealIndex, new[] { realValue }));
+			requester.Send.SmcVariableSetGlobalReals(new VariableSetGlobalRealsRequest(globalRealIndex, new[] { realValue }));
 		}
 
 		/// <summary>
@@ -243,7 +243,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(realValues));
 			}
 
-			requester.Send.SequenceSmcVariableSetGlobalReals(new SmcVariableSetGlobalRealsRequest(startingGlobalRealIndex, realValues));
+			requester.Send.SmcVariableSetGlobalReals(new VariableSetGlobalRealsRequest(startingGlobalRealIndex, realValues));
 		}
 
 		/// <summary>
@@ -274,7 +274,7 @@ namespace Garvaren.Automation1.DotNet
 			// of the caller's array.
 			var valuesToSet = new double[numberOfVariables];
 			Array.Copy(realValues, realValuesOffset, valuesToSet, 0, numberOfVariables);
-			requester.Send.SequenceSmcVariableSetGlobalReals(new SmcVariableSetGlobalRealsRequest(startingGlobalRealIndex, valuesToSet));
+			requester.Send.SmcVariableSetGlobalReals(new VariableSetGlobalRealsRequest(startingGlobalRealIndex, valuesToSet));
 		}
 
 		/// <summary>
@@ -289,7 +289,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			// The raw string values are first converted with ToStringArray, and then only the
 			// first one is taken, because only a single variable was requested.
-			return requester.Send.SequenceSmcVariableGetGlobalStrings(new SmcVariableGetGlobalStringsRequest(globalStringIndex, 1)).Values.ToStringArray().First();
+			return requester.Send.SmcVariableGetGlobalStrings(new VariableGetGlobalStringsRequest(globalStringIndex, 1)).Values.ToStringArray().First();
 		}
 
 		/// <summary>
@@ -303,7 +303,7 @@ namespace Garvaren.Automation1.DotNet
 		/// <returns>The values of the range of variables.</returns>
 		public string[] GetStrings(int startingGlobalStringIndex, int numberOfVariables)
 		{
-			return requester.Send.SequenceSmcVariableGetGlobalStrings(new SmcVariableGetGlobalStringsRequest(startingGlobalStringIndex, numberOfVariables)).Values.ToStringArray();
+			return requester.Send.SmcVariableGetGlobalStrings(new VariableGetGlobalStringsRequest(startingGlobalStringIndex, numberOfVariables)).Values.ToStringArray();
 		}
 
 		/// <summary>
@@ -332,7 +332,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// The whole response is converted to strings before the copy, so a count larger than
 			// the response still causes Array.Copy to throw.
-			Array.Copy(requester.Send.SequenceSmcVariableGetGlobalStrings(new SmcVariableGetGlobalStringsRequest(startingGlobalStringIndex, numberOfVariables)).Values.ToStringArray(), 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetGlobalStrings(new VariableGetGlobalStringsRequest(startingGlobalStringIndex, numberOfVariables)).Values.ToStringArray(), 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -352,7 +352,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValue), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetGlobalStrings(new SmcVariableSetGlobalStringsRequest(globalStringIndex, new[] { new StringValue(stringValue) }));
+			requester.Send.SmcVariableSetGlobalStrings(new VariableSetGlobalStringsRequest(globalStringIndex, new[] { new StringValue(stringValue) }));
 		}
 
 		/// <summary>
@@ -377,7 +377,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValues), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetGlobalStrings(new SmcVariableSetGlobalStringsRequest(startingGlobalStringIndex, stringValues.ToStringValueArray()));
+			requester.Send.SmcVariableSetGlobalStrings(new VariableSetGlobalStringsRequest(startingGlobalStringIndex, stringValues.ToStringValueArray()));
 		}
 
 		/// <summary>
@@ -413,7 +413,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValues), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetGlobalStrings(new SmcVariableSetGlobalStringsRequest(startingGlobalStringIndex, valuesToSet.ToStringValueArray()));
+			requester.Send.SmcVariableSetGlobalStrings(new VariableSetGlobalStringsRequest(startingGlobalStringIndex, valuesToSet.ToStringValueArray()));
 		}
 	}
 }

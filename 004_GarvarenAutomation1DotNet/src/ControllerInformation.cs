@@ -1,6 +1,5 @@
 using System;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Requests.Controller;
 using Garvaren.Automation1.Communication.Requests.ControllerCapabilities;
 using Garvaren.Automation1.Communication.Requests.Server;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using ControllerException = Garvaren.Automation1.Communication.ControllerException;
 using ExceptionResolver = Garvaren.Automation1.Communication.ExceptionResolver;
 using Requester = Garvaren.Automation1.Communication.Requester;
 

@@ -1,5 +1,5 @@
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Requests.Sequence;
+using Garvaren.Automation1.Communication.Requests.Smc;
 using System;
 using System.Linq;
 
@@ -40,7 +40,7 @@ namespace Garvaren.Automation1.DotNet
 			assertIsNotReservedOrInvalidTask(taskIndex);
 			// The index is cast to uint only after validation has passed; the request is for one
 			// value, and First throws if the response comes back empty.
-			return requester.Send.SequenceSmcVariableGetTaskIntegers(new SmcVariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayIndex, 1)).Values.First();
+			return requester.Send.SmcVariableGetTaskIntegers(new VariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayIndex, 1)).Values.First();
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace Garvaren.Automation1.DotNet
 		public long[] GetIntegers(int taskIndex, int taskIntegerArrayStartingIndex, int numberOfVariables)
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
-			return requester.Send.SequenceSmcVariableGetTaskIntegers(new SmcVariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, numberOfVariables)).Values;
+			return requester.Send.SmcVariableGetTaskIntegers(new VariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, numberOfVariables)).Values;
 		}
 
 		/// <summary>
@@ -122,7 +122,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// The number of values copied is numberOfVariables; a shorter response makes
 			// Array.Copy throw after the request has already been sent.
-			Array.Copy(requester.Send.SequenceSmcVariableGetTaskIntegers(new SmcVariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetTaskIntegers(new VariableGetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -155,7 +155,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
 			// A single value goes out as a one-element array through the range request.
-			requester.Send.SequenceSmcVariableSetTaskIntegers(new SmcVariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayIndex, new[] { integerValue }));
+			requester.Send.SmcVariableSetTaskIntegers(new VariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayIndex, new[] { integerValue }));
 		}
 
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Garvaren.Automation1.DotNet
 			}
 
 			// The caller's array is placed in the request without being copied.
-			requester.Send.SequenceSmcVariableSetTaskIntegers(new SmcVariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, integerValues));
+			requester.Send.SmcVariableSetTaskIntegers(new VariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, integerValues));
 		}
 
 		/// <summary>
@@ -239,7 +239,7 @@ namespace Garvaren.Automation1.DotNet
 			// the caller's whole buffer.
 			var valuesToSet = new long[numberOfVariables];
 			Array.Copy(integerValues, integerValuesOffset, valuesToSet, 0, numberOfVariables);
-			requester.Send.SequenceSmcVariableSetTaskIntegers(new SmcVariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, valuesToSet));
+			requester.Send.SmcVariableSetTaskIntegers(new VariableSetTaskIntegersRequest((uint)taskIndex, taskIntegerArrayStartingIndex, valuesToSet));
 		}
 
 		/// <summary>
@@ -272,7 +272,7 @@ namespace Garvaren.Automation1.DotNet
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
 			// Same one-value rule as GetInteger: First throws if the response is empty.
-			return requester.Send.SequenceSmcVariableGetTaskReals(new SmcVariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayIndex, 1)).Values.First();
+			return requester.Send.SmcVariableGetTaskReals(new VariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayIndex, 1)).Values.First();
 		}
 
 		/// <summary>
@@ -302,7 +302,7 @@ namespace Garvaren.Automation1.DotNet
 		public double[] GetReals(int taskIndex, int taskRealArrayStartingIndex, int numberOfVariables)
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
-			return requester.Send.SequenceSmcVariableGetTaskReals(new SmcVariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, numberOfVariables)).Values;
+			return requester.Send.SmcVariableGetTaskReals(new VariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, numberOfVariables)).Values;
 		}
 
 		/// <summary>
@@ -349,7 +349,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// This is a read from the controller; the caller's array is written only from the
 			// offset onward and only for count elements.
-			Array.Copy(requester.Send.SequenceSmcVariableGetTaskReals(new SmcVariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetTaskReals(new VariableGetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, numberOfVariables)).Values, 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -381,7 +381,7 @@ namespace Garvaren.Automation1.DotNet
 		public void SetReal(int taskIndex, int taskRealArrayIndex, double realValue)
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
-			requester.Send.SequenceSmcVariableSetTaskReals(new SmcVariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayIndex, new[] { realValue }));
+			requester.Send.SmcVariableSetTaskReals(new VariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayIndex, new[] { realValue }));
 		}
 
 		/// <summary>
@@ -416,7 +416,7 @@ namespace Garvaren.Automation1.DotNet
 			}
 
 			// The caller's array is passed without a copy.
-			requester.Send.SequenceSmcVariableSetTaskReals(new SmcVariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, realValues));
+			requester.Send.SmcVariableSetTaskReals(new VariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, realValues));
 		}
 
 		/// <summary>
@@ -461,7 +461,7 @@ namespace Garvaren.Automation1.DotNet
 			// The slice is copied so that only numberOfVariables values go to the controller.
 			var valuesToSet = new double[numberOfVariables];
 			Array.Copy(realValues, realValuesOffset, valuesToSet, 0, numberOfVariables);
-			requester.Send.SequenceSmcVariableSetTaskReals(new SmcVariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, valuesToSet));
+			requester.Send.SmcVariableSetTaskReals(new VariableSetTaskRealsRequest((uint)taskIndex, taskRealArrayStartingIndex, valuesToSet));
 		}
 
 		/// <summary>
@@ -494,7 +494,7 @@ namespace Garvaren.Automation1.DotNet
 			assertIsNotReservedOrInvalidTask(taskIndex);
 			// The values are converted to strings and then the single requested one is taken; an
 			// empty response makes First throw.
-			return requester.Send.SequenceSmcVariableGetTaskStrings(new SmcVariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayIndex, 1)).Values.ToStringArray().First();
+			return requester.Send.SmcVariableGetTaskStrings(new VariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayIndex, 1)).Values.ToStringArray().First();
 		}
 
 		/// <summary>
@@ -524,7 +524,7 @@ namespace Garvaren.Automation1.DotNet
 		public string[] GetStrings(int taskIndex, int taskStringArrayStartingIndex, int numberOfVariables)
 		{
 			assertIsNotReservedOrInvalidTask(taskIndex);
-			return requester.Send.SequenceSmcVariableGetTaskStrings(new SmcVariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, numberOfVariables)).Values.ToStringArray();
+			return requester.Send.SmcVariableGetTaskStrings(new VariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, numberOfVariables)).Values.ToStringArray();
 		}
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace Garvaren.Automation1.DotNet
 
 			// The converted response is copied into the caller's array at the offset, for count
 			// elements.
-			Array.Copy(requester.Send.SequenceSmcVariableGetTaskStrings(new SmcVariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, numberOfVariables)).Values.ToStringArray(), 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
+			Array.Copy(requester.Send.SmcVariableGetTaskStrings(new VariableGetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, numberOfVariables)).Values.ToStringArray(), 0, arrayToPopulate, arrayToPopulateOffset, numberOfVariables);
 		}
 
 		/// <summary>
@@ -609,7 +609,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValue), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetTaskStrings(new SmcVariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayIndex, new[] { new StringValue(stringValue) }));
+			requester.Send.SmcVariableSetTaskStrings(new VariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayIndex, new[] { new StringValue(stringValue) }));
 		}
 
 		/// <summary>
@@ -650,7 +650,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValues), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetTaskStrings(new SmcVariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, stringValues.ToStringValueArray()));
+			requester.Send.SmcVariableSetTaskStrings(new VariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, stringValues.ToStringValueArray()));
 		}
 
 		/// <summary>
@@ -702,7 +702,7 @@ namespace Garvaren.Automation1.DotNet
 				throw new ArgumentNullException(nameof(stringValues), "AeroScript strings cannot be null. Use an empty string instead.");
 			}
 
-			requester.Send.SequenceSmcVariableSetTaskStrings(new SmcVariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, valuesToSet.ToStringValueArray()));
+			requester.Send.SmcVariableSetTaskStrings(new VariableSetTaskStringsRequest((uint)taskIndex, taskStringArrayStartingIndex, valuesToSet.ToStringValueArray()));
 		}
 
 		/// <summary>

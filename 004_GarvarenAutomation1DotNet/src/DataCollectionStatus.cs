@@ -28,9 +28,9 @@ namespace Garvaren.Automation1.DotNet
             // In continuous mode this flag shows that the buffer has wrapped, so the earliest
             // collected points may already have been overwritten.
             HasOverflowed = hasOverflowed;
-            // The boolean is turned into a mode here, so true always gives ContinuousMode and
-            // false always gives FiniteMode.
-            Mode = isContinuousMode ? DataCollectionMode.ContinuousMode : DataCollectionMode.FiniteMode;
+            // The boolean is turned into a mode here, so true always gives Continuous and
+            // false always gives Snapshot.
+            Mode = isContinuousMode ? DataCollectionMode.Continuous : DataCollectionMode.Snapshot;
             AppDataCollectTriggerId = appDataCollectTriggerId;
             IsAppDataCollectCommand = isAppDataCollectCommand;
         }

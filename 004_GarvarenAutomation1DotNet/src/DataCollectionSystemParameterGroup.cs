@@ -36,11 +36,11 @@ namespace Garvaren.Automation1.DotNet
         {
             // The property and list entry share one instance per parameter. Reordering the entries
             // changes only the order of AllParameters.
-            var allParameters = new List<Parameter>
+            var allParameters = new List<Parameter>(new Parameter[]
             {
                 this.DataCollectionItems = new IntegerParameter(ControllerContext.System, contextKey, 76, "DataCollectionItems", "#items", 46, 65535, 0, getParameter, setParameter),
                 this.DataCollectionPoints = new IntegerParameter(ControllerContext.System, contextKey, 75, "DataCollectionPoints", "points", 70000, null, 100, getParameter, setParameter),
-            };
+            });
 
             this.AllParameters = allParameters.AsReadOnly();
         }

@@ -25,14 +25,14 @@ namespace Garvaren.Automation1.DotNet
 		/// <param name="contextKey">The context key.</param>
 		/// <param name="parameterId">The id of the parameter.</param>
 		/// <param name="name">The name of the parameter.</param>
-		/// <param name="units">The unit type of the parameter.</param>
+		/// <param name="customUnits">The unit type of the parameter.</param>
 		/// <param name="defaultValue">The default value of the parameter.</param>
-		/// <param name="max">The maximum value of the parameter.</param>
-		/// <param name="min">The minimum value of the parameter.</param>
+		/// <param name="maximumValue">The maximum value of the parameter.</param>
+		/// <param name="minimumValue">The minimum value of the parameter.</param>
 		/// <param name="getter">The function to get the parameter's value.</param>
 		/// <param name="setter">The action to set the parameter's value.</param>
 		internal DoubleParameter(ControllerContext controllerContext, int contextKey, int parameterId, string name,
-			string units, double defaultValue, double? max, double? min, Func<Parameter, object> getter,
+			string customUnits, double defaultValue, double? maximumValue, double? minimumValue, Func<Parameter, object> getter,
 			Action<Parameter, object> setter)
 		{
 			ControllerContext = controllerContext;
@@ -40,10 +40,10 @@ namespace Garvaren.Automation1.DotNet
 
 			Id = parameterId;
 			Name = name;
-			Units = units;
+			Units = customUnits;
 			DefaultValue = defaultValue;
-			Maximum = max;
-			Minimum = min;
+			Maximum = maximumValue;
+			Minimum = minimumValue;
 			// When the getter or setter is null, the parameter falls back to local storage, and
 			// the value never reaches a controller.
 			this.getter = getter ?? ((p)=>localValue);

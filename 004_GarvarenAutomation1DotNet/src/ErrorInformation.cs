@@ -74,6 +74,17 @@ namespace Garvaren.Automation1.DotNet
             return new ErrorInformation(controllerException.Error, controllerException.Message);
         }
 
+        /// <summary>
+        /// Create an error from an error code and the location where it occurred, as an
+        /// <see cref="ErrorCodeException"/> reports them.
+        /// </summary>
+        /// <param name="errorCode">The error code.</param>
+        /// <param name="errorLocation">The location of the error.</param>
+        internal static ErrorInformation CreateFromCodeAndLocation(int errorCode, int errorLocation)
+        {
+            return new ErrorInformation(errorCode, ErrorCodesHelper.GetErrorString(errorCode, errorLocation));
+        }
+
         /// <inheritdoc/>
         public static Boolean operator ==(ErrorInformation left, ErrorInformation right)
         {

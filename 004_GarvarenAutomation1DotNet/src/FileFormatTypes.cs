@@ -587,6 +587,14 @@ namespace Garvaren.Automation1.DotNet
         AbsoluteEncoderBiSS = 9,
         AbsoluteEncoderBiSSwithSineWaveIncremental = 10,
         CapacitanceSensor = 11,
+        /// <summary>
+        /// An optical EnDat encoder, which also gives sine wave incremental signals.
+        /// </summary>
+        OpticalEnDat = AbsoluteEncoderEnDatwithSineWaveIncremental,
+        /// <summary>
+        /// A magnetic EnDat encoder, which gives the absolute position only.
+        /// </summary>
+        MagneticEnDat = AbsoluteEncoderEnDat,
     }
 
     /// <summary>

@@ -18,7 +18,7 @@ namespace Garvaren.Automation1.DotNet
             // The list runs in slot order, Channel, Gain, Period, Phase and Type, which is not ID
             // order: each slot's Type has the lowest ID, then Period, Channel, Gain and Phase. The
             // numeric ID, not the list position, ties a parameter to the controller.
-            var parameters = new List<Parameter> {
+            var parameters = new List<Parameter>(new Parameter[] {
                     HarmonicCancellation0Channel = new IntegerParameter(
                         ControllerContext.Axis,
                         contextKey,
@@ -304,7 +304,7 @@ namespace Garvaren.Automation1.DotNet
                         1,
                         0,
                         getParameter,
-                        setParameter)};
+                        setParameter)});
 
             // AllParameters is a read-only view over the list built above, so callers cannot add
             // or remove entries. It holds 26 entries, five slots of five parameters each plus

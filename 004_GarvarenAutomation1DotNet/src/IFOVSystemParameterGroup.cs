@@ -35,11 +35,11 @@ namespace Garvaren.Automation1.DotNet
         internal IFOVSystemParameterGroup(int contextKey, Func<Parameter, object> getParameter, Action<Parameter, object> setParameter)
         {
             // The list is made read-only at once, and no separate local list is kept.
-            this.AllParameters = new List<Parameter>
+            this.AllParameters = new List<Parameter>(new Parameter[]
             {
                 this.IfovConfigurations = new IntegerParameter(ControllerContext.System, contextKey, 391, "IfovConfigurations", null, 0, 2, 0, getParameter, setParameter),
                 this.IfovMaximumTime = new IntegerParameter(ControllerContext.System, contextKey, 393, "IfovMaximumTime", "time milliseconds", 250, 500, 10, getParameter, setParameter),
-            }.AsReadOnly();
+            }).AsReadOnly();
         }
     }
 }

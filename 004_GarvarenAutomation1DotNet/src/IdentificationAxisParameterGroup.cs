@@ -31,10 +31,10 @@ namespace Garvaren.Automation1.DotNet
         {
             // AxisName uses ID 0 in the Axis context. The default-name entry for this axis fills
             // the unit label slot.
-            this.AllParameters = new List<Parameter>
+            this.AllParameters = new List<Parameter>(new Parameter[]
             {
                 this.AxisName = new StringParameter(ControllerContext.Axis, contextKey, 0, "AxisName", ParameterConstants.DefaultAxisNames[contextKey], "", getParameter, setParameter),
-            }.AsReadOnly();
+            }).AsReadOnly();
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Garvaren.Automation1.DotNet
 	using System.Runtime.InteropServices;
 	using System.Text;
 	using Garvaren.Automation1.Communication;
-	using Garvaren.Automation1.DotNet.Properties;
+	using Resources = Garvaren.Automation1.DotNet.Properties.Resources;
 
 	/// <summary>
 	/// A type that can compile AeroScript programs and libraries into executable bytes.

@@ -51,7 +51,7 @@ namespace Garvaren.Automation1.DotNet
 			GetFilesWithMetadataResponse filesWithMetadata = this.requester.Send.FileGetFilesWithMetadata(new GetFilesWithMetadataRequest(filePaths, fileTypes));
 
 			// FileMode.Create overwrites an existing file at this path.
-			using (var targetFileStream = new FileStream(mdkFilePathToMcd, FileMode.Create, FileAccess.Write))
+			using (var targetFileStream = new FileStream(mdkFilePathToMcd, System.IO.FileMode.Create, FileAccess.Write))
 			using (var archive = new ZipArchive(targetFileStream, ZipArchiveMode.Create, true))
 			{
 				// Information xml
@@ -111,7 +111,7 @@ namespace Garvaren.Automation1.DotNet
 			var userFilesWithMetadataList = new List<UserFileWithMetadata>();
 			var configFilesWithMetadataList = new List<ConfigurationFileWithMetadata>();
 
-			using (var targetFileStream = new FileStream(mdkFilePathToMcd, FileMode.Open, FileAccess.Read))
+			using (var targetFileStream = new FileStream(mdkFilePathToMcd, System.IO.FileMode.Open, FileAccess.Read))
 			using (var archive = new ZipArchive(targetFileStream, ZipArchiveMode.Read, true))
 			{
 				this.validateMcdFileVersion(archive.GetEntry(Constants.McdInformationFileName));
@@ -169,7 +169,7 @@ namespace Garvaren.Automation1.DotNet
 			}
 
 			VersionDetection versionDetection = VersionedXmlFile.LoadXmlFromBytes(ZipHelper.ReadFile(mcdInformationFileEntry), Constants.SupportedMcdSchemaVersion, Constants.OldestCompatibleMcdFileVersion, out XElement fileLoaded);
-			if (versionDetection == VersionDetection.OldVersionDetected)
+			if (versionDetection == VersionDetection.OlderVersionDetected)
 			{
 				throw ExceptionResolver.OperationException_VersionedConfiguration_McdOldVersionDetected();
 			}

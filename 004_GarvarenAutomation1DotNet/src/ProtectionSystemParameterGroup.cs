@@ -46,13 +46,13 @@ namespace Garvaren.Automation1.DotNet
         {
             // Each property is assigned inside the initializer, so it is the same object that
             // AllParameters exposes.
-            var allParameters = new List<Parameter>
+            var allParameters = new List<Parameter>(new Parameter[]
             {
                 this.FaultAckMoveOutOfLimit = new IntegerParameter(ControllerContext.System, contextKey, 279, "FaultAckMoveOutOfLimit", null, 1, 1, 0, getParameter, setParameter),
                 this.RequiredAxes = new IntegerParameter(ControllerContext.System, contextKey, 101, "RequiredAxes", null, 0, null, null, getParameter, setParameter),
                 this.SoftwareEmergencyStopInput = new IntegerParameter(ControllerContext.System, contextKey, 493, "SoftwareEmergencyStopInput", null, 0, null, 0, getParameter, setParameter),
                 this.SoftwareExternalFaultInput = new IntegerParameter(ControllerContext.System, contextKey, 348, "SoftwareExternalFaultInput", null, 0, null, 0, getParameter, setParameter),
-            };
+            });
 
             this.AllParameters = allParameters.AsReadOnly();
         }

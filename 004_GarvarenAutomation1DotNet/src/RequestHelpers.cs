@@ -108,9 +108,9 @@ namespace Garvaren.Automation1.DotNet
                 requester.Send.SmcInfoGetCurrentHyperWireCardInfo(
                     new Garvaren.Automation1.Communication.Requests.Smc
                         .InfoGetCurrentHyperWireCardInfoRequest());
-            // An Ethernet drive network has no PCI card, so null means that no card is active.
-            // Every other communication type is read as PCI.
-            if (response.CommunicationType == ProtocolDriveCommunicationType.Ethernet)
+            // Without drive communication there is no PCI card, so null means that no card is
+            // active. Every other communication type is read as PCI.
+            if (response.CommunicationType == ProtocolDriveCommunicationType.None)
             {
                 // No Active HyperWire Card
                 return null;
@@ -183,7 +183,7 @@ namespace Garvaren.Automation1.DotNet
 
             try
             {
-                var config = requester.Send.FileGetFiles(new Garvaren.Automation1.Communication.Requests.File.GetFilesRequest(new StringValue[] { }, new ConfigurationFileTypeValue[] { new ConfigurationFileTypeValue(ConfigurationFileType.AutomationConfigurationFile) }));
+                var config = requester.Send.FileGetFiles(new Garvaren.Automation1.Communication.Requests.File.GetFilesRequest(new StringValue[] { }, new ConfigurationFileTypeValue[] { new ConfigurationFileTypeValue(ConfigurationFileType.ProgramAutomation) }));
                 // Only the automation configuration file was requested, so it is always at index
                 // 0. Without it there is nothing to include, and only the mappings library, if
                 // any, is returned.

@@ -148,7 +148,7 @@ namespace Garvaren.Automation1.DotNet
 			// feed the same list, so AllParameters follows this order, which is alphabetical by
 			// name rather than by identifier. Each property is assigned inside the expression, so
 			// the property and the list entry are the same object.
-			var parameters = new List< Parameter >
+			var parameters = new List< Parameter >( new Parameter[]
 			{
 				FeedforwardAdvance = new FloatParameter( ControllerContext.Axis, contextKey, 390, "FeedforwardAdvance", "time milliseconds", .25f, 1, 0, getParameter, setParameter ),
 				FeedforwardFilter00CoeffD1 = new FloatParameter( ControllerContext.Axis, contextKey, 463, "FeedforwardFilter00CoeffD1", null, 0, 4, -4, getParameter, setParameter ),
@@ -171,7 +171,7 @@ namespace Garvaren.Automation1.DotNet
 				FeedforwardFilter03CoeffN0 = new FloatParameter( ControllerContext.Axis, contextKey, 475, "FeedforwardFilter03CoeffN0", null, 1, 4, -4, getParameter, setParameter ),
 				FeedforwardFilter03CoeffN1 = new FloatParameter( ControllerContext.Axis, contextKey, 476, "FeedforwardFilter03CoeffN1", null, 0, 4, -4, getParameter, setParameter ),
 				FeedforwardFilter03CoeffN2 = new FloatParameter( ControllerContext.Axis, contextKey, 477, "FeedforwardFilter03CoeffN2", null, 0, 4, -4, getParameter, setParameter )
-			};
+			} );
 			// The three setup values are IntegerParameter with both limits null. This code does
 			// not constrain them on either side.
 			parameters.Add( FeedforwardFilterSetup = new IntegerParameter( ControllerContext.Axis, contextKey, 499, "FeedforwardFilterSetup", null, 0, null, null, getParameter, setParameter ) );

@@ -38,7 +38,7 @@ namespace Garvaren.Automation1.DotNet
             // Each group property is assigned inside the list initializer, so the properties are
             // set before AllParameters is built from them below. Moving this block after that list
             // would read null groups.
-            this.AllGroups = new List<ParameterGroup>()
+            this.AllGroups = new List<ParameterGroup>(new ParameterGroup[]
             {
                 this.Deprecated = new DeprecatedTaskParameterGroup(contextKey, getParameter, setParameter),
                 this.Identification = new IdentificationTaskParameterGroup(contextKey, getParameter, setParameter),
@@ -46,7 +46,7 @@ namespace Garvaren.Automation1.DotNet
                 this.Motion = new MotionTaskParameterGroup(contextKey, getParameter, setParameter),
                 this.Programming = new ProgrammingTaskParameterGroup(contextKey, getParameter, setParameter),
                 this.Protection = new ProtectionTaskParameterGroup(contextKey, getParameter, setParameter),
-            }.AsReadOnly();
+            }).AsReadOnly();
 
             // This flat list draws parameters from several groups and is kept alphabetical by
             // parameter name, not by group. Parameters in the Deprecated group are not listed

@@ -36,11 +36,11 @@ namespace Garvaren.Automation1.DotNet
         {
             // Each property is assigned in the initializer, so the properties and the list entries
             // match.
-            this.AllParameters = new List<Parameter>
+            this.AllParameters = new List<Parameter>(new Parameter[]
             {
                 this.TransformationEnableMode = new IntegerParameter(ControllerContext.System, contextKey, 492, "TransformationEnableMode", null, 0, 1, 0, getParameter, setParameter),
                 this.TransformationExecutionOrder = new IntegerParameter(ControllerContext.System, contextKey, 551, "TransformationExecutionOrder", null, 0, 1, 0, getParameter, setParameter)
-            }.AsReadOnly();
+            }).AsReadOnly();
         }
     }
 }

@@ -1,0 +1,43 @@
+namespace Garvaren.Automation1.DotNet
+{
+    /// <summary>
+    /// A position setpoint or feedback input of a PSO transformation (PsoTransformationConfigure). Commands send the value as its number.
+    /// </summary>
+    public enum PsoTransformationInput
+    {
+        /// <summary>
+        /// Feedback input 0.
+        /// </summary>
+        Feedback0 = 0,
+
+        /// <summary>
+        /// Feedback input 1.
+        /// </summary>
+        Feedback1 = 1,
+
+        /// <summary>
+        /// Feedback input 2.
+        /// </summary>
+        Feedback2 = 2,
+
+        /// <summary>
+        /// Feedback input 3.
+        /// </summary>
+        Feedback3 = 3,
+
+        /// <summary>
+        /// The position command (setpoint).
+        /// </summary>
+        Command = 4,
+
+        /// <summary>
+        /// The output of PSO transformation channel 1.
+        /// </summary>
+        Atb0Channel1 = 5,
+
+        /// <summary>
+        /// The output of PSO transformation channel 2.
+        /// </summary>
+        Atb0Channel2 = 6,
+    }
+}
