@@ -1,9 +1,5 @@
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNet.Utilities;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Controller;
-using Garvaren.Automation1.Communication.Helpers;
-using Garvaren.Automation1.Communication.Requests.Compilation;
 using Garvaren.Automation1.Communication.Requests.File;
 using Garvaren.Automation1.Communication.Requests.Smc;
 using System;
@@ -65,7 +61,7 @@ namespace Garvaren.Automation1.DotNetInternal
                 // Variables with zero size are skipped because there would be nothing to read.
                 if (variableData.Type != AeroScriptVariableType.Struct && variableData.ArrayDimensions.Count() <= 0 && variableData.SizeInBytes != 0)
                 {
-                    if (variableData.MemorySection == AeroScriptVariableMemorySection.ProgramGlobal)
+                    if ((ObjectFileVariableType)variableData.MemorySection == ObjectFileVariableType.ProgramGlobal)
                     {
                         variablesInScope.Add(variableData);
                     }
@@ -275,7 +271,7 @@ namespace Garvaren.Automation1.DotNetInternal
             {
                 uint nextChunkSize = Math.Min(variableSizeInBytes, 32000u);
 
-                ObjectFileGetMemoryResponse getMemoryResponse = controller.Requester.Send.SmcObjectFileGetMemory(new ObjectFileGetMemoryRequest(objectFileHandle, (ulong)objectFileHash, (uint)taskIndex, variableMetadata.MemorySection, variableMemoryOffset, nextChunkSize, (uint)variableMetadata.CodeOffsetStart, (uint)variableMetadata.CodeOffsetEnd));
+                ObjectFileGetMemoryResponse getMemoryResponse = controller.Requester.Send.SmcObjectFileGetMemory(new ObjectFileGetMemoryRequest(objectFileHandle, (ulong)objectFileHash, (uint)taskIndex, (ObjectFileVariableType)variableMetadata.MemorySection, variableMemoryOffset, nextChunkSize, (uint)variableMetadata.CodeOffsetStart, (uint)variableMetadata.CodeOffsetEnd));
 
                 if (getMemoryResponse.Content.Length == 0)
                 {

@@ -1,9 +1,5 @@
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNet.Utilities;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Controller;
-using Garvaren.Automation1.Communication.Helpers;
-using Garvaren.Automation1.Communication.Requests.Compilation;
 using Garvaren.Automation1.Communication.Requests.Smc;
 using System.Collections.Generic;
 

@@ -1,8 +1,5 @@
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNet.Utilities;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Controller;
-using Garvaren.Automation1.Communication.Events;
 
 namespace Garvaren.Automation1.DotNetInternal
 {

@@ -1,8 +1,5 @@
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNet.Utilities;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Encoders;
-using Garvaren.Automation1.Communication.Helpers;
 using System;
 
 namespace Garvaren.Automation1.DotNetInternal

@@ -1,8 +1,5 @@
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNet.Utilities;
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Encoders;
-using Garvaren.Automation1.Communication.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -572,7 +572,7 @@ namespace Garvaren.Automation1.DotNetInternal
                         {
                             // For multisine the count slot carries NumPeriods and the amplitude
                             // slot carries MaxCurrentPercentage.
-                            var args = new FrequencyResponseCallbackArguments(TuningDisturbanceType.Multisine, (int)request.Axis, request.MdkFilePath_String,
+                            var args = new FrequencyResponseCallbackArguments(TuningDisturbanceType.MultisinePlus, (int)request.Axis, request.MdkFilePath_String,
                                 request.StartFrequency, request.EndFrequency, (int)request.NumPeriods, request.MaxCurrentPercentage, (TuningMeasurementType)request.MeasurementType,
                                 request.EnableMotion, request.TravelDistance, request.TravelSpeed);
                             // The action runs before the response is returned, so the controller
@@ -618,7 +618,7 @@ namespace Garvaren.Automation1.DotNetInternal
                         {
                             // For white noise the count slot carries NumAverages and the amplitude
                             // slot carries MaxCurrentPercentage.
-                            var args = new FrequencyResponseCallbackArguments(TuningDisturbanceType.Whitenoise, (int)request.Axis, request.MdkFilePath_String,
+                            var args = new FrequencyResponseCallbackArguments(TuningDisturbanceType.WhiteNoise, (int)request.Axis, request.MdkFilePath_String,
                                 request.StartFrequency, request.EndFrequency, (int)request.NumAverages, request.MaxCurrentPercentage, (TuningMeasurementType)request.MeasurementType,
                                 request.EnableMotion, request.TravelDistance, request.TravelSpeed);
                             action(args);

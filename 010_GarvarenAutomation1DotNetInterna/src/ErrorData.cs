@@ -1,7 +1,4 @@
-using Garvaren.Automation1.Communication.CommandRouting;
-using Garvaren.Automation1.Communication.Protocol;
 using Garvaren.Automation1.DotNet;
-using Garvaren.Automation1.DotNetInternal.Statistics;
 using Garvaren.Licensing;
 using System;
 

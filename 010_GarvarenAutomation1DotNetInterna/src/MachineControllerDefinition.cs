@@ -1,5 +1,4 @@
 using Garvaren.Automation1.Communication;
-using Garvaren.Automation1.Communication.Requests.Configuration;
 using Garvaren.Automation1.Communication.Requests.File;
 using Garvaren.Automation1.DotNet;
 using ICSharpCode.SharpZipLib.Zip;

@@ -54,7 +54,11 @@ namespace Garvaren.Automation1.DotNetInternal
 		/// <summary>
 		/// The variable is an AeroScript string type.
 		/// </summary>
-		String
+		String,
+		/// <summary>
+		/// The variable is an AeroScript struct type.
+		/// </summary>
+		Struct
 	}
 
 	/// <summary>

@@ -348,12 +348,12 @@ namespace Garvaren.Automation1.DotNetInternal
                         string entryName = MachineControllerDefinition.UserFileZipPath + userFileChange.RootedUserFilePath_String;
                         entryName = entryName.Replace("//", "/");
 
-                        // Only Delete and Add change the zip; other change kinds are ignored here.
-                        if (userFileChange.ChangeKind == FileSystemChangeKind.Delete)
+                        // Only Deleted and Modified change the zip; other change kinds are ignored here.
+                        if (userFileChange.ChangeKind == FileSystemChangeKind.Deleted)
                         {
                             zipFile.Delete(entryName);
                         }
-                        else if (userFileChange.ChangeKind == FileSystemChangeKind.Add)
+                        else if (userFileChange.ChangeKind == FileSystemChangeKind.Modified)
                         {
                             var path = PortablePath.CreateFrom(userFileChange.RootedUserFilePath_String);
                             var bytes = this.userFileSystem.ReadAllBytes(path);
@@ -369,11 +369,11 @@ namespace Garvaren.Automation1.DotNetInternal
                         // most one entry per type.
                         string entryName = MachineControllerDefinition.ConfigurationFileZipPath + configFileChange.FileType.Value.ToString();
 
-                        if (configFileChange.ChangeKind == FileSystemChangeKind.Delete)
+                        if (configFileChange.ChangeKind == FileSystemChangeKind.Deleted)
                         {
                             zipFile.Delete(entryName);
                         }
-                        else if (configFileChange.ChangeKind == FileSystemChangeKind.Add)
+                        else if (configFileChange.ChangeKind == FileSystemChangeKind.Modified)
                         {
                             // The bytes are read from the fixed configuration location of that
                             // type, matching the entry name used for deletes.

@@ -229,7 +229,7 @@ namespace Garvaren.Automation1.FileService
 				foreach (Tuple<PortablePath, UserFile> setFile in userFilesToSet)
 				{
 					userFileSystem.WriteAllBytes(setFile.Item1, setFile.Item2.Content);
-					userChanges.Add(new UserFileChange(setFile.Item1.NormalizedPath, FileSystemChangeKind.Created));
+					userChanges.Add(new UserFileChange(setFile.Item1.NormalizedPath, FileSystemChangeKind.Modified));
 				}
 
 				// An unset configuration entry deletes the stored file, and the change is reported
@@ -239,7 +239,7 @@ namespace Garvaren.Automation1.FileService
 					if (setFile.Item2.IsSet)
 					{
 						configFileSystem.WriteAllBytes(setFile.Item1, setFile.Item2.Content);
-						configChanges.Add(new ConfigurationFileChange(new ConfigurationFileTypeValue(setFile.Item2.FileType), FileSystemChangeKind.Created));
+						configChanges.Add(new ConfigurationFileChange(new ConfigurationFileTypeValue(setFile.Item2.FileType), FileSystemChangeKind.Modified));
 					}
 					else
 					{
@@ -294,9 +294,9 @@ namespace Garvaren.Automation1.FileService
 				this.performFileSystemChange((List<UserFileChange> userChanges, List<ConfigurationFileChange> configChanges) =>
 				{
 					this.openFiles.Remove(streamToClose.Id);
-					// Closing reports the file as Created so listeners reload content written
+					// Closing reports the file as Modified so listeners reload content written
 					// through the stream.
-					userChanges.Add(new UserFileChange(streamToClose.Path.NormalizedPath, FileSystemChangeKind.Created));
+					userChanges.Add(new UserFileChange(streamToClose.Path.NormalizedPath, FileSystemChangeKind.Modified));
 					streamToClose.Dispose();
 				});
 			}
@@ -319,7 +319,7 @@ namespace Garvaren.Automation1.FileService
 			// Every StartingFilePosition value maps to an OffsetLocation. Any other value is
 			// rejected before Seek is called.
 			OffsetLocation offsetValue = OffsetLocation.Begin;
-			if(request.StartingPosition == StartingFilePosition.Beginning)
+			if(request.StartingPosition == StartingFilePosition.Begin)
 			{
 				offsetValue = OffsetLocation.Begin;
 			}
@@ -389,7 +389,7 @@ namespace Garvaren.Automation1.FileService
 				// Each write is reported as a change, so listeners are notified once per write
 				// request rather than only at close.
 				this.openFiles[request.FileId_String].Write(request.BytesToWrite);
-				userChanges.Add(new UserFileChange(this.openFiles[request.FileId_String].Path.NormalizedPath, FileSystemChangeKind.Created));
+				userChanges.Add(new UserFileChange(this.openFiles[request.FileId_String].Path.NormalizedPath, FileSystemChangeKind.Modified));
 			});
 
 			return new UserFileStreamWriteBytesResponse();
@@ -436,7 +436,7 @@ namespace Garvaren.Automation1.FileService
 			{
 				userFileSystem.MoveFile(sourcePath, destinationPath);
 				userChanges.Add(new UserFileChange(sourcePath.NormalizedPath, FileSystemChangeKind.Deleted));
-				userChanges.Add(new UserFileChange(destinationPath.NormalizedPath, FileSystemChangeKind.Created));
+				userChanges.Add(new UserFileChange(destinationPath.NormalizedPath, FileSystemChangeKind.Modified));
 			});
 
 			return new UserFileMoveResponse();
@@ -457,7 +457,7 @@ namespace Garvaren.Automation1.FileService
 				// The overwrite argument is false, so copying onto an existing file is left to
 				// CopyFile to reject.
 				userFileSystem.CopyFile(sourcePath, destinationPath, false);
-				userChanges.Add(new UserFileChange(destinationPath.NormalizedPath, FileSystemChangeKind.Created));
+				userChanges.Add(new UserFileChange(destinationPath.NormalizedPath, FileSystemChangeKind.Modified));
 			});
 
 			return new UserFileCopyResponse();
@@ -490,10 +490,10 @@ namespace Garvaren.Automation1.FileService
 			}
 			
 			// The size is measured from the requested origin. For a 100-byte stream at position
-			// 30, Beginning gives 100, Current gives 70, and End always gives 0.
+			// 30, Begin gives 100, Current gives 70, and End always gives 0.
 			long length = 0;
 			FileInstance file = this.openFiles[request.FileId_String];
-			if (request.StartingPosition == StartingFilePosition.Beginning)
+			if (request.StartingPosition == StartingFilePosition.Begin)
 			{
 				length = file.Stream.Length;
 			}
@@ -529,7 +529,7 @@ namespace Garvaren.Automation1.FileService
 							openFile.Value.Close();
 							this.openFiles.Remove(openFile.Key);
 							PortablePath openFilePath = openFile.Value.Path;
-							userChanges.Add(new UserFileChange(openFilePath.NormalizedPath, FileSystemChangeKind.Created));
+							userChanges.Add(new UserFileChange(openFilePath.NormalizedPath, FileSystemChangeKind.Modified));
 						}
 						catch (Exception ex)
 						{
@@ -601,7 +601,7 @@ namespace Garvaren.Automation1.FileService
 
 			// Files are enumerated before the move because the old paths no longer exist
 			// afterward. They are reported as Deleted and the re-enumerated destination files as
-			// Created.
+			// Modified.
 			PortablePath[] sourceFiles = userFileSystem.EnumerateFiles(sourcePath, "*", SearchOption.AllDirectories).ToArray();
 
 			foreach (FileInstance openFile in this.openFiles.Values)
@@ -624,7 +624,7 @@ namespace Garvaren.Automation1.FileService
 				}
 				foreach (PortablePath newLocation in newLocations)
 				{
-					userChanges.Add(new UserFileChange(newLocation.NormalizedPath, FileSystemChangeKind.Created));
+					userChanges.Add(new UserFileChange(newLocation.NormalizedPath, FileSystemChangeKind.Modified));
 				}
 			});
 			return new UserDirectoryMoveResponse();
@@ -669,7 +669,7 @@ namespace Garvaren.Automation1.FileService
 				}
 				foreach (PortablePath newLocation in newLocations)
 				{
-					userChanges.Add(new UserFileChange(newLocation.NormalizedPath, FileSystemChangeKind.Created));
+					userChanges.Add(new UserFileChange(newLocation.NormalizedPath, FileSystemChangeKind.Modified));
 				}
 			});
 			return new UserDirectoryRenameResponse();
@@ -885,7 +885,7 @@ namespace Garvaren.Automation1.FileService
 				{
 					foreach (PortablePath filePath in paths)
 					{
-						UserFileStreamOpenRequest openRequest = new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.Write);
+						UserFileStreamOpenRequest openRequest = new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.Overwrite);
 						timer.Start();
 						UserFileStreamOpenResponse openResponse = this.ProcessUserFileStreamOpen(openRequest);
 						timer.Stop();
@@ -903,7 +903,7 @@ namespace Garvaren.Automation1.FileService
 					foreach (PortablePath filePath in paths)
 					{
 						this.userFileSystem.WriteAllBytes(filePath, content);
-						UserFileStreamOpenRequest request = new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.ReadWrite);
+						UserFileStreamOpenRequest request = new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.Append);
 						timer.Start();
 						UserFileStreamOpenResponse response = this.ProcessUserFileStreamOpen(request);
 						timer.Stop();
@@ -916,7 +916,7 @@ namespace Garvaren.Automation1.FileService
 				{
 					foreach (PortablePath filePath in paths)
 					{
-						UserFileStreamOpenResponse openResponse = this.ProcessUserFileStreamOpen(new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.Write));
+						UserFileStreamOpenResponse openResponse = this.ProcessUserFileStreamOpen(new UserFileStreamOpenRequest(String.Empty, filePath.NormalizedPath, UserFileMode.Overwrite));
 						UserFileStreamCloseRequest closeRequest = new UserFileStreamCloseRequest(openResponse.FileId_String);
 						timer.Start();
 						this.ProcessUserFileStreamClose(closeRequest);
@@ -990,7 +990,7 @@ namespace Garvaren.Automation1.FileService
 					foreach (PortablePath filePath in paths)
 					{
 						timer.Start();
-						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.Write);
+						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.Overwrite);
 						timer.Stop();
 						stream.Close();
 					}
@@ -1005,7 +1005,7 @@ namespace Garvaren.Automation1.FileService
 					{
 						this.userFileSystem.WriteAllBytes(filePath, content);
 						timer.Start();
-						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.ReadWrite);
+						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.Append);
 						timer.Stop();
 						stream.Close();
 					}
@@ -1016,7 +1016,7 @@ namespace Garvaren.Automation1.FileService
 				{
 					foreach (PortablePath filePath in paths)
 					{
-						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.Write);
+						FileInstance stream = FileInstance.Open(this.userFileSystem, filePath, UserFileMode.Overwrite);
 						timer.Start();
 						stream.Close();
 						timer.Stop();
