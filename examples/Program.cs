@@ -10,6 +10,7 @@ namespace Garvaren.Examples
 	{
 		private static readonly Dictionary<string, Action> examples = new Dictionary<string, Action>
 		{
+			{ "a3200", A3200Example.Run },
 			{ "ensemble", EnsembleExample.Run },
 			{ "ensemble-labview", EnsembleLabVIEWExample.Run },
 		};

@@ -77,7 +77,9 @@ namespace Garvaren.A3200.Information
 			{
 				if (this.axes == null)
 				{
-					this.axes = new NamedMaskedConstantCollection<AxisInfo, string, AxisMask>(readAxes());
+					AxisMask mask;
+					AxisInfo[] all = readAxes(out mask);
+					this.axes = new NamedMaskedConstantCollection<AxisInfo, string, AxisMask>(all, mask);
 				}
 				return this.axes;
 			}
@@ -98,9 +100,9 @@ namespace Garvaren.A3200.Information
 		}
 
 		/// <summary>
-		/// One slot per axis number; an axis no drive reports stays null.
+		/// One axis per axis number, all named; the mask selects those a drive reports.
 		/// </summary>
-		private AxisInfo[] readAxes()
+		private AxisInfo[] readAxes(out AxisMask mask)
 		{
 			int axisMask = 0;
 			int numDrives = 0;
@@ -115,12 +117,10 @@ namespace Garvaren.A3200.Information
 			AxisInfo[] result = new AxisInfo[Global.MaxAxes];
 			for (int axis = 0; axis < result.Length; axis++)
 			{
-				if ((axisMask & (1 << axis)) != 0)
-				{
-					string name = (string)new ControllerParameter<string>(this.controller, Global.AxisNameParameter, PrimitiveType.String, ParameterContext.Axis, axis).Value;
-					result[axis] = new AxisInfo(name, axis);
-				}
+				string name = (string)new ControllerParameter<string>(this.controller, Global.AxisNameParameter, PrimitiveType.String, ParameterContext.Axis, axis).Value;
+				result[axis] = new AxisInfo(name, axis);
 			}
+			mask = (AxisMask)axisMask;
 			return result;
 		}
 	}

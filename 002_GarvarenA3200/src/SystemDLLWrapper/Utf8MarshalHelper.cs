@@ -10,10 +10,12 @@ namespace Garvaren.A3200.SystemDLLWrapper
 	{
 		/// <summary>
 		/// Returns a zero-filled buffer holding the builder's text as UTF-8, as large as the builder's
-		/// capacity and never smaller than the text with its terminator.
+		/// capacity and never smaller than the text with its terminator; no builder gives no buffer.
 		/// </summary>
 		public static byte[] GetByteBufferFromStringBuilder(StringBuilder builder)
 		{
+			if (builder == null)
+				return null;
 			byte[] text = Encoding.UTF8.GetBytes(builder.ToString());
 			byte[] buffer = new byte[Math.Max(builder.Capacity, text.Length + 1)];
 			Array.Copy(text, buffer, text.Length);
@@ -25,6 +27,8 @@ namespace Garvaren.A3200.SystemDLLWrapper
 		/// </summary>
 		public static void SetStringBuilderToUtf8Bytes(StringBuilder builder, byte[] buffer)
 		{
+			if (builder == null)
+				return;
 			int length = Array.IndexOf(buffer, (byte)0);
 			builder.Length = 0;
 			builder.Append(Encoding.UTF8.GetString(buffer, 0, length < 0 ? buffer.Length : length));
