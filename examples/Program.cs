@@ -11,6 +11,7 @@ namespace Garvaren.Examples
 		private static readonly Dictionary<string, Action> examples = new Dictionary<string, Action>
 		{
 			{ "a3200", A3200Example.Run },
+			{ "a3200-labview", A3200LabVIEWExample.Run },
 			{ "ensemble", EnsembleExample.Run },
 			{ "ensemble-labview", EnsembleLabVIEWExample.Run },
 		};

@@ -1,7 +1,6 @@
 using System;
 using Garvaren.A3200.Status;
 using Garvaren.A3200.Tasks;
-using Garvaren.A3200.Drive;
 using Garvaren.A3200.DataCollection;
 
 namespace Garvaren.A3200.LabVIEW

@@ -62,11 +62,11 @@ namespace Garvaren.A3200.LabVIEW
                 // Always five entries, in order of tasks 0 to 4.
                 return new FilePoint[]
                 {
-                    basePacket.Tasks[TaskId.Task0].ProgramLine,
-                    basePacket.Tasks[TaskId.Task1].ProgramLine,
-                    basePacket.Tasks[TaskId.Task2].ProgramLine,
-                    basePacket.Tasks[TaskId.Task3].ProgramLine,
-                    basePacket.Tasks[TaskId.Task4].ProgramLine
+                    basePacket.Tasks[TaskId.TLibrary].ProgramLine,
+                    basePacket.Tasks[TaskId.T01].ProgramLine,
+                    basePacket.Tasks[TaskId.T02].ProgramLine,
+                    basePacket.Tasks[TaskId.T03].ProgramLine,
+                    basePacket.Tasks[TaskId.T04].ProgramLine
                 };
             }
         }

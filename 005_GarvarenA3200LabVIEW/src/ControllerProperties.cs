@@ -272,7 +272,7 @@ namespace Garvaren.A3200.LabVIEW
 		{	Parameter p = getNonIndexedParameter(name);
 			// A parameter of another type reads as 0, which is indistinguishable from a stored
 			// zero.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    return (float)p.Value;
 		    else
 		    	return 0.0f;
@@ -283,7 +283,7 @@ namespace Garvaren.A3200.LabVIEW
 		public void SetParameterFloat(string name, float value)
 		{	Parameter p = getNonIndexedParameter(name);
 			// Writes to a parameter of another type are ignored without notice.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    p.Value = value;
 		}
 		/// <summary>
@@ -383,7 +383,7 @@ namespace Garvaren.A3200.LabVIEW
 		public float GetParameterFloat(int taskNumber, string name)
 		{	Parameter p = controller.Parameters.Tasks[taskNumber].All[name];
 			// A task parameter of another type reads as 0.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    return (float)p.Value;
 		    else
 		    	return 0.0f;
@@ -394,7 +394,7 @@ namespace Garvaren.A3200.LabVIEW
 		public void SetParameterFloat(int taskNumber, string name, float value)
 		{	Parameter p = controller.Parameters.Tasks[taskNumber].All[name];
 			// Writes to a task parameter of another type are ignored without notice.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    p.Value = value;
 		}
 		/// <summary>
@@ -734,7 +734,7 @@ namespace Garvaren.A3200.LabVIEW
 		public float GetParameterFloat(string axisName, string name)
 		{	Parameter p = controller.Parameters.Axes[axisName].All[name];
 			// An axis parameter of another type reads as 0.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    return (float)p.Value;
 		    else
 		    	return 0.0f;
@@ -745,7 +745,7 @@ namespace Garvaren.A3200.LabVIEW
 		public void SetParameterFloat(string axisName, string name, float value)
 		{	Parameter p = controller.Parameters.Axes[axisName].All[name];
 			// Writes to an axis parameter of another type are ignored without notice.
-			if (p.ValueType == PrimitiveType.Float)
+			if (p.ValueType == PrimitiveType.Single)
 			    p.Value = value;
 		}
 		/// <summary>

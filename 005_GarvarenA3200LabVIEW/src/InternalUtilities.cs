@@ -4,7 +4,6 @@ using System.Threading;
 
 using Garvaren.Common;
 using Garvaren.Common.Threading;
-using Garvaren.Common.TargetedEvents;
 using Garvaren.A3200;
 
 

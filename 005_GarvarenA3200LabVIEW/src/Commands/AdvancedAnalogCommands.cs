@@ -10,14 +10,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
     /// <summary>
     /// Provides methods for analog tracking and analog control of an axis.
     /// </summary>
-    public class AdvancedAnalogCommands : LabVIEW.CommandCategory
+    public class AdvancedAnalogCommands : CommandCategory
     {
         #region Constructors
         /// <summary>
         /// Only the facade's own command sets call this constructor, so every category shares the
         /// controller, task number and axis selection it is given.
         /// </summary>
-        internal AdvancedAnalogCommands(LabVIEW.Controller controller, int taskNumber, A3200.Commands.AxisSelectionEnumerator axisEnumerator)
+        internal AdvancedAnalogCommands(A3200.Controller controller, int taskNumber, A3200.Commands.AxisSelectionEnumerator axisEnumerator)
             :base(controller, taskNumber, axisEnumerator)
         {
             

@@ -77,7 +77,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // When run in the background this returns before the axes are disabled; wait on
                 // motion status if you need the result.
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion
@@ -109,7 +109,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion
@@ -142,7 +142,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion
@@ -174,7 +174,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
 
@@ -207,7 +207,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion
@@ -253,7 +253,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         /// <summary>
@@ -296,7 +296,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion
@@ -339,7 +339,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         /// <summary>
@@ -401,7 +401,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             }
             else
             {
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion

@@ -26,6 +26,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
         public AxesIOCommands IO { get { return IO_; } }
 
         /// <summary>
+        /// Builds the axis-scoped command tree for the given axes (zero-based) of one task; this is
+        /// where LabVIEW selects the axes, as RootCommands' public constructor selects all of them.
+        /// </summary>
+        public AxesRootCommands(Controller controller, int taskNumber, int[] axisIndexes)
+            : this(controller, taskNumber, new AxisSelectionEnumerator(controller, axisIndexes, "axisIndexes"))
+        {
+        }
+
+        /// <summary>
         /// Builds the axis-scoped command tree for one task and one axis selection.
         /// </summary>
         internal AxesRootCommands(Controller controller, int taskNumber, AxisSelectionEnumerator axisEnumerator)

@@ -10,14 +10,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
     /// <summary>
     /// Provides methods for electronic gearing between a slave axis and a master axis.
     /// </summary>
-    public class GearingCommands : LabVIEW.CommandCategory
+    public class GearingCommands : CommandCategory
     {
         #region Constructors
         /// <summary>
         /// Only the facade's own command sets call this constructor, so this category shares the
         /// controller, task number and axis selection it is given.
         /// </summary>
-        internal GearingCommands(LabVIEW.Controller controller, int taskNumber, A3200.Commands.AxisSelectionEnumerator axisEnumerator)
+        internal GearingCommands(A3200.Controller controller, int taskNumber, A3200.Commands.AxisSelectionEnumerator axisEnumerator)
             :base(controller, taskNumber, axisEnumerator)
         {
             

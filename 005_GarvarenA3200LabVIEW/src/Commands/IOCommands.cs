@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Garvaren.Common;
 using Garvaren.A3200;
-using Garvaren.A3200.Calculations;
 using Garvaren.A3200.Commands;
 using Garvaren.A3200.Information;
 

@@ -67,14 +67,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The lambda captures sb, which is complete and never changed after this point, so
                 // the worker sends the text built above. TaskNumber and Controller.Commands are
                 // evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -132,13 +132,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the full text and is not touched again, so the
                 // worker sends exactly that. The task number is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -185,14 +185,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 // This is the only path that returns the register value. The result of running the
                 // RET assignment is cast to int, and any error from the run or the cast reaches
                 // this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the same read text on another thread and ignores what ExecuteInternal
                 // returns there. TaskNumber and Controller.Commands are evaluated when the worker
                 // runs, not at this call.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The value read on the worker thread is
             // dropped there, so this 0 is not the register's content and looks the same as a
@@ -250,14 +250,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the connection register's value. The result is
                 // cast to int, and errors from the run or the cast surface here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the read on another thread and discards its result. TaskNumber and
                 // Controller.Commands are read inside the lambda, so they take the values current
                 // when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. The worker's result is discarded, so this 0 carries
             // no register value and matches what a register holding 0 would return.
@@ -320,13 +320,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the resolved axis name, so the worker needs no
                 // axis lookup of its own. TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -384,13 +384,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb is complete and unchanged from here on. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -445,14 +445,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the drive register's value, cast to int.
                 // Errors from the run or the cast reach this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive read on another thread and ignores its result. TaskNumber is
                 // evaluated when the worker runs. The axis name was already fixed into sb on this
                 // thread.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The drive register's value is dropped
             // on the worker, so this 0 is a placeholder and looks the same as a real 0.
@@ -509,13 +509,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the drive register's value, cast to int.
                 // Errors surface here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive read on another thread and discards its result. The lambda
                 // reads TaskNumber and Controller.Commands at run time, not at this call.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. Nothing read on the worker comes back, so this 0
             // says nothing about the drive register.
@@ -568,13 +568,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The lambda captures sb, which is complete and never changed after this point.
                 // TaskNumber and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -632,13 +632,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the full connection-level text. The task number is
                 // read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -684,13 +684,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the 32-bit value, cast to int. Errors from
                 // the run or the cast reach this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the 32-bit read on another thread and ignores its result. TaskNumber
                 // and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The 32-bit value read on the worker is
             // dropped, so this 0 looks the same as a register that holds 0.
@@ -747,13 +747,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the connection register's 32-bit value. Errors
                 // surface here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the connection read on another thread and discards its result.
                 // TaskNumber is read inside the lambda, at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. The worker's result is discarded, so this 0 is not
             // the connection register's content.
@@ -815,13 +815,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the resolved axis name, so the worker needs no
                 // lookup. TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -879,13 +879,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb is complete and unchanged from here on. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -940,14 +940,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the drive's 32-bit value, cast to int. Errors
                 // reach this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive read on another thread and ignores its result. The axis name
                 // was resolved into sb before dispatch, while TaskNumber is read when the worker
                 // runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The drive's 32-bit value stays on the
             // worker, so this 0 is a placeholder.
@@ -1004,13 +1004,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the drive's 32-bit value. Errors from the run
                 // or the cast surface here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive read on another thread and discards its result. TaskNumber
                 // and Controller.Commands are evaluated at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. Nothing read on the worker returns here, so this 0
             // says nothing about the drive register.
@@ -1063,13 +1063,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The lambda captures sb, which is complete and never changed after this point.
                 // TaskNumber and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1127,13 +1127,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the full connection-level text. The task number is
                 // read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1179,13 +1179,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the register value. The result is cast to
                 // float, and errors from the run or the cast reach this caller.
-                return (float) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (float) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the float read on another thread and ignores its result. TaskNumber
                 // and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The float read on the worker is
             // dropped, so this 0 (0f) looks the same as a register holding 0.0.
@@ -1242,13 +1242,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the connection register's float value. Errors
                 // surface here.
-                return (float) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (float) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the connection float read on another thread and discards its result.
                 // TaskNumber is read inside the lambda, at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. The worker's float result is discarded, so this 0
             // carries no register value.
@@ -1310,13 +1310,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the resolved axis name, so the worker needs no
                 // lookup. TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1374,13 +1374,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb is complete and unchanged from here on. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1435,13 +1435,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the drive register's value, cast to float.
                 // Errors reach this caller.
-                return (float) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (float) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive float read on another thread and ignores its result. The
                 // axis name is already in sb, and TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The drive's float stays on the worker,
             // so this 0 is a placeholder and not the register's content.
@@ -1498,13 +1498,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the drive's float value. Errors from the run
                 // or the cast surface here.
-                return (float) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (float) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive float read on another thread and discards its result.
                 // TaskNumber and Controller.Commands are evaluated at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. Nothing read on the worker returns here, so this 0
             // says nothing about the drive register.
@@ -1557,13 +1557,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The lambda captures sb, which is complete and never changed after this point.
                 // TaskNumber and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1621,13 +1621,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the full connection-level text. The task number is
                 // read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1673,13 +1673,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the register value. The result is cast to
                 // double, and errors from the run or the cast reach this caller.
-                return (double) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (double) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the double read on another thread and ignores its result. TaskNumber
                 // and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The double read on the worker is
             // dropped, so this 0 looks the same as a register holding 0.0.
@@ -1736,13 +1736,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the connection register's double value. Errors
                 // surface here.
-                return (double) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (double) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the connection double read on another thread and discards its result.
                 // TaskNumber is read inside the lambda, at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. The worker's double result is discarded, so this 0
             // carries no register value.
@@ -1804,13 +1804,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the resolved axis name, so the worker needs no
                 // lookup. TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1868,13 +1868,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb is complete and unchanged from here on. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -1929,13 +1929,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the drive register's value, cast to double.
                 // Errors reach this caller.
-                return (double) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (double) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive double read on another thread and ignores its result. The
                 // axis name is already in sb, and TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The drive's double stays on the worker,
             // so this 0 is a placeholder.
@@ -1992,13 +1992,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the drive's double value. Errors from the run
                 // or the cast surface here.
-                return (double) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (double) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive double read on another thread and discards its result.
                 // TaskNumber and Controller.Commands are evaluated at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. Nothing read on the worker returns here, so this 0
             // says nothing about the drive register.
@@ -2051,13 +2051,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The lambda captures sb, which is complete and never changed after this point.
                 // TaskNumber and Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -2115,13 +2115,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the full connection-level text. The task number is
                 // read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -2166,13 +2166,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the bit's state, cast to int. Errors from the
                 // run or the cast reach this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the bit read on another thread and ignores its result. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The bit read on the worker is dropped,
             // so this 0 looks the same as a bit that is really clear.
@@ -2229,13 +2229,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the connection bit's state. Errors surface
                 // here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the connection bit read on another thread and discards its result.
                 // TaskNumber is read inside the lambda, at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. The worker's bit value is discarded, so this 0 is
             // not the bit's state.
@@ -2297,13 +2297,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb already holds the resolved axis name, so the worker needs no
                 // lookup. TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -2361,13 +2361,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(Value));
             if (executeInBgThread == false)
             {
-                ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // The captured sb is complete and unchanged from here on. TaskNumber and
                 // Controller.Commands are evaluated when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
         }
 
@@ -2422,13 +2422,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that returns the drive bit's state, cast to int. Errors
                 // reach this caller.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive bit read on another thread and ignores its result. The axis
                 // name is already in sb, and TaskNumber is read when the worker runs.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only when executeInBgThread is true. The drive bit read on the worker is
             // dropped, so this 0 looks the same as a clear bit.
@@ -2485,13 +2485,13 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // This is the only path that yields the drive bit's state. Errors from the run or
                 // the cast surface here.
-                return (int) ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
+                return (int) ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
             else
             {
                 // This runs the drive bit read on another thread and discards its result.
                 // TaskNumber and Controller.Commands are evaluated at run time.
-                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
+                InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); return;}));
             }
             // Reached only in background mode. Nothing read on the worker returns here, so this 0
             // says nothing about the drive bit.

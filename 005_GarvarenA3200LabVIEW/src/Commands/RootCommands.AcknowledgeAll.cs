@@ -33,7 +33,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             {
                 // The builder is only read inside the lambda, so the text is fixed at the time of
                 // the call.
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands) Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands) Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString()); });
             }
         }
         #endregion

@@ -37,7 +37,7 @@ using Garvaren.A3200.Information;
             {
                 // The lambda captures TaskNumber and code, so the task it runs on is the one this
                 // object was built for, not whichever task is current when it runs.
-                Garvaren.Common.InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, code);});
+                InternalUtilities.ExecuteAsynch(() => { ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, code);});
                 return "";
             }
         }
@@ -85,7 +85,7 @@ using Garvaren.A3200.Information;
         {
             // Clears work queued by every ExecuteAsynch call in this process, not just the calls
             // this instance made.
-            Garvaren.Common.InternalUtilities.ClearAsynch();
+            InternalUtilities.ClearAsynch();
         }
         #endregion
 
