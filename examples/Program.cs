@@ -12,6 +12,7 @@ namespace Garvaren.Examples
 		{
 			{ "a3200", A3200Example.Run },
 			{ "a3200-labview", A3200LabVIEWExample.Run },
+			{ "compiler", CompilerExample.Run },
 			{ "ensemble", EnsembleExample.Run },
 			{ "ensemble-labview", EnsembleLabVIEWExample.Run },
 		};
