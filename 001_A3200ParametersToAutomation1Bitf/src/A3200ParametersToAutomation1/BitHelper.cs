@@ -1,7 +1,6 @@
 using System.ComponentModel.Design;
 using Garvaren.A3200.Parameters;
 using Garvaren.A3200.Variables;
-using Garvaren.Automation1.DotNet.VariableNames;
 
 namespace A3200ParametersToAutomation1
 {

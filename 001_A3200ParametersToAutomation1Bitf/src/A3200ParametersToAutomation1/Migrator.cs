@@ -80,6 +80,10 @@ namespace A3200ParametersToAutomation1
 			// Setup Axes
 			foreach (var automation1Axis in configuredParameters.Axes)
 			{
+				// An axis that the old file does not hold (Axes[i] is null) keeps its defaults.
+				if (a3200ParameterFile.Axes[automation1Axis.AxisIndex] == null)
+					continue;
+
 				// contextKey is the axis index, and rules use it to index the old file's Axes. The
 				// two files must therefore have matching axis numbering.
 				foreach (var automation1Parameter in automation1Axis.AllParameters)

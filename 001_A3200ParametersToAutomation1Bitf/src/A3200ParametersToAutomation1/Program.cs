@@ -9,6 +9,8 @@ using Garvaren.Automation1.DotNet;
 using Garvaren.Automation1.DotNetInternal;
 using Garvaren.Automation1.Communication;
 
+using Parameter = Garvaren.Automation1.DotNet.Parameter;
+
 namespace A3200ParametersToAutomation1
 {
     /// <summary>
@@ -149,22 +151,22 @@ namespace A3200ParametersToAutomation1
     public static class ReflectionHelpers
     {
         /// <summary>
-        /// Reads the non-public ControllerContext property of an A3200 parameter. The boxed value
-        /// is unboxed as int and then cast to ParameterContext.
+        /// Reads the non-public ControllerContext property of an Automation1 parameter. The boxed
+        /// value is matched to ParameterContext by its name (Axis, Task or System).
         /// </summary>
         public static ParameterContext GetContext(this Parameter parameter)
         {
-            return (ParameterContext)(int)parameter
+            return (ParameterContext)Enum.Parse(typeof(ParameterContext), parameter
                     .GetType()
                     .GetProperty(
                         "ControllerContext",
                         BindingFlags.NonPublic | BindingFlags.Instance
-                        ).GetValue(parameter)
+                        ).GetValue(parameter).ToString())
                     ;
         }
 
         /// <summary>
-        /// Reads the non-public ContextKey property of an A3200 parameter as an int.
+        /// Reads the non-public ContextKey property of an Automation1 parameter as an int.
         /// </summary>
         public static int GetContextKey(this Parameter parameter)
         {

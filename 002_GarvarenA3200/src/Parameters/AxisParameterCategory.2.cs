@@ -94,7 +94,7 @@ namespace Garvaren.A3200.Parameters
 	public enum MotorType
 		{
 		/// <summary>
-		/// Values are explicit and contiguous from 0 to 8; new motor types should take the next
+		/// Values are explicit and contiguous from 0 to 10; new motor types should take the next
 		/// free number so stored values keep their meaning.
 		/// </summary>
 		[CustomDisplayName("AC Brushless (Hall-Effect Switches)")]
@@ -123,6 +123,19 @@ namespace Garvaren.A3200.Parameters
 
 		[CustomDisplayName("Piezo Actuator")]
 		PiezoActuator = 8,
+
+		[CustomDisplayName("Brushless Rotary")]
+		BrushlessRotary = 9,
+
+		[CustomDisplayName("Brushless Linear (Phase Finding)")]
+		BrushlessLinear_Phasefinding = 10,
+
+		/// <summary>
+		/// The names the migration reads for the three brushless types above.
+		/// </summary>
+		BrushlessLinear = ACBrushlessHallEffect,
+		BrushlessLinear_AutoMSE = ACBrushlessAutoMSET,
+		BrushlessLinear_Search = ACBrushlessCommutationSearch,
 		}
 
 	/// <summary>
@@ -261,6 +274,27 @@ namespace Garvaren.A3200.Parameters
 
 		[CustomDisplayName("Capacitance Sensor")]
 		CapacitanceSensor = 11,
+
+		[CustomDisplayName("Latched Index")]
+		LatchedIndex = 12,
+
+		[CustomDisplayName("Protocol Encoder")]
+		ProtocolEncoder = 13,
+
+		[CustomDisplayName("Vector Encoder 1")]
+		VectorEncoder1 = 14,
+
+		[CustomDisplayName("Vector Encoder 2")]
+		VectorEncoder2 = 15,
+
+		[CustomDisplayName("Double Shuttle Encoder")]
+		DoubleShuttleEncoder = 16,
+
+		/// <summary>
+		/// The names the migration reads for the two absolute encoders above.
+		/// </summary>
+		EnDatEncoder = EnDatAbsoluteEncoder,
+		BissEncoder = ResoluteAbsoluteEncoder,
 		}
 
 	/// <summary>
@@ -328,6 +362,18 @@ namespace Garvaren.A3200.Parameters
 
 		[CustomDisplayName("Serial Encoder")]
 		SerialEncoder = 8,
+
+		[CustomDisplayName("Latched Index")]
+		LatchedIndex = 12,
+
+		[CustomDisplayName("Protocol Encoder")]
+		ProtocolEncoder = 13,
+
+		[CustomDisplayName("Vector Encoder 1")]
+		VectorEncoder1 = 14,
+
+		[CustomDisplayName("Vector Encoder 2")]
+		VectorEncoder2 = 15,
 		}
 	#endregion
 }

@@ -47,7 +47,7 @@ namespace Garvaren.Automation1.Communication.ClientServer
         /// <returns>
         /// A <see cref="TcpNetworkLayer"/> that can be used for communication with the specified host.
         /// </returns>
-        /// <exception cref="SocketException">If a connection cannot be made</exception>
+        /// <exception cref="ControllerCommunicationException">If a connection cannot be made</exception>
         public static TcpNetworkLayer ConnectTo(string host, int port)
         {
             // IPv6 sockets can accept IPv4 connections (IPv4-mapped-IPv6) however trying to connect
@@ -58,7 +58,15 @@ namespace Garvaren.Automation1.Communication.ClientServer
                 DualMode = true, // Dual socket - can accept ipv4 and ipv6 connections.
                 NoDelay = true, // Disable Nagle - Lower latency is more important than a few extra bytes of packet overhead
             };
-            socket.Connect(host, port);
+            try
+            {
+                socket.Connect(host, port);
+            }
+            catch (SocketException ex)
+            {
+                socket.Dispose();
+                throw ExceptionResolver.CommunicationException_Connect_Failed((int)ex.SocketErrorCode);
+            }
 
             return new TcpNetworkLayer(socket);
         }
