@@ -212,7 +212,7 @@ namespace Garvaren.A3200.Callbacks
 
             remove
             {
-                // Every remove decrements the shared counter even if the handler was never added,
+                // A remove decrements a nonzero shared counter even if the handler was never added,
                 // so unbalanced removes can unregister the callback while other message handlers
                 // are still attached.
                 this.manageMessageCallbackUnregistration();
@@ -422,9 +422,12 @@ namespace Garvaren.A3200.Callbacks
                     this.dispatchMessageCallback);
             }
 
-            // When the count is 0 it drops to -1, and the next add then sees a nonzero count and
-            // skips registration.
-            this.registeredMessageListeners--;
+            // The count never drops below 0, so the next add after an unmatched remove still
+            // registers.
+            if (this.registeredMessageListeners > 0)
+            {
+                this.registeredMessageListeners--;
+            }
         }
 
         /// <summary>
@@ -551,7 +554,10 @@ namespace Garvaren.A3200.Callbacks
                     this.dispatchScopeCallback);
             }
 
-            this.registeredScopeListeners--;
+            if (this.registeredScopeListeners > 0)
+            {
+                this.registeredScopeListeners--;
+            }
         }
 
         /// <summary>
