@@ -131,16 +131,18 @@ namespace Garvaren.A3200.Configuration
 
             foreach (DriveCommunicationInformation information in this.Drives)
             {
-                // A drive that spans several nodes gets consecutive channels on consecutive nodes.
-                // For example, node 4 with two nodes and channel 10 writes node 4 to channel 10
-                // and node 5 to channel 11.
+                // A drive that spans several nodes gives each node the channel after the previous
+                // node's channels. For example, node 4 needing one channel, with two nodes and channel 10,
+                // writes node 4 to channel 10 and node 5 to channel 11.
+                int channel = information.NewCommunicationChannel;
                 for (int node = 0; node < information.NumberOfNodes; node++)
                 {
                     ExceptionResolver.ResolveThrow(
                         Wrapper.AerFiberSetCommunicationChannel(
                             this.controllerHandle,
                             information.NodeNumber + node,
-                            information.NewCommunicationChannel + node));
+                            channel));
+                    channel += information.AllNodes[node].dwNumChannels;
                 }
             }
         }
