@@ -163,13 +163,15 @@ namespace Garvaren.A3200.DataCollection
                     {
                         try
                         {
-                            // Errors from GetData or from a handler are swallowed and the loop
-                            // retries at once.
+                            // After an error from GetData or from a handler the loop waits 10 ms,
+                            // with the lock released, before it retries.
                             eventHandler(this, new ContinuousDataSamplesRetrievedEventArgs(controller.DataCollection.GetData(samplesCount)));
                         }
                         catch (Exception)
                         {
-                            // Ignore exception to keep processing.
+                            // Keep processing, but do not spin or starve Start, Stop and the
+                            // subscription calls.
+                            Monitor.Wait(lockObj, 10);
                         }
                     }
                 }
