@@ -195,7 +195,7 @@ namespace Garvaren.A3200.DataCollection
 
             // The wait only runs while the request fits the allocation; a request above the
             // allocation skips straight to the read.
-            while (status.PointsRetrieved < pointsToRetrieve && pointsToRetrieve <= status.PointsAllocated)
+            while (status.PointsCollected < pointsToRetrieve && pointsToRetrieve <= status.PointsAllocated)
             {
                 // If collection has stopped, the final 100 percent report is skipped and whatever
                 // is available is read.
@@ -205,9 +205,9 @@ namespace Garvaren.A3200.DataCollection
                     break;
                 }
 
-                // Example: 250 of 1000 retrieved reports 25; the cap keeps the value at or below
+                // Example: 250 of 1000 collected reports 25; the cap keeps the value at or below
                 // 100.
-                progressReporter(Math.Min(100, (int)(100.0 * status.PointsRetrieved / pointsToRetrieve)));
+                progressReporter(Math.Min(100, (int)(100.0 * status.PointsCollected / pointsToRetrieve)));
                 Thread.Sleep(10);
 
                 status = this.Status;
