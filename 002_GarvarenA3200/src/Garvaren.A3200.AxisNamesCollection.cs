@@ -42,12 +42,11 @@ namespace Garvaren.A3200
                 {
                     throw new ArgumentOutOfRangeException(string.Format(Resources.ArgumentOutOfBounds, "key", 0, Global.MaxAxes));
                 }
-                // The uniqueness check compares the name's position in Values with the key, which
-                // only agrees when keys were added in order 0, 1, 2 and so on; reassigning the
-                // same name to its own key is allowed.
-                int i = new List<string>(this.Values).FindIndex(s => value.Equals(s, StringComparison.OrdinalIgnoreCase));
-                if (i >= 0 && key != i)
-                    throw new InvalidOperationException(string.Format(Resources.ArgumentMustBeUnique, "value"));
+                // The uniqueness check skips the entry stored under key itself, so reassigning
+                // the same name to its own key is allowed.
+                foreach (KeyValuePair<int, string> pair in this)
+                    if (pair.Key != key && value.Equals(pair.Value, StringComparison.OrdinalIgnoreCase))
+                        throw new InvalidOperationException(string.Format(Resources.ArgumentMustBeUnique, "value"));
                 if (!new Regex(Global.AxisNameRegex).IsMatch(value))
                     // Regular Expression cannot start with a number
                     // Properly formatted AxisName
