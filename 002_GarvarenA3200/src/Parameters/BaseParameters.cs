@@ -486,6 +486,7 @@ namespace Garvaren.A3200.Parameters
         }
         else if ( parameterDataItem is BaseParameters )
         {
+          OrganizeParameterDataHelper( ( parameterDataItem as BaseParameters ).System.All, categorizedParameters );
           OrganizeParameterDataHelper( ( parameterDataItem as BaseParameters ).Axes, categorizedParameters );
           OrganizeParameterDataHelper( ( parameterDataItem as BaseParameters ).Tasks, categorizedParameters );
         }
