@@ -48,6 +48,9 @@ namespace Garvaren.A3200.Parameters.Fieldbus
 				catch (InvalidOperationException ex)
 				{
 					this.insertAt(oldCollection, index);
+					oldCollection.ConfigurationChanged += this.configurationChangedHandler;
+					oldCollection.NameValidating += this.nameValidatingHandler;
+					oldCollection.PropertyChanging += this.propertyChangingHandler;
 					throw ex;
 				}
 
