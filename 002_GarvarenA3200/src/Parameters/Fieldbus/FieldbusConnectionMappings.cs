@@ -143,6 +143,10 @@ namespace Garvaren.A3200.Parameters.Fieldbus
 							base.Add( prev );
 					}
 
+					prev.PropertyChanging += this.componentPropertyChangingHandler;
+					prev.PropertyChanged += this.componentPropertyChangedHandler;
+					prev.NameValidating += this.NameValidatingHandler;
+
 					throw exc;
 				}
 
