@@ -86,7 +86,7 @@ namespace Garvaren.A3200.Status.Custom
         public bool Remove(AxisStatusSignal signal, string axisName)
         {
             // The name match uses string Equals, which is ordinal and case sensitive.
-            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.IndexName.Equals(axisName)) > 0);
+            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.UsedIndexName && entry.IndexName.Equals(axisName)) > 0);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns><c>true</c> if the axis signal was found and successfully removed from the collection, else <c>false</c>.</returns>
         public bool Remove(AxisStatusSignal signal, string axisName, int argument)
         {
-            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.IndexName.Equals(axisName) && entry.Argument == argument) > 0);
+            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.UsedIndexName && entry.IndexName.Equals(axisName) && entry.Argument == argument) > 0);
         }
     }
 }
