@@ -112,9 +112,9 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="STOStatus"/> structure.</returns>
         public STOStatus ConvertValueSTOStatus()
         {
-            // The cast truncates toward zero (3.9 becomes 3) before the status bits are decoded.
+            // The value goes through ConvertValueInt32 before the status bits are decoded.
             // This holds for every structure constructor below.
-            return new STOStatus((int)this.Value);
+            return new STOStatus(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="ResoluteStatus"/> structure.</returns>
         public ResoluteStatus ConvertValueResoluteStatus()
         {
-            return new ResoluteStatus((int)this.Value);
+            return new ResoluteStatus(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="AxisStatus"/> structure.</returns>
         public AxisStatus ConvertValueAxisStatus()
         {
-            return new AxisStatus((int)this.Value);
+            return new AxisStatus(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="AxisFault"/> structure.</returns>
         public AxisFault ConvertValueAxisFault()
         {
-            return new AxisFault((int)this.Value);
+            return new AxisFault(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="DriveStatus"/> structure.</returns>
         public DriveStatus ConvertValueDriveStatus()
         {
-            return new DriveStatus((int)this.Value);
+            return new DriveStatus(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="Garvaren.A3200.Tasks.TaskStatus0"/> structure.</returns>
         public Garvaren.A3200.Tasks.TaskStatus0 ConvertValueTaskStatus0()
         {
-            return new Garvaren.A3200.Tasks.TaskStatus0((int)this.Value);
+            return new Garvaren.A3200.Tasks.TaskStatus0(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="Garvaren.A3200.Tasks.TaskStatus1"/> structure.</returns>
         public Garvaren.A3200.Tasks.TaskStatus1 ConvertValueTaskStatus1()
         {
-            return new Garvaren.A3200.Tasks.TaskStatus1((int)this.Value);
+            return new Garvaren.A3200.Tasks.TaskStatus1(this.ConvertValueInt32());
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns>The converted <see cref="Garvaren.A3200.Tasks.TaskStatus2"/> structure.</returns>
         public Garvaren.A3200.Tasks.TaskStatus2 ConvertValueTaskStatus2()
         {
-            return new Garvaren.A3200.Tasks.TaskStatus2((int)this.Value);
+            return new Garvaren.A3200.Tasks.TaskStatus2(this.ConvertValueInt32());
         }
 
         /// <summary>
