@@ -253,12 +253,12 @@ namespace Garvaren.A3200.Status
             }
             catch (Exception e)
             {
-                // Errors go through the same spooler pipe as packets. Latest keeps the previous
-                // packet only when the exception is a CommunicationException; any other exception
-                // clears it.
+                // Errors go through the same spooler pipe as packets. Latest is cleared only when
+                // the exception is a CommunicationException; any other exception keeps the
+                // previous packet.
                 spooler.Set(c, () => controller.ControlCenter.Diagnostics.RaiseErrorOccurred(e));
                 // Connection was lost.
-                if (!(e is Exceptions.CommunicationException))
+                if (e is Exceptions.CommunicationException)
                     last = null;
                 return;
             }
