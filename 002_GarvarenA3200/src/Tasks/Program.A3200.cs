@@ -196,7 +196,7 @@ namespace Garvaren.A3200.Tasks
         Wrapper.AerTaskProgramRunFile(
           this.task.TaskControllerHandle.Value,
           this.task.Number,
-          filePath,
+          Path.GetFullPath(filePath),
           true));
     }
 
