@@ -54,9 +54,14 @@ namespace Garvaren.A3200.Tasks
 
         // A @ - prefixed variable without a $ prefix will appear to be a valid variable.
         // We always need to prefix these variable names with a $ before attempting to retrieve them.
+        if (name.StartsWith("@", StringComparison.Ordinal))
+        {
+          name = "$" + name;
+        }
+
         var theVariable = CoreVariableHelper.GetVariableFromName(this.controller, name, this.task.Name);
         // If a name fails to resolve without a "$" prefix, one more lookup is tried with "$"
-        // added. For example "@PTRAY" is retried as "$@PTRAY". A name that already starts with "$"
+        // added. For example "@PTRAY" is looked up as "$@PTRAY". A name that already starts with "$"
         // gets a single lookup, and null is returned if nothing matches.
         if (theVariable == null && !name.StartsWith("$", StringComparison.Ordinal))
         {
