@@ -615,12 +615,12 @@ namespace Garvaren.A3200.Units
                 else
                 {
                     ScalingData sd;
-                    // The cache is keyed only by the index. Every later distance item with the
-                    // same index reuses the scaling built for the first one, even when its
-                    // category differs.
-                    if (scalingDataMap.ContainsKey(indexes[i]))
+                    // The cache is keyed by the category and the index. Every later distance item
+                    // with the same index and category reuses the scaling built for the first one.
+                    var key = ((int)icat << 16) | (indexes[i] & 0xFFFF);
+                    if (scalingDataMap.ContainsKey(key))
                     {
-                        sd = scalingDataMap[indexes[i]];
+                        sd = scalingDataMap[key];
                     }
                     else
                     {
@@ -648,8 +648,8 @@ namespace Garvaren.A3200.Units
                     }
 
                     // The entry is stored after the lookup or computation, so later items with the
-                    // same index skip the parameter reads.
-                    scalingDataMap[indexes[i]] = sd;
+                    // same index and category skip the parameter reads.
+                    scalingDataMap[key] = sd;
                     scalingData[i] = sd;
                 }
             }
