@@ -463,7 +463,10 @@ namespace Garvaren.A3200.Variables
             // Element i of varInfo corresponds to names[i].
             string joinedNames = string.Join(";", names);
 
-            ExceptionResolver.ResolveThrow(Wrapper.AerCompilerParseVariablesInfo(c.Variables.CompilerHandle.Value, joinedNames, varInfo, names.Length));
+            lock (c.Variables.CompilerHandle)
+            {
+                ExceptionResolver.ResolveThrow(Wrapper.AerCompilerParseVariablesInfo(c.Variables.CompilerHandle.Value, joinedNames, varInfo, names.Length));
+            }
 
             return varInfo;
         }
@@ -681,18 +684,18 @@ namespace Garvaren.A3200.Variables
                     return createFieldbusVariable<byte>(c, name, coreData);
                 case TypeCast.Int16:
                 case TypeCast.Int:
-                case TypeCast.Word:
                 case TypeCast.Int8:
                 case TypeCast.SInt:
                     return createFieldbusVariable<short>(c, name, coreData);
                 case TypeCast.Int32:
                 case TypeCast.DInt:
-                case TypeCast.DWord:
+                case TypeCast.Word:
                 case TypeCast.UInt16:
                 case TypeCast.UInt:
                     return createFieldbusVariable<int>(c, name, coreData);
                 case TypeCast.UInt32:
                 case TypeCast.UDInt:
+                case TypeCast.DWord:
                     return createFieldbusVariable<long>(c, name, coreData);
                 case TypeCast.Single:
                 case TypeCast.Real:
