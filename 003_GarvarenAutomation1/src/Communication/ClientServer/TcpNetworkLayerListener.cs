@@ -19,7 +19,7 @@ namespace Garvaren.Automation1.Communication.ClientServer
                 DualMode = true,
                 NoDelay = true
             };
-            listenSocket.Bind(new IPEndPoint(IPAddress.Any, listenPort));
+            listenSocket.Bind(new IPEndPoint(IPAddress.IPv6Any, listenPort));
             listenSocket.Listen(1000);
         }
 
