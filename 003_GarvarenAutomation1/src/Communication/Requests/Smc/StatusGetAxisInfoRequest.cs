@@ -67,7 +67,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
 
                 // The element count precedes the values. Each index is a 4-byte signed integer.
-                request.AxisIndices = SerializationHelper.CreateArray<int>(reader.ReadInt32(), () => new int());
+                var axisIndicesLength = reader.ReadInt32();
+                if (axisIndicesLength < 0 || axisIndicesLength > (message.Data.Length - reader.BaseStream.Position) / sizeof(int))
+                {
+                    throw new InvalidDataException("Element count does not fit the buffer.");
+                }
+                request.AxisIndices = SerializationHelper.CreateArray<int>(axisIndicesLength, () => new int());
                 SerializationHelper.DeserializeArray<int>(request.AxisIndices, () => reader.ReadInt32());
 
                 // Trailing bytes beyond the declared count are rejected.
