@@ -489,8 +489,8 @@ namespace Garvaren.Automation1.DotNet
 					throw new System.ArgumentNullException(nameof(values));
 				}
 				// Same range as the read path (0 to uint.MaxValue), so the uint cast of
-				// startAddress below is exact. numElements is only range-checked here and is not
-				// sent with the request.
+				// startAddress below is exact. numElements is range-checked here and limits how
+				// many values are sent with the request.
 				if (((startAddress > 4294967295) || (startAddress < 0)) || ((numElements > 4294967295) || (numElements < 0)))
 				{
 					throw Garvaren.Automation1.Communication.ExceptionResolver.ArgumentException_ArgumentChecking_ArgumentOutOfRange();
@@ -499,7 +499,11 @@ namespace Garvaren.Automation1.DotNet
 				{
 					throw new System.ComponentModel.InvalidEnumArgumentException(nameof(driveArrayType), ((int)(driveArrayType)), typeof(Garvaren.Automation1.DotNet.DriveArrayType));
 				}
-				this.requester.Send.SequenceDriveArraySendToSmc(new Garvaren.Automation1.Communication.Requests.Sequence.DriveArraySendToSmcRequest(((uint)(axisIndex)), ((uint)(startAddress)), ((Garvaren.Automation1.Communication.DriveArrayDataType)((int)(driveArrayType))), values));
+				if (values.Length < numElements)
+				{
+					throw new System.ArgumentException("The length of the 'values' argument is too small for the number of elements being written to the drive array.");
+				}
+				this.requester.Send.SequenceDriveArraySendToSmc(new Garvaren.Automation1.Communication.Requests.Sequence.DriveArraySendToSmcRequest(((uint)(axisIndex)), ((uint)(startAddress)), ((Garvaren.Automation1.Communication.DriveArrayDataType)((int)(driveArrayType))), values.Take((int)(numElements)).ToArray()));
 			}
 			/// <summary>
 			/// The task index is accepted only for source compatibility and is discarded. The write
