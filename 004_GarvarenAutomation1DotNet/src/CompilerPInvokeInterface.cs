@@ -412,11 +412,10 @@ internal static class CompilerPInvokeInterface
 		{
 			throw new CompilerPInvokeException(num);
 		}
-		// Each buffer is one byte shorter than the length the native side reported. For example, a
-		// reported message length of 12 gives an 11-byte buffer, which is then decoded as 11 UTF-8
-		// bytes.
-		byte[] array = new byte[(int)pMessageLength.ToUInt32() - 1];
-		byte[] array2 = new byte[(int)pFilePathLength.ToUInt32() - 1];
+		// Each buffer is the full length the native side reported. For example, a reported message
+		// length of 12 gives a 12-byte buffer, and any trailing terminator is trimmed after decoding.
+		byte[] array = new byte[(int)pMessageLength.ToUInt32()];
+		byte[] array2 = new byte[(int)pFilePathLength.ToUInt32()];
 		// Filling call for the same index. It gets the buffers allocated above and the lengths
 		// reported by the sizing call, and it writes the scalar fields again.
 		int num2 = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetBuildResultAtIndexLinux64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin32(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd));
@@ -425,8 +424,8 @@ internal static class CompilerPInvokeInterface
 			throw new CompilerPInvokeException(num2);
 		}
 		// Both strings are decoded only after the second call has returned success.
-		message = MarshalCBytesToDotNetString(array);
-		filepath = MarshalCBytesToDotNetString(array2);
+		message = MarshalCBytesToDotNetString(array).TrimEnd('\0');
+		filepath = MarshalCBytesToDotNetString(array2).TrimEnd('\0');
 	}
 
 	/// <summary>
@@ -500,13 +499,14 @@ internal static class CompilerPInvokeInterface
 
 	internal static void CompilerDebugObjectStripDebugInformation(IntPtr debugHandle)
 	{
+		int num;
 		if (IsWin32())
 		{
-			compilerDebugObjectStripDebugInformationWin32(debugHandle);
+			num = compilerDebugObjectStripDebugInformationWin32(debugHandle);
 		}
 		else if (IsWin64())
 		{
-			compilerDebugObjectStripDebugInformationWin64(debugHandle);
+			num = compilerDebugObjectStripDebugInformationWin64(debugHandle);
 		}
 		else
 		{
@@ -514,7 +514,11 @@ internal static class CompilerPInvokeInterface
 			{
 				throw new BadImageFormatException(compilerWrongPlatformErrorMessage);
 			}
-			compilerDebugObjectStripDebugInformationLinux64(debugHandle);
+			num = compilerDebugObjectStripDebugInformationLinux64(debugHandle);
+		}
+		if (num != 0)
+		{
+			throw new CompilerPInvokeException(num);
 		}
 	}
 
