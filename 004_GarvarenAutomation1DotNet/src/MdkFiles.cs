@@ -17,9 +17,11 @@ namespace Garvaren.Automation1.DotNet
 
         public byte[] ReadBytesRelative(string baseFileName, string relativeFileName, out string fullFileName)
         {
-            // baseFileName names a file, so its directory is used. With an empty base this still
-            // gives the parent of the root directory.
-            var baseDirectory = Path.GetDirectoryName(Path.Combine(this.rootDirectory, baseFileName));
+            // baseFileName names a file, so its directory is used. With an empty base the root
+            // directory itself is used.
+            var baseDirectory = string.IsNullOrEmpty(baseFileName)
+                ? this.rootDirectory
+                : Path.GetDirectoryName(Path.Combine(this.rootDirectory, baseFileName));
             fullFileName = Path.GetFullPath(Path.Combine(baseDirectory, relativeFileName));
             return File.ReadAllBytes(fullFileName);
         }
