@@ -366,14 +366,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		}
 
 		/// <summary>
-		/// Fast sampling of a task signal. The task is written with ToString directly, not through
-		/// EnumToBase as in TaskStatus.
+		/// Fast sampling of a task signal. The task is written through EnumToBase, as in
+		/// TaskStatus.
 		/// </summary>
 		public void TaskStatusFast(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem, Int32 AdditionalData, System.String ControllerVariable, Int32 SampleRate)
 		{
 			var __sb__ = new System.Text.StringBuilder();
 			__sb__.Append("TASKSTATUSFAST ");
-			__sb__.Append(ToString(Task));
+			__sb__.Append(ToString(EnumToBase(Task)));
 			__sb__.Append(", ");
 			__sb__.Append(ToString(EnumToBase(DataItem)));
 			__sb__.Append(", ");
