@@ -424,9 +424,9 @@ namespace Garvaren.A3200.LabVIEW
 		/// </summary>
 		public double[] GetStatus(short[] axisOrTaskNumber, short[] itemCode, int[] extraArgument)
 		{
-			// Only pairs present in both arrays are requested, so a longer array has its tail
+			// Only entries present in all three arrays are requested, so a longer array has its tail
 			// ignored; for example, 3 axis numbers and 5 item codes yield 3 results.
-			int count = Math.Min(axisOrTaskNumber.Length, itemCode.Length);
+			int count = Math.Min(Math.Min(axisOrTaskNumber.Length, itemCode.Length), extraArgument.Length);
 			// The native call fills this array in place, so its length must equal the count passed
 			// alongside it.
 			double[] retItems = new double[count];
