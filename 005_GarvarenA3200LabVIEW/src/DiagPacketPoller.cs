@@ -68,16 +68,18 @@ namespace Garvaren.A3200.LabVIEW
 		/// </summary>
 		public event NewDiagPacketArrivedEventHandler NewDiagPacketArrived
 		{	add
-			{	newDiagPacketArrived += value;
-				// Subscribes the forwarder once per added handler, so with two handlers each
-				// arrival invokes the forwarder twice and each handler runs twice.
-				controller.ControlCenter.Diagnostics.NewDiagPacketArrived += new EventHandler<Garvaren.A3200.Status.NewDiagPacketArrivedEventArgs>(Diagnostics_NewDiagPacketArrived);
+			{	bool first = newDiagPacketArrived == null;
+				newDiagPacketArrived += value;
+				// Subscribes the forwarder once, when the first handler is added; every
+				// handler then runs once per arrival.
+				if( first && newDiagPacketArrived != null )
+					controller.ControlCenter.Diagnostics.NewDiagPacketArrived += new EventHandler<Garvaren.A3200.Status.NewDiagPacketArrivedEventArgs>(Diagnostics_NewDiagPacketArrived);
 			}
-			// Removes one forwarder subscription per removed handler, keeping the subscription
-			// count equal to the handler count.
+			// Removes the single forwarder subscription once the last handler is removed.
 			remove
-			{	controller.ControlCenter.Diagnostics.NewDiagPacketArrived -= new EventHandler<Garvaren.A3200.Status.NewDiagPacketArrivedEventArgs>(Diagnostics_NewDiagPacketArrived);
-				newDiagPacketArrived -= value;
+			{	newDiagPacketArrived -= value;
+				if( newDiagPacketArrived == null )
+					controller.ControlCenter.Diagnostics.NewDiagPacketArrived -= new EventHandler<Garvaren.A3200.Status.NewDiagPacketArrivedEventArgs>(Diagnostics_NewDiagPacketArrived);
 			}
 		}
 		/// <summary>
