@@ -133,7 +133,7 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>The converted <see cref="EthernetStatus"/> object.</returns>
 		internal EthernetStatus BaseToEthernetStatus(object value)
 		{
-			return (EthernetStatus)Convert.ChangeType(value, typeof(EthernetStatus));
+			return (EthernetStatus)Convert.ChangeType(value, Enum.GetUnderlyingType(typeof(EthernetStatus)), CultureInfo.InvariantCulture);
 		}
 	}
 }
