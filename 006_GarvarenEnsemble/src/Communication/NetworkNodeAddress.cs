@@ -69,9 +69,8 @@ namespace Garvaren.Ensemble.Communication
 		/// <returns>An integer hash code.</returns>
 		public override Int32 GetHashCode()
 		{
-			// The hash is reference based, so two equal addresses usually hash differently;
-			// hash-based collections will not treat them as the same key.
-			return base.GetHashCode();
+			// The hash is based on name and communication type, matching Equals.
+			return (this.name == null ? 0 : this.name.GetHashCode()) ^ this.commType.GetHashCode();
 		}
 		#endregion
 	}//NetworkNodeAddress
