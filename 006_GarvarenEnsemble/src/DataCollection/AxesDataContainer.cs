@@ -109,6 +109,7 @@ namespace Garvaren.Ensemble.DataCollection
         {
             List<TData> checkedData = new List<TData>();
             List<String> checkedNames = new List<string>();
+            Int32 newMask = (int)(this.mask & mask);
             for (Int32 i = 0; i < data.Length; ++i)
             {
                 // A slot is kept only if it holds data and is in the new mask; all others become
@@ -122,12 +123,13 @@ namespace Garvaren.Ensemble.DataCollection
                 {
                     checkedData.Add(default(TData));
                     checkedNames.Add(null);
+                    newMask &= ~(1 << i);
                 }
             }
 
             // The new mask is ANDed with the current one, so remasking can only narrow the
             // selection.
-            return new AxesDataContainer<TData>(checkedData.ToArray(), checkedNames.ToArray(), this.collectionPeriod, (int)(this.mask & mask));
+            return new AxesDataContainer<TData>(checkedData.ToArray(), checkedNames.ToArray(), this.collectionPeriod, newMask);
         }
 
         /// <summary>
