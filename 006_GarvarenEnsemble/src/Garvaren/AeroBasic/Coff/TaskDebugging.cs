@@ -375,20 +375,20 @@ namespace Garvaren.AeroBasic.Coff
             get
             {
                 string aerobasicPath = this.LocalAerobasicPath;
-                // The first index opens a parenthesised list. A non-empty suffix is assumed to be
-                // "(...)", so its outer parentheses are stripped and the new index is appended.
+                // The first index opens a parenthesised list after the suffix. A suffix ending in
+                // ")" already holds an index list, so its closing parenthesis is dropped and the
+                // new index is appended.
                 // With "(1)" and index 2 this gives "(1,2)", while the debug suffix becomes
                 // "[1][2]".
-                if (aerobasicPath.Length == 0)
+                if (aerobasicPath.Length == 0 || !aerobasicPath.EndsWith(")", StringComparison.Ordinal))
                 {
-                    aerobasicPath = string.Format("({0})", index);
+                    aerobasicPath = string.Format("{0}({1})", aerobasicPath, index);
                 }
                 else
                 {
-                    // This assumes the suffix holds only a prior index list. An array reached
-                    // through a structure field, with a suffix such as ".f", would lose its first
-                    // and last characters.
-                    aerobasicPath = string.Format("({0},{1})", aerobasicPath.Substring(1, aerobasicPath.Length - 2), index);
+                    // The existing list is extended in place, keeping any field names before it,
+                    // so ".f(1)" with index 2 gives ".f(1,2)".
+                    aerobasicPath = string.Format("{0},{1})", aerobasicPath.Substring(0, aerobasicPath.Length - 1), index);
                 }
 
                 string debugPath = string.Format("{0}[{1}]", this.LocalDebugPath, index);
