@@ -153,6 +153,7 @@ namespace Garvaren.Ensemble.Information
 		/// Parsed resource data for each culture, filled in on demand and never evicted.
 		/// </summary>
 		private Dictionary<CultureInfo, Dictionary<string, EnumInfo>> culture2data = new Dictionary<CultureInfo, Dictionary<string, EnumInfo>>();
+		private readonly object cacheLock = new object();
 
 		internal EnumInformation(Converter<CultureInfo, string> getInformationForCulture)
 		{
@@ -347,24 +348,27 @@ namespace Garvaren.Ensemble.Information
 		/// </summary>
 		private string getEnumId(Type enumType)
 		{
-			if (enumType2id.ContainsKey(enumType))
+			lock (this.cacheLock)
 			{
-				return enumType2id[enumType];
-			}
-
-			CultureInfo cultureInfoInvariant = new CultureInfo("en-US", false);
-			Dictionary<string, EnumInfo> id2data = culture2data[cultureInfoInvariant];
-
-			foreach (KeyValuePair<string, EnumInfo> kv in id2data)
-			{
-				if (kv.Value.FullDotNetName == enumType.FullName)
+				if (enumType2id.ContainsKey(enumType))
 				{
-					enumType2id[enumType] = kv.Key;
 					return enumType2id[enumType];
 				}
-			}
 
-			return null;
+				CultureInfo cultureInfoInvariant = new CultureInfo("en-US", false);
+				Dictionary<string, EnumInfo> id2data = culture2data[cultureInfoInvariant];
+
+				foreach (KeyValuePair<string, EnumInfo> kv in id2data)
+				{
+					if (kv.Value.FullDotNetName == enumType.FullName)
+					{
+						enumType2id[enumType] = kv.Key;
+						return enumType2id[enumType];
+					}
+				}
+
+				return null;
+			}
 		}
 		private bool getEnumBitFlags(Type enumType)
 		{
@@ -375,23 +379,29 @@ namespace Garvaren.Ensemble.Information
 			enumId = enumId ?? getEnumId(enumType);
 			// Whether an enum is a flags enum comes from its FlagsAttribute, not from the
 			// resource, and the answer is cached per enum id.
-			if (!enumId2bitFlags.ContainsKey(enumId))
+			lock (this.cacheLock)
 			{
-				enumId2bitFlags[enumId] =
-					enumType.GetCustomAttributes(typeof(FlagsAttribute), true).Length > 0;
-			}
+				if (!enumId2bitFlags.ContainsKey(enumId))
+				{
+					enumId2bitFlags[enumId] =
+						enumType.GetCustomAttributes(typeof(FlagsAttribute), true).Length > 0;
+				}
 
-			return enumId2bitFlags[enumId];
+				return enumId2bitFlags[enumId];
+			}
 		}
 
 		private Dictionary<string, EnumInfo> getInformation(CultureInfo ci)
 		{
-			if (!this.culture2data.ContainsKey(ci))
+			lock (this.cacheLock)
 			{
-				string structsInfo = this.getInformationForCulture(ci);
-				this.culture2data[ci] = processStructsInfo(structsInfo);
+				if (!this.culture2data.ContainsKey(ci))
+				{
+					string structsInfo = this.getInformationForCulture(ci);
+					this.culture2data[ci] = processStructsInfo(structsInfo);
+				}
+				return this.culture2data[ci];
 			}
-			return this.culture2data[ci];
 		}
 		private Dictionary<string, EnumInfo> processStructsInfo(string content)
 		{
