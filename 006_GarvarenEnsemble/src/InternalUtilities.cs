@@ -130,7 +130,7 @@ namespace Garvaren.Ensemble {
 				case __PrimitiveType.Double: return typeof(double);
 				case __PrimitiveType.Integer: return typeof(int);
 				case __PrimitiveType.Long: return typeof(long);
-				case __PrimitiveType.Single: return typeof(short);
+				case __PrimitiveType.Single: return typeof(float);
 				case __PrimitiveType.String: return typeof(string);
 				default: throw new ArgumentException(string.Format(Resources.UnknownValueOfEnumeration, typeof(__PrimitiveType).Name, primType));
 			}
