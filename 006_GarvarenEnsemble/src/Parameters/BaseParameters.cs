@@ -515,8 +515,8 @@ namespace Garvaren.Ensemble.Parameters
                 }
                 else if (parameterDataItem is BaseParameters)
                 {
-                    // Only axes and tasks are taken from a BaseParameters object; its System
-                    // category is not included here.
+                    // System, axes and tasks are all taken from a BaseParameters object.
+                    OrganizeParameterDataHelper((parameterDataItem as BaseParameters).System.All, categorizedParameters);
                     OrganizeParameterDataHelper((parameterDataItem as BaseParameters).Axes, categorizedParameters);
                     OrganizeParameterDataHelper((parameterDataItem as BaseParameters).Tasks, categorizedParameters);
                 }
