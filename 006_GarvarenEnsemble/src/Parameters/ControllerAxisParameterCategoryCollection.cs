@@ -40,13 +40,13 @@ namespace Garvaren.Ensemble.Parameters
 
 		/// <summary>
 		/// The low ten bits (0x3FF) hold the required-axes mask, so only axes 0–9 count. For
-		/// example, a lock of 0x10005 reads as axes 0 and 2. Setting this property overwrites the
-		/// whole parameter, which clears the 0x10000 flag.
+		/// example, a lock of 0x10005 reads as axes 0 and 2. Setting this property changes only
+		/// those bits and leaves the 0x10000 flag as it is.
 		/// </summary>
 		public AxisMask RequiredAxes
 		{
 			get { return (AxisMask)(controller.Parameters.AxisMaskLock.Value & 0x3FF); }
-			set { controller.Parameters.AxisMaskLock.Value = ((int)value) & 0x3FF; }
+			set { controller.Parameters.AxisMaskLock.Value = (controller.Parameters.AxisMaskLock.Value & ~0x3FF) | (((int)value) & 0x3FF); }
 		}
 
 
