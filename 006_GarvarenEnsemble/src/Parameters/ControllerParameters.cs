@@ -332,8 +332,13 @@ namespace Garvaren.Ensemble.Parameters
                     if (param.ValueType == PrimitiveType.String)
                     {
                         // String values are put inside quotes without escaping, so a value that
-                        // contains a quote character changes the command.
-                        programText.Append("\"" + param.Value + "\"");
+                        // contains a quote character or line break is not accepted.
+                        string stringValue = String.Concat(param.Value);
+                        if (stringValue.IndexOfAny(new[] { '"', '\r', '\n' }) >= 0)
+                        {
+                            throw new ArgumentException("String parameter value cannot contain quote characters or line breaks: " + param.Name);
+                        }
+                        programText.Append("\"" + stringValue + "\"");
                     }
                     else
                     {
