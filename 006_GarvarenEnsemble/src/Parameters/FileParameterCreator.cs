@@ -206,7 +206,7 @@ namespace Garvaren.Ensemble.Parameters
                 string legacyName = ParameterInfoProvider.GetLegacyName(name);
                 if (legacyName != null)
                 {
-                    parameterNode = systemParameters[legacyName];
+                    parameterNode = systemParameters.ContainsKey(legacyName) ? systemParameters[legacyName] : null;
                 }
             }
             if (parameterNode == null)
@@ -243,7 +243,7 @@ namespace Garvaren.Ensemble.Parameters
                 string legacyName = ParameterInfoProvider.GetLegacyName(name);
                 if (legacyName != null)
                 {
-                    parameterNode = axisParameters[axis][legacyName];
+                    parameterNode = axisParameters.ContainsKey(axis) && axisParameters[axis].ContainsKey(legacyName) ? axisParameters[axis][legacyName] : null;
                 }
             }
             if (parameterNode == null)
@@ -277,7 +277,7 @@ namespace Garvaren.Ensemble.Parameters
                 string legacyName = ParameterInfoProvider.GetLegacyName(name);
                 if (legacyName != null)
                 {
-                    parameterNode = taskParameters[task][legacyName];
+                    parameterNode = taskParameters.ContainsKey(task) && taskParameters[task].ContainsKey(legacyName) ? taskParameters[task][legacyName] : null;
                 }
             }
             if (parameterNode == null)
