@@ -266,9 +266,12 @@ namespace Garvaren.Ensemble.Parameters
         /// </summary>
         public void Clear()
         {
-            // RemoveAll also removes the parent's attributes and any non-element children, not
-            // only the sections.
-            topLevel.RemoveAll();
+            // Only the element children are removed. The parent's attributes and any non-element
+            // children stay.
+            foreach (KeyValuePair<string, XmlElement> item in AsList())
+            {
+                topLevel.RemoveChild(item.Value);
+            }
         }
 
 
