@@ -69,13 +69,12 @@ namespace Garvaren.Ensemble.Parameters
         /// </summary>
         internal double ValueDouble
         {
-            // This direct unboxing cast works only when the stored value is a boxed double; int,
-            // float or long values throw.
-            get { return (double)getValue(); }
+            // The stored numeric value is converted to double, whatever its numeric type.
+            get { return Convert.ToDouble(getValue()); }
             set
             {
                 // Unlike the Value setter, this one converts the double to the parameter's type,
-                // truncating toward zero for Integer and Long; the cache is not updated.
+                // truncating toward zero for Integer and Long; the cache is cleared.
                 switch (this.ValueType)
                 {
                     case PrimitiveType.Integer:
@@ -93,6 +92,7 @@ namespace Garvaren.Ensemble.Parameters
                     default:
                         throw new InvalidCastException();
                 }
+                InvalidateCache();
             }
         }
 
