@@ -249,7 +249,6 @@ namespace Garvaren.Ensemble.Status
             // Bit 1 means a print string is waiting. It is read only when a handler exists, so
             // without subscribers it is left unread.
             if ( ( status.DebugFlags & 1u ) > 0 )
-                lock ( subscriptionMutex )
                  if ( printCallback != null )
                  {
                     // The capacity of 260 is the buffer size handed to the native read.
@@ -263,7 +262,6 @@ namespace Garvaren.Ensemble.Status
 
             // Bit 8 means an input prompt is waiting for a reply.
             if ( ( status.DebugFlags & 8u ) > 0 )
-                lock ( subscriptionMutex )
                  if ( this.inputBoxCallback != null )
                  {
                     StringBuilder p = new StringBuilder( 260 );
