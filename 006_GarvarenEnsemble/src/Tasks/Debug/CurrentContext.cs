@@ -31,7 +31,8 @@ namespace Garvaren.Ensemble.Tasks.Debug
         private Variable[]                              locals;
         /// <summary>
         /// Filled as a side effect of the Globals, Arguments and Locals getters; a later list
-        /// overwrites an earlier entry of the same name, so a local hides a global.
+        /// overwrites an earlier entry of the same name and a global never replaces an entry,
+        /// so a local hides a global.
         /// </summary>
         private Dictionary<string, Variable>            name2variable = new Dictionary<string, Variable>();
 
@@ -69,12 +70,15 @@ namespace Garvaren.Ensemble.Tasks.Debug
             {
                 if( globals == null )
                 {
+                    // An unresolved statement takes the main program's globals, as Location does.
+                    AeroBasic.Coff.Library library = ( location != null ? location.Library : symbols.Libraries[ 0 ] );
                     List<Variable> globalsList = new List<Variable>();
-                    foreach( AeroBasic.Coff.Global g in location.Library.Variables )
+                    foreach( AeroBasic.Coff.Global g in library.Variables )
                     {
                         Variable v = Variable.Create( controller, task, AeroBasic.Coff.VariableNavigator.Create( g ) );
                         globalsList.Add( v );
-                        name2variable[ v.Name ] = v;
+                        if( !name2variable.ContainsKey( v.Name ) )
+                            name2variable[ v.Name ] = v;
                     }
                     globals = globalsList.ToArray();
                 }
