@@ -212,6 +212,8 @@ namespace Garvaren.Ensemble.Tasks.Debug
                     {
                         strs.Add( str.Substring( i, Math.Min( 4, str.Length - i ) ) );
                     }
+                    if( str.Length % 4 == 0 && strs.Count < Count )
+                        strs.Add( String.Empty );
                     Value = strs.ToArray();
                 }
                 else if( value is Array )
