@@ -70,7 +70,7 @@ namespace Garvaren.Common.Collections
             {
                 // Equals is used here while the name indexer uses CompareTo, and every matching
                 // index is collected, so duplicates are all removed.
-                if ( Objects[i].Name.Equals( name ) )
+                if ( Objects[i] != null && Objects[i].Name.Equals( name ) )
                 {
                     _indices.Add( i );
                 }
