@@ -107,7 +107,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 		internal EnCommands.EthernetStatus BaseToEthernetStatus(object value)
 		{
-			return (EnCommands.EthernetStatus)Convert.ChangeType(value, typeof(EnCommands.EthernetStatus));
+			return (EnCommands.EthernetStatus)Enum.ToObject(typeof(EnCommands.EthernetStatus), value);
 		}
 
 		#endregion
