@@ -294,10 +294,9 @@ namespace Garvaren.Automation1.DotNetInternal {
             } catch { }
 
             // Both values are encoded as UTF-8 before being passed to the compiler.
-            // Encoding.GetBytes throws on a null string, so callers must pass at least an empty
-            // string for whichever of the two they do not supply.
-            byte[] fileNameBytes = System.Text.Encoding.UTF8.GetBytes(fileName);
-            byte[] contentsBytes = System.Text.Encoding.UTF8.GetBytes(contents);
+            // A value that the caller does not supply is passed to the compiler as zero bytes.
+            byte[] fileNameBytes = System.Text.Encoding.UTF8.GetBytes(fileName ?? string.Empty);
+            byte[] contentsBytes = System.Text.Encoding.UTF8.GetBytes(contents ?? string.Empty);
             
             // isLibrary is passed as an unsigned flag: 1 for a library and 0 for a program.
             AeroScriptSymbolsWrapper.CompilerGetFrontEndDataLocal(pCompiler, fileNameBytes, contentsBytes, isLibrary ? 1U : 0U, out pFrontEndData);
