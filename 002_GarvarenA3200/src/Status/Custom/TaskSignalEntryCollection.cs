@@ -78,7 +78,7 @@ namespace Garvaren.A3200.Status.Custom
         {
             // The nullable IndexName is compared with the plain TaskId through a lifted
             // comparison, so matching needs a non-null, equal value.
-            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.IndexName == taskId) > 0);
+            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.UsedIndexName && entry.IndexName == taskId) > 0);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace Garvaren.A3200.Status.Custom
         /// <returns><c>true</c> if the task signal was found and successfully removed from the collection, else <c>false</c>.</returns>
         public bool Remove(TaskStatusSignal signal, TaskId taskId, int argument)
         {
-            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.IndexName == taskId && entry.Argument == argument) > 0);
+            return (this.entries.RemoveAll(entry => entry.Signal == signal && entry.UsedIndexName && entry.IndexName == taskId && entry.Argument == argument) > 0);
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace Garvaren.A3200.Status.Custom
         public bool Remove(string variableName, TaskId taskId)
         {
             // Only the entry for this variable on this TaskId is removed.
-            return (this.entries.RemoveAll(entry => entry.Signal == variableName && entry.IndexName == taskId) > 0);
+            return (this.entries.RemoveAll(entry => entry.Signal == variableName && entry.UsedIndexName && entry.IndexName == taskId) > 0);
         }
 
         /// <summary>
