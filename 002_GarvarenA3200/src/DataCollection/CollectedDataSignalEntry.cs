@@ -141,8 +141,8 @@ namespace Garvaren.A3200.DataCollection
 			}
 			for (int i = 0; i < data.Length; ++i)
 			{
-				// The cast truncates toward zero, so 3.9 becomes 3 before the status is built.
-				array[i] = new A.Status.STOStatus((int)data[i]);
+				// Each point goes through the shared int-or-uint helper before the status is built.
+				array[i] = new A.Status.STOStatus(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
 			}
 
 			return array;
@@ -165,7 +165,7 @@ namespace Garvaren.A3200.DataCollection
 			}
 			for (int i = 0; i < data.Length; ++i)
 			{
-				array[i] = new A.Status.ResoluteStatus((int)data[i]);
+				array[i] = new A.Status.ResoluteStatus(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
 			}
 
 			return array;
@@ -188,7 +188,7 @@ namespace Garvaren.A3200.DataCollection
             }
             for (int i = 0; i < data.Length; ++i)
             {
-                array[i] = new A.Status.AxisStatus((int)data[i]);
+                array[i] = new A.Status.AxisStatus(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
             }
 
             return array;
@@ -211,7 +211,7 @@ namespace Garvaren.A3200.DataCollection
             }
             for (int i = 0; i < data.Length; ++i)
             {
-                array[i] = new A.Status.AxisFault((int)data[i]);
+                array[i] = new A.Status.AxisFault(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
             }
 
             return array;
@@ -234,7 +234,7 @@ namespace Garvaren.A3200.DataCollection
             }
             for (int i = 0; i < data.Length; ++i)
             {
-                array[i] = new A.Status.DriveStatus((int)data[i]);
+                array[i] = new A.Status.DriveStatus(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
             }
 
             return array;
@@ -257,7 +257,7 @@ namespace Garvaren.A3200.DataCollection
             }
             for (int i = 0; i < data.Length; ++i)
             {
-                array[i] = new A.Tasks.TaskStatus0((int)data[i]);
+                array[i] = new A.Tasks.TaskStatus0(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
             }
 
             return array;
@@ -280,7 +280,7 @@ namespace Garvaren.A3200.DataCollection
             }
             for (int i = 0; i < data.Length; ++i)
             {
-                array[i] = new A.Tasks.TaskStatus1((int)data[i]);
+                array[i] = new A.Tasks.TaskStatus1(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
             }
 
             return array;
@@ -303,7 +303,7 @@ namespace Garvaren.A3200.DataCollection
 			}
 			for (int i = 0; i < data.Length; ++i)
 			{
-				array[i] = new A.Tasks.TaskStatus2((int)data[i]);
+				array[i] = new A.Tasks.TaskStatus2(InternalUtilities.DoubleAsIntOrUIntToInt(data[i]));
 			}
 
 			return array;
