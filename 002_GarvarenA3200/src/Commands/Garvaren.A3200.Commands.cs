@@ -309,9 +309,7 @@ namespace Garvaren.A3200.Commands
          StringBuilder sb = new StringBuilder();
          sb.Append("TASKSTATUSFAST");
          sb.Append(" ");
-         // Here the TaskId goes to ToString directly, not through EnumToBase as in TaskStatus, so
-         // the text it gets depends on which ToString overload receives an enum.
-         sb.Append(this.ToString(Task));
+         sb.Append(this.ToString(EnumToBase(Task)));
          sb.Append(", ");
          sb.Append(this.ToString(EnumToBase(DataItem)));
          sb.Append(", ");
