@@ -150,14 +150,14 @@ namespace Garvaren.A3200.Parameters
 		/// <summary>
 		/// Moves values that travel as doubles. The setter narrows to the declared numeric type,
 		/// truncating toward zero for Integer and Long, so 3.9 becomes 3. String and other types
-		/// throw InvalidCastException, and ValidTypeException is not applied. The getter unboxes
-		/// directly, so it succeeds only when getValue returns a boxed double.
+		/// throw InvalidCastException, and ValidTypeException is not applied; the cache is cleared.
+		/// The getter converts the stored numeric value to double, whatever its numeric type.
 		/// </summary>
 		internal double ValueDouble
 		{
 			get
 			{
-				return (double)this.getValue();
+				return Convert.ToDouble(this.getValue());
 			}
 			set
 			{
@@ -178,6 +178,7 @@ namespace Garvaren.A3200.Parameters
 					default:
 						throw new InvalidCastException();
 				}
+				this.InvalidateCache();
 			}
 		}
 
