@@ -24,6 +24,21 @@ namespace Garvaren.Automation1.Communication
 			return result;
 		}
 
+		/// <summary>
+		/// Reads an array length and checks that this many elements of at least
+		/// <paramref name="elementSize"/> bytes each fit in the rest of the reader's stream.
+		/// </summary>
+		internal static int ReadArrayLength(System.IO.BinaryReader reader, int elementSize)
+		{
+			int length = reader.ReadInt32();
+			long remaining = reader.BaseStream.Length - reader.BaseStream.Position;
+			if (length < 0 || (long)length * elementSize > remaining)
+			{
+				throw new System.IO.InvalidDataException("Array length exceeds the remaining buffer.");
+			}
+			return length;
+		}
+
 		/// <summary>Fills every element of <paramref name="array"/> in order with values read by <paramref name="deserialize_value"/>.</summary>
 		internal static void DeserializeArray<T>(T[] array, Func<T> deserialize_value)
 		{

@@ -21,8 +21,8 @@ namespace Garvaren.Automation1.Communication
 
 		internal void ReadFrom(BinaryReader reader)
 		{
-			File.RootedPath = reader.ReadBytes(reader.ReadInt32());
-			File.Content = reader.ReadBytes(reader.ReadInt32());
+			File.RootedPath = reader.ReadBytes(SerializationHelper.ReadArrayLength(reader, 1));
+			File.Content = reader.ReadBytes(SerializationHelper.ReadArrayLength(reader, 1));
 			FileDateTimeSerialization.Read(ModifiedTimestamp, reader);
 		}
 
@@ -62,7 +62,7 @@ namespace Garvaren.Automation1.Communication
 		{
 			File.FileType = (ConfigurationFileType)reader.ReadInt32();
 			File.IsSet = reader.ReadByte() != 0;
-			File.Content = reader.ReadBytes(reader.ReadInt32());
+			File.Content = reader.ReadBytes(SerializationHelper.ReadArrayLength(reader, 1));
 			FileDateTimeSerialization.Read(ModifiedTimestamp, reader);
 		}
 

@@ -149,7 +149,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 output.Axis = binReader.ReadUInt32();
                 // The Int32 length prefix sizes the array before its bytes are read; a length of 0
                 // yields an empty path.
-                output.MdkFilePath = SerializationHelper.CreateArray(binReader.ReadInt32(), () => (Byte)0);
+                output.MdkFilePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(binReader, 1), () => (Byte)0);
                 // Fills the array one byte at a time from the stream.
                 SerializationHelper.DeserializeArray(output.MdkFilePath, () => binReader.ReadByte());
                 output.StartFrequency = binReader.ReadDouble();

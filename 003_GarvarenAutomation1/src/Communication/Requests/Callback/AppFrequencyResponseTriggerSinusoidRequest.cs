@@ -90,7 +90,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 // come first.
                 request.Axis = reader.ReadUInt32();
                 
-                request.MdkFilePath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.MdkFilePath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.MdkFilePath, () => reader.ReadByte());
                 
                 request.StartFrequency = reader.ReadDouble();

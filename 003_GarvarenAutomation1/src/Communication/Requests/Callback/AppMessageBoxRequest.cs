@@ -130,16 +130,16 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 
-                result.Title = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.Title = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.Title, () => reader.ReadByte());
-                result.Message = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.Message = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.Message, () => reader.ReadByte());
                 // Every element is created before the loop, so each ButtonNames[i] exists when its
                 // Value is assigned.
-                result.ButtonNames = SerializationHelper.CreateArray<StringValue>(reader.ReadInt32(), () => new StringValue());
+                result.ButtonNames = SerializationHelper.CreateArray<StringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new StringValue());
                 for (int i = 0; i < result.ButtonNames_Length; i++)
                 {
-                    result.ButtonNames[i].Value = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                    result.ButtonNames[i].Value = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                     SerializationHelper.DeserializeArray(result.ButtonNames[i].Value, () => reader.ReadByte());
                 }
                 // The cast does not check that the integer is a defined MessageSeverity member, so

@@ -97,13 +97,13 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 
                 // Each string is a 4-byte length followed by that many bytes. The order here must
                 // mirror ToMessage.
-                request.Title = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.Title = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.Title, () => reader.ReadByte());
                 
-                request.Message = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.Message = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.Message, () => reader.ReadByte());
                 
-                request.DefaultText = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.DefaultText = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.DefaultText, () => reader.ReadByte());
                 
                 request.Severity = (MessageSeverity)reader.ReadInt32();

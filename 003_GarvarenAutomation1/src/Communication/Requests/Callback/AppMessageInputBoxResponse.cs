@@ -60,7 +60,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 
-                response.InputText = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                response.InputText = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(response.InputText, () => reader.ReadByte());
                 
                 // Ensures no trailing bytes follow the input text.

@@ -72,7 +72,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 
-                request.Message = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.Message = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.Message, () => reader.ReadByte());
                 
                 // The lamp number is unsigned 64-bit, so it takes 8 bytes on the wire.

@@ -79,20 +79,20 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 
-                request.Title = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.Title = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.Title, () => reader.ReadByte());
                 
-                request.Message = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.Message = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(request.Message, () => reader.ReadByte());
                 
                 // The option count comes first, then each option as its own length-prefixed byte
                 // string.
-                request.Options = SerializationHelper.CreateArray<StringValue>(reader.ReadInt32(), () => new StringValue());
+                request.Options = SerializationHelper.CreateArray<StringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new StringValue());
                 for (int i = 0; i < request.Options_Length; ++i)
                 {
                     // Every option gets a new array from CreateArray. A zero length yields an
                     // empty option.
-                    request.Options[i].Value = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                    request.Options[i].Value = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                     SerializationHelper.DeserializeArray(request.Options[i].Value, () => reader.ReadByte());
                 }
                 

@@ -45,7 +45,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 				int versionPresent = reader.ReadInt32();
 				if (versionPresent != RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
-				request.Message = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				request.Message = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(request.Message, () => reader.ReadByte());
 				request.Severity = (MessageSeverity)reader.ReadInt32();
 

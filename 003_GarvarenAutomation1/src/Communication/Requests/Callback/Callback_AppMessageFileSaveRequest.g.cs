@@ -78,13 +78,13 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 				int versionPresent = reader.ReadInt32();
 				if (versionPresent != RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
-				request.Title = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				request.Title = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(request.Title, () => reader.ReadByte());
-				request.Directory = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				request.Directory = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(request.Directory, () => reader.ReadByte());
-				request.DefaultFile = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				request.DefaultFile = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(request.DefaultFile, () => reader.ReadByte());
-				request.Filter = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				request.Filter = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(request.Filter, () => reader.ReadByte());
 				if (reader.ReadByte() == 0)
 					request.TakesFocus = false;

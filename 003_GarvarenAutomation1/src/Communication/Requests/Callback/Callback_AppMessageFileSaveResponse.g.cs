@@ -38,7 +38,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 				int versionPresent = reader.ReadInt32();
 				if (versionPresent != RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
-				response.FilePath = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+				response.FilePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
 				SerializationHelper.DeserializeArray(response.FilePath, () => reader.ReadByte());
 
 				if (reader.BaseStream.Position != message.Data.Length)

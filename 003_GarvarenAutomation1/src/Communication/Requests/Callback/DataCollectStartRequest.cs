@@ -94,12 +94,12 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
 
                 // Fill properties
-                request.FilePath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                request.FilePath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return 0;
                 });
                 // The array created above is filled one byte at a time. A payload shorter than the
-                // stated length makes ReadByte throw at end of stream.
+                // stated length was refused when the length was read.
                 SerializationHelper.DeserializeArray(request.FilePath, () =>
                 {
                     return reader.ReadByte();

@@ -113,9 +113,9 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 
-                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RootedUserBaseFile, () => reader.ReadByte());
-                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RelativeUserPath, () => reader.ReadByte());
                 // Any nonzero byte reads as true, so 255 from ToMessage and other nonzero values
                 // both give IsRecursive true.

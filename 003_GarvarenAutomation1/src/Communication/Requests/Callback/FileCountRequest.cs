@@ -102,7 +102,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
 
                 // Fill properties
-                request.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                request.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return 0;
                 });
@@ -112,7 +112,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 });
                 // The second length prefix is read only after every byte of the first path, so the
                 // order must not change.
-                request.RelativeUserPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                request.RelativeUserPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return 0;
                 });

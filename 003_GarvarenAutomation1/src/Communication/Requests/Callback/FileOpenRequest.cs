@@ -114,10 +114,10 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 
                 // The length prefix counts bytes, not characters; a zero length gives an empty
                 // array and an empty string.
-                requestInstance.BaseDirectory = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                requestInstance.BaseDirectory = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(requestInstance.BaseDirectory, () => reader.ReadByte());
 
-                requestInstance.RelativePath = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                requestInstance.RelativePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(requestInstance.RelativePath, () => reader.ReadByte());
 
                 // The raw Int32 is cast without a range check, so a value with no named

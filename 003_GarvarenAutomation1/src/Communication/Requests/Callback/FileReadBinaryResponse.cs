@@ -64,7 +64,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
 
                 // The length prefix decides the array size before any bytes are read; a zero
                 // length gives an empty array, not null.
-                requestInstance.BinaryData = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                requestInstance.BinaryData = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(requestInstance.BinaryData, () => reader.ReadByte());
 
                 // A length prefix smaller than the bytes that follow leaves data unread and fails

@@ -79,7 +79,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 requestInstance.FileHandle = reader.ReadUInt64();
 
                 // A zero length gives an empty delimiter; this layer does not reject it.
-                requestInstance.Delimiter = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                requestInstance.Delimiter = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(requestInstance.Delimiter, () => reader.ReadByte());
 
                 // Surplus bytes after the delimiter cause the message to be rejected.

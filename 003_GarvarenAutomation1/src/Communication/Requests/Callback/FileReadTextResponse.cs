@@ -71,7 +71,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
 
                 // The prefix counts bytes; a zero length yields an empty string.
-                requestInstance.TextData = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                requestInstance.TextData = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(requestInstance.TextData, () => reader.ReadByte());
 
                 // The declared length must account for every remaining byte, or the message is

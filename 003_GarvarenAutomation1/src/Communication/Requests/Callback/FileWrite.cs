@@ -117,11 +117,10 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                     request.IsText = true;
                 }
 
-                // The array is sized from the 32-bit count that comes before the bytes. If the
-                // count is larger than the bytes that remain, the reads that follow run past the
-                // end of the stream.
+                // The array is sized from the 32-bit count that comes before the bytes. A count
+                // larger than the bytes that remain is refused before the array is created.
                 request.BinaryData = SerializationHelper.CreateArray<byte>(
-                    reader.ReadInt32(),
+                    SerializationHelper.ReadArrayLength(reader, 1),
                     () => { return default(byte);});
                 SerializationHelper.DeserializeArray<byte>(
                     request.BinaryData, 

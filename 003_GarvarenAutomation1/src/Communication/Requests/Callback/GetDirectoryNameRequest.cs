@@ -116,9 +116,9 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
                 
                 // Each array is sized from the sender's prefix and then filled byte by byte.
-                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RootedUserBaseFile, () => reader.ReadByte());
-                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RelativeUserPath, () => reader.ReadByte());
                 // Index is taken as sent, with no range check.
                 result.Index = reader.ReadInt32();

@@ -81,7 +81,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
                 
                 // The prefix gives the byte count, not the character count.
-                result.DirectoryName = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.DirectoryName = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.DirectoryName, () => reader.ReadByte());
                 if (reader.BaseStream.Position != message.Data.Length)
                 {

@@ -124,9 +124,9 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 
                 // The length prefix comes from the sender. It is read first so that the array is
                 // sized before its bytes are filled.
-                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RootedUserBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RootedUserBaseFile, () => reader.ReadByte());
-                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.RelativeUserPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.RelativeUserPath, () => reader.ReadByte());
                 result.Index = reader.ReadInt32();
                 // Trailing bytes mean the layout does not match, even when every field read

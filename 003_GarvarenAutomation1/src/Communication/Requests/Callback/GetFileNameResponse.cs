@@ -83,7 +83,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
                 
                 // The length prefix sizes the array before the bytes are read into it.
-                result.FileName = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                result.FileName = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(result.FileName, () => reader.ReadByte());
                 if (reader.BaseStream.Position != message.Data.Length)
                 {

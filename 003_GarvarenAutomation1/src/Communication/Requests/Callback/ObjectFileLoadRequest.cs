@@ -82,7 +82,7 @@ namespace Garvaren.Automation1.Communication.Requests.Callback
                 }
 
                 // Fill properties
-                request.ObjectFileHandle = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                request.ObjectFileHandle = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return 0;
                 });

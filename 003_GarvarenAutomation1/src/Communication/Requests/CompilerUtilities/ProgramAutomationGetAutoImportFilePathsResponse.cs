@@ -47,9 +47,9 @@ internal static readonly int RequestVersion = 371150956;
 		{
 					// Order is count, then for each path a 4-byte length followed by its bytes.
 					// This matches ToMessage and getMessageDataSize.
-					response.Paths = SerializationHelper.CreateArray<StringValue>(reader.ReadInt32(), () => new StringValue());
+					response.Paths = SerializationHelper.CreateArray<StringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new StringValue());
 					for (int index = 0; index < response.Paths_Length; index++) {
-						response.Paths[index].Value = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => (byte)0);
+						response.Paths[index].Value = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 						SerializationHelper.DeserializeArray(response.Paths[index].Value, () =>  reader.ReadByte());
 					}
 				}

@@ -222,7 +222,7 @@ namespace Garvaren.Automation1.Communication.Requests.ControllerCapabilities
                     response.IsEthernetConfigurable = true;
                 }
                 // A count of zero yields an empty array, and nothing more is read for the IDs.
-                response.EthernetIds = SerializationHelper.CreateArray(reader.ReadInt32(), () => new uint());
+                response.EthernetIds = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 4), () => new uint());
                 SerializationHelper.DeserializeArray(response.EthernetIds, () => reader.ReadUInt32());
                 if (reader.BaseStream.Position != message.Data.Length)
                 {

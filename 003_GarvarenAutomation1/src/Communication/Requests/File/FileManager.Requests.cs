@@ -147,15 +147,15 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 // Each string travels as an Int32 byte count followed by that many raw UTF-8
                 // bytes. The count is a byte count, not a character count: "é" is 1 character but
                 // 2 bytes.
-                request.RootedBaseFile = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RootedBaseFile = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RootedBaseFile,
                     () => reader.ReadByte() );
-                request.RelativePath = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RelativePath = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RelativePath,
                     () => reader.ReadByte() );
-                request.NewName = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.NewName = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.NewName,
                     () => reader.ReadByte() );
@@ -396,11 +396,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 {
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
-                request.RootedBaseFile = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RootedBaseFile = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RootedBaseFile,
                     () => reader.ReadByte() );
-                request.RelativePath = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RelativePath = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RelativePath,
                     () => reader.ReadByte() );
@@ -661,11 +661,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 {
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
-                request.RootedUserBaseFile = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RootedUserBaseFile = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RootedUserBaseFile,
                     () => reader.ReadByte() );
-                request.RelativeUserPath = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                request.RelativeUserPath = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => 0 );
                 SerializationHelper.DeserializeArray( request.RelativeUserPath,
                     () => reader.ReadByte() );
@@ -811,7 +811,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 // The count comes straight off the wire and sizes the array before any entry is
                 // read. Each slot is filled with a fresh UserFileMetadata so the loop below can
                 // assign into it without null checks.
-                response.Metadata = SerializationHelper.CreateArray<UserFileMetadata>( reader.ReadInt32(), 
+                response.Metadata = SerializationHelper.CreateArray<UserFileMetadata>( SerializationHelper.ReadArrayLength(reader, 1), 
                     () => new UserFileMetadata() );
                 // Entries are read in the order ToMessage writes them: path length and bytes,
                 // seven creation fields, seven modification fields, then the 8-byte size. Any
@@ -819,7 +819,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 // the wrong offset.
                 for (int i = 0 ; i < response.Metadata_Length ; ++i)
                 {
-                    response.Metadata[i].RootedPath = SerializationHelper.CreateArray<System.Byte>( reader.ReadInt32(), 
+                    response.Metadata[i].RootedPath = SerializationHelper.CreateArray<System.Byte>( SerializationHelper.ReadArrayLength(reader, 1), 
                         () => 0 );
                     SerializationHelper.DeserializeArray( response.Metadata[i].RootedPath,
                         () => reader.ReadByte() );

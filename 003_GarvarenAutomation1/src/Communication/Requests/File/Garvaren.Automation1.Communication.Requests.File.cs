@@ -54,17 +54,17 @@ namespace Garvaren.Automation1.Communication.Requests.File
             FileSystemChangedEvent value = new FileSystemChangedEvent();
             using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(message.Data)))
             {
-                value.UserFileChanges = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<UserFileChange>(reader.ReadInt32(), () => new UserFileChange());
+                value.UserFileChanges = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<UserFileChange>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => new UserFileChange());
                 for (int i = 0; i < value.UserFileChanges_Length; i++)
                 {
                     // Each user file entry is a length-prefixed byte path followed by an Int32
                     // change kind. The path bytes are not decoded as text here.
-                    value.UserFileChanges[i].RootedUserFilePath = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
+                    value.UserFileChanges[i].RootedUserFilePath = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
                     Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.UserFileChanges[i].RootedUserFilePath, () => reader.ReadByte());
                     value.UserFileChanges[i].ChangeKind = (Garvaren.Automation1.Communication.FileSystemChangeKind)reader.ReadInt32();
                 }
 
-                value.ConfigurationFileChanges = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<ConfigurationFileChange>(reader.ReadInt32(), () => new ConfigurationFileChange());
+                value.ConfigurationFileChanges = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<ConfigurationFileChange>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => new ConfigurationFileChange());
                 for (int i = 0; i < value.ConfigurationFileChanges_Length; i++)
                 {
                     // Each configuration entry is a fixed 8 bytes, file type then change kind,

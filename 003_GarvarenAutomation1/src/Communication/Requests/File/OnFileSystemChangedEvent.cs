@@ -63,7 +63,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
 
                     // Each user change is a length-prefixed UTF-8 path followed by an int change
                     // kind. All user changes come before the configuration-file count.
-                    int value_userFileChanges = reader.ReadInt32();
+                    int value_userFileChanges = SerializationHelper.ReadArrayLength(reader, 1);
                     events.UserFileChanges = SerializationHelper.CreateArray<UserFileChange>(
                         value_userFileChanges,
                         () => new UserFileChange());
@@ -71,7 +71,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     // into those elements through the indexer.
                     for (int i = 0; i < events.UserFileChanges_Length; i++)
                     {
-                    int value_RootedUserFilePath = reader.ReadInt32();
+                    int value_RootedUserFilePath = SerializationHelper.ReadArrayLength(reader, 1);
                     events.UserFileChanges[i].RootedUserFilePath = SerializationHelper.CreateArray<byte>(
                         value_RootedUserFilePath,
                         () => new byte());
@@ -92,7 +92,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     }
 
                     // Each configuration change is two ints: file type, then change kind.
-                    int value_configurationFileChanges = reader.ReadInt32();
+                    int value_configurationFileChanges = SerializationHelper.ReadArrayLength(reader, 1);
                     events.ConfigurationFileChanges = SerializationHelper.CreateArray<ConfigurationFileChange>(
                         value_configurationFileChanges,
                         () => new ConfigurationFileChange());

@@ -97,12 +97,11 @@ public sealed class UserDirectoryCreateRequest : IRequest<UserDirectoryCreateRes
         throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
       }
 
-      // The length prefix comes from the wire and is used as read; a prefix larger than the
-      // remaining data makes the byte reads run past the end, and a prefix of zero yields an empty
-      // array that decodes to an empty string.
-      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      // The length prefix comes from the wire; a prefix larger than the remaining data is
+      // refused, and a prefix of zero yields an empty array that decodes to an empty string.
+      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RootedBaseFile, delegate { return reader.ReadByte(); });
-      request.RelativePath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RelativePath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RelativePath, delegate { return reader.ReadByte(); });
 
       // Every byte of Data must be consumed; trailing bytes after the last field mean a layout
@@ -318,9 +317,9 @@ public sealed class UserDirectoryDeleteRequest : IRequest<UserDirectoryDeleteRes
         throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
       }
 
-      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RootedBaseFile, delegate { return reader.ReadByte(); });
-      request.RelativePath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RelativePath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RelativePath, delegate { return reader.ReadByte(); });
       // Any nonzero byte reads as true, so both 255 from ToMessage and 1 from another writer
       // decode as recursive; only 0 means non-recursive.
@@ -568,13 +567,13 @@ public sealed class UserDirectoryMoveRequest : IRequest<UserDirectoryMoveRespons
         throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
       }
 
-      request.RootedSourceBaseFile = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RootedSourceBaseFile = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RootedSourceBaseFile, delegate { return reader.ReadByte(); });
-      request.RelativeSourcePath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RelativeSourcePath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RelativeSourcePath, delegate { return reader.ReadByte(); });
-      request.RootedDestinationBaseFile = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RootedDestinationBaseFile = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RootedDestinationBaseFile, delegate { return reader.ReadByte(); });
-      request.RelativeDestinationPath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RelativeDestinationPath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RelativeDestinationPath, delegate { return reader.ReadByte(); });
 
       if (reader.BaseStream.Position != message.Data.Length) {
@@ -776,9 +775,9 @@ public sealed class GetUserFileRequest : IRequest<GetUserFileResponse> {
         throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
       }
 
-      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RootedBaseFile = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RootedBaseFile, delegate { return reader.ReadByte(); });
-      request.RelativePath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      request.RelativePath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(request.RelativePath, delegate { return reader.ReadByte(); });
 
       if (reader.BaseStream.Position != message.Data.Length) {
@@ -882,9 +881,9 @@ public sealed class GetUserFileResponse : IResponse {
 
       // Path and content are read into the UserFile in the same order ToMessage writes them: path
       // first, then content.
-      response.UserFile.RootedPath = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      response.UserFile.RootedPath = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(response.UserFile.RootedPath, delegate { return reader.ReadByte(); });
-      response.UserFile.Content = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), delegate { return default(Byte); });
+      response.UserFile.Content = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), delegate { return default(Byte); });
       SerializationHelper.DeserializeArray<Byte>(response.UserFile.Content, delegate { return reader.ReadByte(); });
 
       if (reader.BaseStream.Position != message.Data.Length) {

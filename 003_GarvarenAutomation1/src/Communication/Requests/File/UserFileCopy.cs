@@ -124,16 +124,16 @@ namespace Garvaren.Automation1.Communication.Requests.File
 
                 // The read order must match the order of the writes in ToMessage. Reordering
                 // fields would swap source and destination without any error being raised.
-                request.RootedSourceBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RootedSourceBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RootedSourceBaseFile, () => reader.ReadByte());
 
-                request.RelativeSourcePath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RelativeSourcePath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RelativeSourcePath, () => reader.ReadByte());
 
-                request.RootedDestinationBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RootedDestinationBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RootedDestinationBaseFile, () => reader.ReadByte());
 
-                request.RelativeDestinationPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RelativeDestinationPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RelativeDestinationPath, () => reader.ReadByte());
 
                 // Bytes left unread mean the layout did not match, so the message is rejected.

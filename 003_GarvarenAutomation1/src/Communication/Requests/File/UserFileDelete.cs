@@ -88,10 +88,10 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 // Fields must be read in the same order ToMessage writes them. Swapping these two
                 // pairs would make them read back swapped, with no error whenever the total length
                 // still matches.
-                request.RootedBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RootedBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RootedBaseFile, () => reader.ReadByte());
 
-                request.RelativePath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RelativePath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RelativePath, () => reader.ReadByte());
 
                 // A buffer that is longer than the fields it declares is treated as corrupt.

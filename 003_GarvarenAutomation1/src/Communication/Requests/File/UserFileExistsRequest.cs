@@ -84,8 +84,8 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 }
 
                     // The byte count comes from the wire. A count that runs past the end of the
-                    // data makes ReadByte throw EndOfStreamException.
-                    int value_RootedBaseFile = reader.ReadInt32();
+                    // data is refused before the array is created.
+                    int value_RootedBaseFile = SerializationHelper.ReadArrayLength(reader, 1);
                     request.RootedBaseFile = SerializationHelper.CreateArray<byte>(
                         value_RootedBaseFile,
                         () => new byte());
@@ -98,7 +98,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                             return value;
                         });
 
-                    int value_RelativePath = reader.ReadInt32();
+                    int value_RelativePath = SerializationHelper.ReadArrayLength(reader, 1);
                     request.RelativePath = SerializationHelper.CreateArray<byte>(
                         value_RelativePath,
                         () => new byte());

@@ -124,16 +124,16 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 // Each field is a length followed by that many bytes. The four reads must stay in
                 // the order ToMessage writes them, or the source and destination values would
                 // trade places.
-                request.RootedSourceBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RootedSourceBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RootedSourceBaseFile, () => reader.ReadByte());
 
-                request.RelativeSourcePath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RelativeSourcePath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RelativeSourcePath, () => reader.ReadByte());
 
-                request.RootedDestinationBaseFile = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RootedDestinationBaseFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RootedDestinationBaseFile, () => reader.ReadByte());
 
-                request.RelativeDestinationPath = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.RelativeDestinationPath = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.RelativeDestinationPath, () => reader.ReadByte());
 
                 // A buffer with extra bytes left over is rejected, and not parsed in part.

@@ -74,7 +74,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // The array is created at the length read from the buffer, then filled.
-                request.FileId = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.FileId = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.FileId, () => dataStream.ReadByte());
                 // Extra trailing bytes are treated as a layout mismatch.
                 if (dataStream.BaseStream.Position != message.Data.Length)

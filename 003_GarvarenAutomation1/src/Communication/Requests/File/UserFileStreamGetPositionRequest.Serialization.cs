@@ -72,7 +72,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // Array size comes from the prefix read here.
-                request.FileId = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.FileId = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.FileId, () => dataStream.ReadByte());
                 // Trailing data is rejected as a layout mismatch.
                 if (dataStream.BaseStream.Position != message.Data.Length)

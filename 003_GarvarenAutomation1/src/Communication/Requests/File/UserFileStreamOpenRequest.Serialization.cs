@@ -88,9 +88,9 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 }
                 // The length comes from the buffer itself; an array is created at that size and
                 // then filled byte by byte.
-                request.RootedBaseFile = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.RootedBaseFile = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.RootedBaseFile, () => dataStream.ReadByte());
-                request.RelativePath = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.RelativePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.RelativePath, () => dataStream.ReadByte());
                 request.Mode = (UserFileMode)dataStream.ReadInt32();
                 // Leftover bytes mean the sender wrote fields this layout does not know, so the

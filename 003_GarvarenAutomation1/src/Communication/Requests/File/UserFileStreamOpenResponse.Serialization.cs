@@ -75,7 +75,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // An empty FileId comes through as a zero length and an empty array.
-                response.FileId = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                response.FileId = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(response.FileId, () => dataStream.ReadByte());
                 // Rejects buffers that carry bytes after the FileId.
                 if (dataStream.BaseStream.Position != message.Data.Length)

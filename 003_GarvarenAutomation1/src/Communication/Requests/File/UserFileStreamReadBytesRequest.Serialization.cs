@@ -74,7 +74,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // FileId is sized from the prefix read here.
-                request.FileId = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.FileId = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.FileId, () => dataStream.ReadByte());
                 // The count is read last, matching the write order.
                 request.NumberOfBytes = dataStream.ReadInt32();

@@ -73,7 +73,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // The array is sized from the prefix; a zero prefix yields an empty array.
-                response.BytesRead = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                response.BytesRead = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(response.BytesRead, () => dataStream.ReadByte());
                 // Bytes after the data are rejected.
                 if (dataStream.BaseStream.Position != message.Data.Length)

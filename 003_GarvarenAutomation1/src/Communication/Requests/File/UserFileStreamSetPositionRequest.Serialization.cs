@@ -77,7 +77,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
                 // FileId length is read from the buffer, then that many bytes.
-                request.FileId = SerializationHelper.CreateArray(dataStream.ReadInt32(), () => default(byte));
+                request.FileId = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(dataStream, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.FileId, () => dataStream.ReadByte());
                 // Fields are read in write order: the enum as an int, then the offset as an Int64.
                 request.StartingPosition = (StartingFilePosition)dataStream.ReadInt32();

@@ -66,7 +66,7 @@ namespace Garvaren.Automation1.Communication.Requests.File
 
                     // Reads the length-prefixed id bytes first, then the starting position as an
                     // int. This order must match ToMessage.
-                    int value_FileId = reader.ReadInt32();
+                    int value_FileId = SerializationHelper.ReadArrayLength(reader, 1);
                     request.FileId = SerializationHelper.CreateArray<byte>(
                         value_FileId,
                         () => new byte());

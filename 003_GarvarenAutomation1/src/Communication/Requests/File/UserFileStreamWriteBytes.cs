@@ -79,11 +79,11 @@ namespace Garvaren.Automation1.Communication.Requests.File
                 }
 
                 // The length is read before the bytes it counts. A negative or too-large count
-                // fails or overreads in the helper or in ReadByte, and nothing here bounds it.
-                request.FileId = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                // is refused by ReadArrayLength.
+                request.FileId = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.FileId, () => reader.ReadByte());
 
-                request.BytesToWrite = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), ()=> { return new byte(); } );
+                request.BytesToWrite = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), ()=> { return new byte(); } );
                 SerializationHelper.DeserializeArray(request.BytesToWrite, () => reader.ReadByte());
 
                 // Trailing bytes after the last field mean the sender used another layout, so they

@@ -200,10 +200,10 @@ namespace Garvaren.Automation1.Communication.Requests.Mock
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 
                 // The length prefix is written by the sender and read back here. The rest of the
-                // buffer must hold exactly that many bytes, or the read runs short or the final
+                // buffer must hold exactly that many bytes, or the length is refused or the final
                 // position check fails.
                 int arraySize;
-                arraySize = reader.ReadInt32();
+                arraySize = SerializationHelper.ReadArrayLength(reader, 1);
                 request.Data = SerializationHelper.CreateArray<byte>(arraySize, () => 0);
                 // Bytes are read in order into the array allocated from the prefix, one ReadByte
                 // per element.
@@ -314,7 +314,7 @@ namespace Garvaren.Automation1.Communication.Requests.Mock
                 // The count prefix decides how many bytes are read. Any bytes left past them fail
                 // the position check.
                 int arraySize;
-                arraySize = reader.ReadInt32();
+                arraySize = SerializationHelper.ReadArrayLength(reader, 1);
                 response.EchoedData = SerializationHelper.CreateArray<byte>(arraySize, () => 0);
                 SerializationHelper.DeserializeArray(response.EchoedData, () => reader.ReadByte());
 

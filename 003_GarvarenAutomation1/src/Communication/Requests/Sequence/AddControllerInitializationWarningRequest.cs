@@ -71,8 +71,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 request.WarningToAdd.IntegerToken0 = reader.ReadInt32();
 
                 // The length prefix comes straight from the wire; a count longer than the
-                // remaining data makes ReadByte hit end of stream and throw.
-                request.WarningToAdd.StringToken0 = SerializationHelper.CreateArray( reader.ReadInt32(), () => new byte() );
+                // remaining data is refused before the array is created.
+                request.WarningToAdd.StringToken0 = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => new byte() );
                 SerializationHelper.DeserializeArray( request.WarningToAdd.StringToken0, () => reader.ReadByte() );
 
                 // Verify entire buffer has been read.

@@ -75,7 +75,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 // The record count is a signed Int32 read from the wire. Each record then takes 8
                 // bytes: a UInt32 and two UInt16 values.
                 returnValue.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(
-                    reader.ReadInt32(), 
+                    SerializationHelper.ReadArrayLength(reader, 1), 
                     () => new DataCollectionRecord());
                 // The loop bound uses the array just created, so the number of records read always
                 // equals the length prefix.

@@ -92,7 +92,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 returnValue.Configuration.SampleTrigger.TriggerType = reader.ReadUInt16();
                 
                 returnValue.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(
-                    reader.ReadInt32(), 
+                    SerializationHelper.ReadArrayLength(reader, 1), 
                     () => new DataCollectionRecord());
                 for (int index = 0; index < returnValue.Configuration.Records_Length; index++) 
                 {

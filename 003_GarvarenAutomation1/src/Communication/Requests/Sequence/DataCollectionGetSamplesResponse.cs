@@ -74,7 +74,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 // The sample count is a signed Int32 from the wire. Each value then takes 8 bytes
                 // as a double.
                 returnValue.DataPoints = SerializationHelper.CreateArray<double>(
-                    reader.ReadInt32(), 
+                    SerializationHelper.ReadArrayLength(reader, 8), 
                     () => default(double));
                 // The values are read in index order, one ReadDouble each.
                 SerializationHelper.DeserializeArray(returnValue.DataPoints, () => reader.ReadDouble());

@@ -97,7 +97,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence {
                 request.DataType = ((DriveArrayDataType)(reader.ReadInt32()));
                 // The element count read here sizes the array, and each element is then read as an
                 // 8-byte double whatever DataType says.
-                request.Values = SerializationHelper.CreateArray<double>(reader.ReadInt32(), (() => 0D));
+                request.Values = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), (() => 0D));
                 SerializationHelper.DeserializeArray(request.Values, () => {return reader.ReadDouble();});
                 // Any bytes left after the last field mean the layout does not match, so the whole
                 // message is rejected rather than partly used.

@@ -246,7 +246,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
                 // Each string is a 4-byte length prefix followed by that many bytes. The prefix
                 // must be read before the body, and the body must be read before the next field.
-                result.IpAddress = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.IpAddress = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -255,7 +255,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     return reader.ReadByte();
                 });
 
-                result.SubnetMask = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.SubnetMask = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -264,7 +264,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     return reader.ReadByte();
                 });
 
-                result.Gateway = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.Gateway = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -273,7 +273,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     return reader.ReadByte();
                 });
 
-                result.MacAddress = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.MacAddress = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -286,7 +286,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
                 result.Speed = reader.ReadUInt32();
 
-                result.Status = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.Status = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });

@@ -171,9 +171,9 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     result.Dhcp = true;
                 }
 
-                // The length prefix is read first and then exactly that many bytes. A short
-                // payload makes ReadByte throw EndOfStreamException.
-                result.IpAddress = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                // The length prefix is read first and then exactly that many bytes. A prefix
+                // larger than the remaining payload is refused.
+                result.IpAddress = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -182,7 +182,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     return reader.ReadByte();
                 });
 
-                result.SubnetMask = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.SubnetMask = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });
@@ -191,7 +191,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     return reader.ReadByte();
                 });
 
-                result.Gateway = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                result.Gateway = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });

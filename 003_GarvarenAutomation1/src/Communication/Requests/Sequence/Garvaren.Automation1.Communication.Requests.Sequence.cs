@@ -56,10 +56,10 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             AsyncIdentifyDrivesAndCardResponse value = new AsyncIdentifyDrivesAndCardResponse();
             using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(message.Data)))
             {
-                // The count read from the wire is passed to CreateArray without a check. Each
+                // The count read from the wire is checked against the remaining bytes. Each
                 // element comes from the factory, so the per-field assignments below write into
                 // real objects rather than null slots.
-                value.NodeInfo = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<NodeIdentifyInfo>(reader.ReadInt32(), () => new NodeIdentifyInfo());
+                value.NodeInfo = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<NodeIdentifyInfo>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => new NodeIdentifyInfo());
                 for (int i = 0; i < value.NodeInfo_Length; i++)
                 {
                     // Field order must match ToMessage and getMessageDataSize exactly. The 17
@@ -87,7 +87,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     value.NodeInfo[i].CurrentFirmwareVersion.Build = reader.ReadInt32();
                     // DriveHardwareTypeName is a length-prefixed raw byte array, and no text encoding is
                     // applied here.
-                    value.NodeInfo[i].DriveHardwareTypeName = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
+                    value.NodeInfo[i].DriveHardwareTypeName = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
                     Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.NodeInfo[i].DriveHardwareTypeName, () => reader.ReadByte());
                 }
 
@@ -298,7 +298,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
             using (System.IO.BinaryReader reader = new System.IO.BinaryReader(new System.IO.MemoryStream(message.Data)))
             {
                 value.NodeMaskToLoad = reader.ReadUInt32();
-                value.DriveFirmwareFileData = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
+                value.DriveFirmwareFileData = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
                 Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.DriveFirmwareFileData, () => reader.ReadByte());
                 // Any nonzero byte reads as true, so the value is not limited to the 0xFF that
                 // ToMessage writes.
@@ -311,7 +311,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     value.ShouldLoadCard = true;
                 }
 
-                value.CardFirmwareFileData = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(reader.ReadInt32(), () => (byte)0);
+                value.CardFirmwareFileData = Garvaren.Automation1.Communication.SerializationHelper.CreateArray<System.Byte>(Garvaren.Automation1.Communication.SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
                 Garvaren.Automation1.Communication.SerializationHelper.DeserializeArray<System.Byte>(value.CardFirmwareFileData, () => reader.ReadByte());
                 if (reader.BaseStream.Position != message.Data.Length)
                 {

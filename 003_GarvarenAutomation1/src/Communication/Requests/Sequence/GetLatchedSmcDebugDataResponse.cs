@@ -98,30 +98,29 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 response.LatchedDebugData.ControllerInitializationError.IntegerToken0 = reader.ReadInt32();
                 // Each variable-length array is sent as a 4-byte signed count followed by that
                 // many elements. The array is sized from the count first and then filled in place.
-                // A corrupt count can make the allocation fail or the later reads run past the end
-                // of the buffer.
-                response.LatchedDebugData.ControllerInitializationError.StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                // A count larger than the remaining bytes is refused before anything is allocated.
+                response.LatchedDebugData.ControllerInitializationError.StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ControllerInitializationError.StringToken0, () => reader.ReadByte());
                 // Each warning is written inline as ErrorId, IntegerToken0, a string-token byte
                 // count and those bytes, so an entry's size depends on its token length. A warning
                 // count of zero means nothing more is read for this section.
-                response.LatchedDebugData.ControllerInitializationWarnings = SerializationHelper.CreateArray(reader.ReadInt32(), () => new RequestException());
+                response.LatchedDebugData.ControllerInitializationWarnings = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new RequestException());
                 // The loop bound is the _Length property of the array just created, so it follows
                 // the count read from the wire.
                 for (int i = 0; i < response.LatchedDebugData.ControllerInitializationWarnings_Length; i++)
                 {
                     response.LatchedDebugData.ControllerInitializationWarnings[i].ErrorId = reader.ReadInt32();
                     response.LatchedDebugData.ControllerInitializationWarnings[i].IntegerToken0 = reader.ReadInt32();
-                    response.LatchedDebugData.ControllerInitializationWarnings[i].StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                    response.LatchedDebugData.ControllerInitializationWarnings[i].StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                     SerializationHelper.DeserializeArray(response.LatchedDebugData.ControllerInitializationWarnings[i].StringToken0, () => reader.ReadByte());
                 }
 
                 response.LatchedDebugData.SmcResetState = reader.ReadInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.NumberOfRecordsReceived = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.NumberOfRecordsReceived = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.NumberOfRecordsReceived, () => reader.ReadUInt32());
                 response.LatchedDebugData.ServerCommunicationErrors.SmcInternalError.ErrorId = reader.ReadInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.SmcInternalError.IntegerToken0 = reader.ReadInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.SmcInternalError.StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.SmcInternalError.StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.SmcInternalError.StringToken0, () => reader.ReadByte());
                 response.LatchedDebugData.ServerCommunicationErrors.AxisThatTrippedWatchdog = reader.ReadUInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.TimeMsecSmcWatchdog = reader.ReadUInt64();
@@ -132,18 +131,18 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 response.LatchedDebugData.ServerCommunicationErrors.PollLoopMin = reader.ReadUInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.PollLoopDeltaMax = reader.ReadUInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.PollLoopDeltaMin = reader.ReadUInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsDelayed = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsDelayed = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsDelayed, () => reader.ReadUInt32());
-                response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsLost = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsLost = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.DriveCommandsLost, () => reader.ReadUInt32());
-                response.LatchedDebugData.ServerCommunicationErrors.TransitionOffsetErrors = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.TransitionOffsetErrors = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.TransitionOffsetErrors, () => reader.ReadUInt32());
                 response.LatchedDebugData.ServerCommunicationErrors.InterruptExceptions = reader.ReadUInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.LibraryExceptions = reader.ReadUInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.TaskExceptions = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.TaskExceptions = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.TaskExceptions, () => reader.ReadUInt32());
                 response.LatchedDebugData.ServerCommunicationErrors.LibraryStarvations = reader.ReadUInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.TaskStarvations = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.TaskStarvations = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.TaskStarvations, () => reader.ReadUInt32());
                 response.LatchedDebugData.ServerCommunicationErrors.TxSignalsMissed = reader.ReadUInt32();
                 response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchMaskLive = reader.ReadUInt32();
@@ -159,40 +158,40 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
                 response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TimeMilliseconds = reader.ReadUInt64();
                 response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.Axis = reader.ReadInt32();
-                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue = SerializationHelper.CreateArray<int>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue = SerializationHelper.CreateArray<int>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue, () => reader.ReadInt32());
-                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho, () => reader.ReadByte());
                 // The misspelled member name is part of the data type and is used here as it
                 // stands. Renaming it would mean changing every use.
-                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved, () => reader.ReadUInt32());
                 response.LatchedDebugData.DynamicMemoryAllocatedBytes = reader.ReadUInt32();
                 response.LatchedDebugData.SharedMemoryAllocatedBytes = reader.ReadUInt32();
-                response.LatchedDebugData.NodeIds = SerializationHelper.CreateArray<UInt16>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.NodeIds = SerializationHelper.CreateArray<UInt16>(SerializationHelper.ReadArrayLength(reader, 2), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.NodeIds, () => reader.ReadUInt16());
-                response.LatchedDebugData.NodeChannels = SerializationHelper.CreateArray<UInt16>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.NodeChannels = SerializationHelper.CreateArray<UInt16>(SerializationHelper.ReadArrayLength(reader, 2), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.NodeChannels, () => reader.ReadUInt16());
-                response.LatchedDebugData.NodeBackplaneSlots = SerializationHelper.CreateArray<UInt16>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.NodeBackplaneSlots = SerializationHelper.CreateArray<UInt16>(SerializationHelper.ReadArrayLength(reader, 2), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.NodeBackplaneSlots, () => reader.ReadUInt16());
-                response.LatchedDebugData.NodeNumberOfChannels = SerializationHelper.CreateArray<UInt16>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.NodeNumberOfChannels = SerializationHelper.CreateArray<UInt16>(SerializationHelper.ReadArrayLength(reader, 2), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.NodeNumberOfChannels, () => reader.ReadUInt16());
-                response.LatchedDebugData.FinalJobNumbers = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.FinalJobNumbers = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.FinalJobNumbers, () => reader.ReadUInt32());
-                response.LatchedDebugData.FinalUnitNumbers = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.FinalUnitNumbers = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.FinalUnitNumbers, () => reader.ReadUInt32());
                 response.LatchedDebugData.InterruptMode = reader.ReadUInt32();
                 response.LatchedDebugData.CommunicationType = reader.ReadInt32();
                 response.LatchedDebugData.EstimatedProcessorUsageMin = reader.ReadDouble();
                 response.LatchedDebugData.EstimatedProcessorUsageAvg = reader.ReadDouble();
                 response.LatchedDebugData.EstimatedProcessorUsageMax = reader.ReadDouble();
-                response.LatchedDebugData.HyperWireStatus.NumCrcErrorsPerNode = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.HyperWireStatus.NumCrcErrorsPerNode = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.HyperWireStatus.NumCrcErrorsPerNode, () => reader.ReadUInt32());
                 response.LatchedDebugData.HyperWireStatus.NumCrcErrorsTotal = reader.ReadUInt32();
-                response.LatchedDebugData.HyperWireStatus.NumMsecEchoErrorsPerNode = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.HyperWireStatus.NumMsecEchoErrorsPerNode = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.HyperWireStatus.NumMsecEchoErrorsPerNode, () => reader.ReadUInt32());
                 response.LatchedDebugData.HyperWireStatus.NumMsecEchoErrorsTotal = reader.ReadUInt32();
-                response.LatchedDebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode, () => reader.ReadUInt32());
                 response.LatchedDebugData.HyperWireStatus.NumRxSegmentNumberErrorsTotal = reader.ReadUInt32();
                 response.LatchedDebugData.HyperWireStatus.DmaReadCompletionLatency = reader.ReadDouble();
@@ -213,7 +212,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 // Each port record is 17 Int16 values, 34 bytes, with no count or padding of its
                 // own. The order here must match the write loop and the 17 two-byte terms in
                 // getMessageDataSize.
-                response.LatchedDebugData.HyperWireStatus.Port = SerializationHelper.CreateArray(reader.ReadInt32(), () => new ProtocolHyperWirePortStatus());
+                response.LatchedDebugData.HyperWireStatus.Port = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new ProtocolHyperWirePortStatus());
                 for (int i = 0; i < response.LatchedDebugData.HyperWireStatus.Port_Length; i++)
                 {
                     response.LatchedDebugData.HyperWireStatus.Port[i].AsyncCommErrorsCrc1 = reader.ReadInt16();
@@ -237,7 +236,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 
                 // Each stopwatch record is four Int32 values, 16 bytes, in the order Max, Min,
                 // Average, Last.
-                response.LatchedDebugData.Stopwatches = SerializationHelper.CreateArray(reader.ReadInt32(), () => new StopwatchValues());
+                response.LatchedDebugData.Stopwatches = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new StopwatchValues());
                 for (int i = 0; i < response.LatchedDebugData.Stopwatches_Length; i++)
                 {
                     response.LatchedDebugData.Stopwatches[i].Max = reader.ReadInt32();
@@ -246,18 +245,18 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                     response.LatchedDebugData.Stopwatches[i].Last = reader.ReadInt32();
                 }
 
-                response.LatchedDebugData.TaskErrorIds = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.TaskErrorIds = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.TaskErrorIds, () => reader.ReadUInt32());
-                response.LatchedDebugData.AxisFaults = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.AxisFaults = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.AxisFaults, () => reader.ReadUInt32());
-                response.LatchedDebugData.DriveAssert = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                response.LatchedDebugData.DriveAssert = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.DriveAssert, () => reader.ReadByte());
-                response.LatchedDebugData.PeakCurrents = SerializationHelper.CreateArray<double>(reader.ReadInt32(), () => 0d);
+                response.LatchedDebugData.PeakCurrents = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), () => 0d);
                 SerializationHelper.DeserializeArray(response.LatchedDebugData.PeakCurrents, () => reader.ReadDouble());
                 response.LatchedDebugData.AliveAxesMask = reader.ReadUInt32();
                 // Each drive record is twelve Int32 or UInt32 values, 48 bytes. AxisMask is the
                 // only unsigned field, and it has the same width as the others.
-                response.LatchedDebugData.DriveInfos = SerializationHelper.CreateArray(reader.ReadInt32(), () => new ProtocolDriveInfo());
+                response.LatchedDebugData.DriveInfos = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new ProtocolDriveInfo());
                 for (int i = 0; i < response.LatchedDebugData.DriveInfos_Length; i++)
                 {
                     response.LatchedDebugData.DriveInfos[i].AxisMask = reader.ReadUInt32();

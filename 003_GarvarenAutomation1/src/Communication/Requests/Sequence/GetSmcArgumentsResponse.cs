@@ -87,8 +87,8 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
 
                 // The length prefix sizes the array before any body byte is read. A prefix larger
-                // than the remaining data makes ReadByte throw EndOfStreamException.
-                result.Arguments = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () =>
+                // than the remaining data is refused.
+                result.Arguments = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () =>
                 {
                     return default(byte);
                 });

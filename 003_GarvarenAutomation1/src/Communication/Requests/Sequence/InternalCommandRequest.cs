@@ -64,7 +64,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence {
                 }
                 // The length prefix sets the array size, and each element is then read as an
                 // 8-byte unsigned value.
-                request.Arguments = SerializationHelper.CreateArray<ulong>(reader.ReadInt32(), (() => (ulong)0));
+                request.Arguments = SerializationHelper.CreateArray<ulong>(SerializationHelper.ReadArrayLength(reader, 8), (() => (ulong)0));
                 SerializationHelper.DeserializeArray(request.Arguments, () => {return reader.ReadUInt64();});
                 // Trailing bytes mean the length prefix and the payload disagree, so the message
                 // is rejected.

@@ -36,7 +36,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				if (reader.ReadInt32() != ParameterConfigGetValuesRequest.RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// Each element is created up front so the loop below can set its fields in place.
-				request.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>( reader.ReadInt32(), () => 
+				request.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 					{ return new ParameterIdContextPair(); } );
 				// Each pair is read as parameter id then context key, the same order ToMessage
 				// writes them.

@@ -31,7 +31,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 			{
 				if (reader.ReadInt32() != ParameterConfigGetValuesResponse.RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
-				response.Values = SerializationHelper.CreateArray<ParameterConfigurationValue>( reader.ReadInt32(), () => 
+				response.Values = SerializationHelper.CreateArray<ParameterConfigurationValue>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 					{ return new ParameterConfigurationValue(); } );
 				for (int i_Values = 0; i_Values < response.Values_Length; i_Values++)
 				{
@@ -39,7 +39,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 					response.Values[i_Values].ContextKey = reader.ReadInt32();
 					// Each value carries its own length-prefixed byte array, so values may differ
 					// in size.
-					response.Values[i_Values].Value = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => 
+					response.Values[i_Values].Value = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 						{ return (byte)0x0; } );
 					SerializationHelper.DeserializeArray( response.Values[i_Values].Value, () =>
 						{ return reader.ReadByte(); } );

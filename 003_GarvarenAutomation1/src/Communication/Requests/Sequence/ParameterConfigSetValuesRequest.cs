@@ -36,7 +36,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// The count is read first and sizes the array, so an empty list is a 4-byte zero
 				// count with no entries.
-				request.Values = SerializationHelper.CreateArray<ParameterConfigurationValue>( reader.ReadInt32(), () => 
+				request.Values = SerializationHelper.CreateArray<ParameterConfigurationValue>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 					{ return new ParameterConfigurationValue(); } );
 				for (int i_Values = 0; i_Values < request.Values_Length; i_Values++)
 				{
@@ -44,7 +44,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 					request.Values[i_Values].ContextKey = reader.ReadInt32();
 					// The length prefix of each value decides how many bytes are read before the
 					// two flag bytes, so a wrong prefix shifts every following field.
-					request.Values[i_Values].Value = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => 
+					request.Values[i_Values].Value = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 						{ return (byte)0x0; } );
 					SerializationHelper.DeserializeArray( request.Values[i_Values].Value, () =>
 						{ return reader.ReadByte(); } );

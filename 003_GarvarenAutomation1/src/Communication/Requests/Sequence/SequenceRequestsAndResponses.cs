@@ -211,7 +211,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				request.TaskIndex = reader.ReadUInt32();
 				// The Int32 length prefix sizes the array, which the next call then fills byte by
 				// byte.
-				request.ObjectFilePath = SerializationHelper.CreateArray(reader.ReadInt32(), () => (byte)0);
+				request.ObjectFilePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 				SerializationHelper.DeserializeArray(request.ObjectFilePath, () => reader.ReadByte());
 				// Any bytes left after the path mean the payload does not match this layout.
 				if (reader.BaseStream.Position != message.Data.Length)
@@ -446,9 +446,9 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				}
 
 				request.TaskIndex = reader.ReadUInt32();
-				request.ObjectFileHandle = SerializationHelper.CreateArray(reader.ReadInt32(), () => (byte)0);
+				request.ObjectFileHandle = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 				SerializationHelper.DeserializeArray(request.ObjectFileHandle, () => reader.ReadByte());
-				request.Data = SerializationHelper.CreateArray(reader.ReadInt32(), () => (byte)0);
+				request.Data = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 				SerializationHelper.DeserializeArray(request.Data, () => reader.ReadByte());
 				// This check runs only after both arrays are read, so leftover bytes past the data
 				// array are rejected.
@@ -670,7 +670,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				}
 
 				request.TaskIndex = reader.ReadUInt32();
-				request.ObjectFilePath = SerializationHelper.CreateArray(reader.ReadInt32(), () => (byte)0);
+				request.ObjectFilePath = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 				SerializationHelper.DeserializeArray(request.ObjectFilePath, () => reader.ReadByte());
 				if (reader.BaseStream.Position != message.Data.Length)
 				{

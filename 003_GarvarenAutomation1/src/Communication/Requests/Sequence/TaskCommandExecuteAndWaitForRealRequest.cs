@@ -80,7 +80,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence {
                 request.TaskIndex = reader.ReadUInt32();
                 // The byte count is read first so that Timeout, which follows the variable-length
                 // bytes, can be found.
-                request.CommandData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), (() => 0));
+                request.CommandData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), (() => 0));
                 SerializationHelper.DeserializeArray(request.CommandData, () => {return reader.ReadByte();});
                 // Timeout follows the command bytes, and the write order in ToMessage must keep
                 // that same position.

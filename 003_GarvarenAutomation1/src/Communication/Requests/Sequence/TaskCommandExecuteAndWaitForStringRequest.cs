@@ -50,7 +50,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				request.TaskIndex = reader.ReadUInt32();
 				// The byte count precedes the bytes on the wire, so the array must be sized before
 				// it is filled.
-				request.CommandData = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => 
+				request.CommandData = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 					{ return (byte)0x0; } );
 				SerializationHelper.DeserializeArray( request.CommandData, () =>
 					{ return reader.ReadByte(); } );

@@ -42,7 +42,7 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
 				if (reader.ReadInt32() != TaskCommandExecuteAndWaitForStringResponse.RequestVersion)
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// A zero length yields an empty array, which reads back as an empty string.
-				response.ReturnValue = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => 
+				response.ReturnValue = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => 
 					{ return (byte)0x0; } );
 				SerializationHelper.DeserializeArray( response.ReturnValue, () =>
 					{ return reader.ReadByte(); } );

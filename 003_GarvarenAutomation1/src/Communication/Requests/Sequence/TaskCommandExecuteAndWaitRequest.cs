@@ -96,10 +96,10 @@ namespace Garvaren.Automation1.Communication.Requests.Sequence
                 }
                 returnValue.TaskIndex = reader.ReadUInt32();
                 
-                // The length prefix comes from the wire as a signed Int32. How a negative value is
-                // handled depends on SerializationHelper.CreateArray.
+                // The length prefix comes from the wire as a signed Int32. A negative value or one
+                // larger than the remaining data is refused by SerializationHelper.ReadArrayLength.
                 returnValue.CommandData = SerializationHelper.CreateArray<byte>(
-                    reader.ReadInt32(), 
+                    SerializationHelper.ReadArrayLength(reader, 1), 
                     () => default(byte));
                 // This fills the array that was just created, one byte per element, in index
                 // order.

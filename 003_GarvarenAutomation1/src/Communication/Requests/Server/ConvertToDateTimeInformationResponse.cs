@@ -73,9 +73,9 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 response.ConvertedDateTime.DayOfYear = reader.ReadInt32();
                 // Each array is a 32-bit count followed by that many bytes, time zone before date
                 // string.
-                response.ConvertedDateTime.TimeZone = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.ConvertedDateTime.TimeZone = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.ConvertedDateTime.TimeZone, () => reader.ReadByte() );
-                response.ConvertedDateTime.DateString = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.ConvertedDateTime.DateString = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.ConvertedDateTime.DateString, () => reader.ReadByte() );
 
                 // Rejects a payload with bytes left after the date string.

@@ -70,9 +70,9 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 response.RetrievedDateTime.DayOfYear = reader.ReadInt32();
                 // Length prefix first, then that many bytes; the time zone always comes before the
                 // date string.
-                response.RetrievedDateTime.TimeZone = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.RetrievedDateTime.TimeZone = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.RetrievedDateTime.TimeZone, () => reader.ReadByte() );
-                response.RetrievedDateTime.DateString = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.RetrievedDateTime.DateString = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.RetrievedDateTime.DateString, () => reader.ReadByte() );
 
                 // Leftover bytes mean the sender wrote more fields than are read here, so the

@@ -93,10 +93,10 @@ namespace Garvaren.Automation1.Communication.Requests.Server
 
                 // Each string is a 32-bit byte count followed by that many bytes; the count must
                 // be read before the bytes, in the same order as written.
-                response.DomainName = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.DomainName = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.DomainName, () => reader.ReadByte() );
 
-                response.DomainId = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                response.DomainId = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( response.DomainId, () => reader.ReadByte() );
 
                 if ( reader.BaseStream.Position != message.Data.Length )

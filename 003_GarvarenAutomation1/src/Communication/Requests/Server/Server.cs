@@ -146,7 +146,7 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 retVal.ServerVersion.Build = reader.ReadInt32();
                 // The element count is the Int32 that follows Build; the array is allocated from
                 // it before any element is read.
-                retVal.LoggedInClientIds = SerializationHelper.CreateArray<int>(reader.ReadInt32(), () => { return 0; });
+                retVal.LoggedInClientIds = SerializationHelper.CreateArray<int>(SerializationHelper.ReadArrayLength(reader, 4), () => { return 0; });
                 // Reads one Int32 per allocated element, in array order, matching SerializeArray
                 // in ToMessage.
                 SerializationHelper.DeserializeArray<int>(retVal.LoggedInClientIds, () => { return reader.ReadInt32(); });

@@ -392,7 +392,7 @@ namespace Garvaren.Automation1.Communication.Requests.Server
 
                 // The Int32 count is followed by that many Int32 ids. For example, 3 clients take
                 // 4 + 4 + 12 = 20 bytes in total.
-                response.LoggedInClientIds = SerializationHelper.CreateArray<int>(reader.ReadInt32(), () => default(int));
+                response.LoggedInClientIds = SerializationHelper.CreateArray<int>(SerializationHelper.ReadArrayLength(reader, 4), () => default(int));
                 SerializationHelper.DeserializeArray(response.LoggedInClientIds, () => reader.ReadInt32());
 
                 if (reader.BaseStream.Position != message.Data.Length)
@@ -604,12 +604,12 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 // The element count comes straight from the buffer before any element is read.
                 // Each element starts as a new ProtocolHardwareDevice and is then filled field by
                 // field, so the read order below must match the write order in ToMessage exactly.
-                response.AvailableDevices = SerializationHelper.CreateArray<ProtocolHardwareDevice>(reader.ReadInt32(), () => new ProtocolHardwareDevice());
+                response.AvailableDevices = SerializationHelper.CreateArray<ProtocolHardwareDevice>(SerializationHelper.ReadArrayLength(reader, 1), () => new ProtocolHardwareDevice());
                 for (int response_AvailableDevices_Index = 0; response_AvailableDevices_Index < response.AvailableDevices_Length; ++response_AvailableDevices_Index)
                 {
                     // Each device's Description is prefixed by its own Int32 byte count. For
                     // example, a 5-byte description takes 4 + 5 = 9 bytes before the RTOS flag.
-                    response.AvailableDevices[response_AvailableDevices_Index].Description = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => default(byte));
+                    response.AvailableDevices[response_AvailableDevices_Index].Description = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                     SerializationHelper.DeserializeArray(response.AvailableDevices[response_AvailableDevices_Index].Description, () => reader.ReadByte());
 
                     // Any nonzero byte reads as true, while the writer always emits 255 for true,
@@ -881,7 +881,7 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 // The count is read first and one ClientPermissions is created per entry. Each
                 // entry is then filled with ClientId, the access-control flag and the admin flag,
                 // in that order.
-                response.AllClientPermissions = SerializationHelper.CreateArray<ClientPermissions>(reader.ReadInt32(), () => new ClientPermissions());
+                response.AllClientPermissions = SerializationHelper.CreateArray<ClientPermissions>(SerializationHelper.ReadArrayLength(reader, 1), () => new ClientPermissions());
                 for (int response_AllClientPermissions_Index = 0; response_AllClientPermissions_Index < response.AllClientPermissions_Length; ++response_AllClientPermissions_Index)
                 {
                     response.AllClientPermissions[response_AllClientPermissions_Index].ClientId = reader.ReadInt32();

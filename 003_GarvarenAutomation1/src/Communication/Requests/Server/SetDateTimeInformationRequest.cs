@@ -73,9 +73,9 @@ namespace Garvaren.Automation1.Communication.Requests.Server
                 request.DateTimeToSet.DayOfYear = reader.ReadInt32();
                 // Time zone and date string are length-prefixed byte arrays read in that order
                 // after the fixed fields.
-                request.DateTimeToSet.TimeZone = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                request.DateTimeToSet.TimeZone = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( request.DateTimeToSet.TimeZone, () => reader.ReadByte() );
-                request.DateTimeToSet.DateString = SerializationHelper.CreateArray( reader.ReadInt32(), () => (Byte)0 );
+                request.DateTimeToSet.DateString = SerializationHelper.CreateArray( SerializationHelper.ReadArrayLength(reader, 1), () => (Byte)0 );
                 SerializationHelper.DeserializeArray( request.DateTimeToSet.DateString, () => reader.ReadByte() );
 
                 if ( reader.BaseStream.Position != message.Data.Length )

@@ -66,10 +66,10 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The count is read from the wire before the array is sized, so the byte run must
                 // follow it directly.
-                object_out.ReadData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => default(byte));
+                object_out.ReadData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(object_out.ReadData, () => reader.ReadByte());
                 // The count and the bytes that follow must fill the buffer exactly; a mismatched
-                // count fails here or at end of stream.
+                // count fails here or when it is read.
                 if (reader.BaseStream.Position != message.Data.Length)
                 {
                     throw new System.IO.InvalidDataException("Deserialization did not read the entire buffer.");

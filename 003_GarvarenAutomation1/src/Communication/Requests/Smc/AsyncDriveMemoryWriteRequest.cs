@@ -90,7 +90,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 object_out.Core = reader.ReadUInt32();
                 object_out.Address = reader.ReadUInt32();
                 // The length prefix sizes the array, and then exactly that many bytes are read.
-                object_out.WriteData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => default(byte));
+                object_out.WriteData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(object_out.WriteData, () => reader.ReadByte());
                 // Extra bytes beyond the declared count are rejected, so the prefix and the
                 // payload must agree.

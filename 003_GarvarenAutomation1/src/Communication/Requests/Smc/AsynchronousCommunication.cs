@@ -557,7 +557,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The count is read before the words because the writer puts Data_Length ahead of
                 // the array. The count read here decides how many ReadUInt32 calls follow.
-                request.Command.Data = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), delegate() { return default(uint); });
+                request.Command.Data = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), delegate() { return default(uint); });
                 SerializationHelper.DeserializeArray<uint>(request.Command.Data, delegate() { return reader.ReadUInt32(); } );
 
                 if (reader.BaseStream.Position != message.Data.Length)
@@ -787,10 +787,10 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The outer count builds the command array first. Each command's own count is then
                 // read just before its words, matching the interleaved layout in ToMessage.
-                request.Commands = SerializationHelper.CreateArray<HyperWireCardCommand>(reader.ReadInt32(), delegate() { return new HyperWireCardCommand(); });
+                request.Commands = SerializationHelper.CreateArray<HyperWireCardCommand>(SerializationHelper.ReadArrayLength(reader, 1), delegate() { return new HyperWireCardCommand(); });
                 for (int i = 0; i < request.Commands_Length; i++)
                 {
-                    request.Commands[i].Data = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), delegate() { return default(uint); });
+                    request.Commands[i].Data = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), delegate() { return default(uint); });
                     SerializationHelper.DeserializeArray<uint>(request.Commands[i].Data, delegate() { return reader.ReadUInt32(); } );
                 }
 
@@ -926,7 +926,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // Entries have a fixed size, so unlike the request there is no length prefix per
                 // entry, only the outer count.
-                response.Responses = SerializationHelper.CreateArray<HyperWireCardResponse>(reader.ReadInt32(), delegate() { return new HyperWireCardResponse(); });
+                response.Responses = SerializationHelper.CreateArray<HyperWireCardResponse>(SerializationHelper.ReadArrayLength(reader, 1), delegate() { return new HyperWireCardResponse(); });
                 for (int i = 0; i < response.Responses_Length; i++)
                 {
                     response.Responses[i].CommandEcho = reader.ReadUInt32();
@@ -1163,10 +1163,10 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // Two levels of counts. The outer count sizes Timers, and each timer's own count
                 // is read just before its records, mirroring the writes at 1046–1054.
-                response.Timers = SerializationHelper.CreateArray<DriveTimers>(reader.ReadInt32(), delegate() { return new DriveTimers(); });
+                response.Timers = SerializationHelper.CreateArray<DriveTimers>(SerializationHelper.ReadArrayLength(reader, 1), delegate() { return new DriveTimers(); });
                 for (int i = 0; i < response.Timers_Length; i++)
                 {
-                    response.Timers[i].Records = SerializationHelper.CreateArray<DriveTimerRecord>(reader.ReadInt32(), delegate() { return new DriveTimerRecord(); });
+                    response.Timers[i].Records = SerializationHelper.CreateArray<DriveTimerRecord>(SerializationHelper.ReadArrayLength(reader, 1), delegate() { return new DriveTimerRecord(); });
                     for (int j = 0; j < response.Timers[i].Records_Length; j++)
                     {
                         response.Timers[i].Records[j].DriveDataItem = reader.ReadUInt32();

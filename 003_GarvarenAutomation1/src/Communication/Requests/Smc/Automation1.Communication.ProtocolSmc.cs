@@ -77,7 +77,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 // The axis count comes straight from the frame. Every later read depends on it, so
                 // a wrong count shifts all following fields and ends in either an end-of-stream
                 // error or the length check below.
-                response.Data = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return new ProtocolAxisData(); });
+                response.Data = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return new ProtocolAxisData(); });
 
                 // The read order here must match the write order in ToMessage and the byte counts
                 // in getMessageDataSize. Reordering, adding or changing the type of one field in
@@ -132,7 +132,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     // AnalogIn has its own length prefix per axis, so axes in the same frame may
                     // carry different numbers of analog inputs. The array is sized first and then
                     // filled in place.
-                    response.Data[i1].IoData.AnalogIn = SerializationHelper.CreateArray<double>(reader.ReadInt32(), ()=>{ return 0.0; });
+                    response.Data[i1].IoData.AnalogIn = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), ()=>{ return 0.0; });
                     SerializationHelper.DeserializeArray(response.Data[i1].IoData.AnalogIn, () => { return reader.ReadDouble(); });
 
                     response.Data[i1].IoData.BinaryIn = reader.ReadUInt16();

@@ -65,7 +65,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 result.TableNumber = reader.ReadUInt32();
                 // The count read here sizes the array, and the loop below then reads that many
                 // 32-byte points. If the buffer is shorter, the reads run past the end.
-                result.Points = SerializationHelper.CreateArray<AxisCalibration2DPoint>(reader.ReadInt32(), () => new AxisCalibration2DPoint());
+                result.Points = SerializationHelper.CreateArray<AxisCalibration2DPoint>(SerializationHelper.ReadArrayLength(reader, 1), () => new AxisCalibration2DPoint());
                 // Each point is read in the order row, column, then three corrections, which
                 // matches ToMessage.
                 for (var i = 0; i < result.Points_Length; i++)

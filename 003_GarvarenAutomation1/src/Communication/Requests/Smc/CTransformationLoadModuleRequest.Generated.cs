@@ -54,22 +54,22 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 // Every array is written as an Int32 count followed by its elements. The array is
                 // created first and then filled, so the two steps must stay together and in this
                 // order.
-                request.ConfigurationEntry.Path = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.ConfigurationEntry.Path = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray<byte>(request.ConfigurationEntry.Path, () => reader.ReadByte());
-                request.ConfigurationEntry.ConfigurationName = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                request.ConfigurationEntry.ConfigurationName = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                 SerializationHelper.DeserializeArray<byte>(request.ConfigurationEntry.ConfigurationName, () => reader.ReadByte());
                 // Axis map entries are four-byte unsigned values each, which the size calculation
                 // counts as 4 times the length.
-                request.ConfigurationEntry.InputAxisMap = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                request.ConfigurationEntry.InputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray<uint>(request.ConfigurationEntry.InputAxisMap, () => reader.ReadUInt32());
-                request.ConfigurationEntry.OutputAxisMap = SerializationHelper.CreateArray<uint>(reader.ReadInt32(), () => 0);
+                request.ConfigurationEntry.OutputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
                 SerializationHelper.DeserializeArray<uint>(request.ConfigurationEntry.OutputAxisMap, () => reader.ReadUInt32());
                 // Each property is read as a name length, the name bytes, then an eight-byte
                 // double, in the same order as ToMessage writes them.
-                request.ConfigurationEntry.Properties = SerializationHelper.CreateArray<CTransformationProperty>(reader.ReadInt32(), () => new CTransformationProperty());
+                request.ConfigurationEntry.Properties = SerializationHelper.CreateArray<CTransformationProperty>(SerializationHelper.ReadArrayLength(reader, 1), () => new CTransformationProperty());
                 for (Int32 i = 0; i < request.ConfigurationEntry.Properties_Length; ++i)
                 {
-                    request.ConfigurationEntry.Properties[i].Name = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
+                    request.ConfigurationEntry.Properties[i].Name = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
                     SerializationHelper.DeserializeArray<byte>(request.ConfigurationEntry.Properties[i].Name, () => reader.ReadByte());
                     request.ConfigurationEntry.Properties[i].Value = (Double)reader.ReadDouble();
                 }

@@ -288,9 +288,8 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 				}
 				
 				// The length prefix is read as a signed Int32 and sizes the array before any bytes
-				// are read; a prefix larger than the remaining data makes the byte reads run past
-				// the end of the stream and throw.
-				result.SourceFile = SerializationHelper.CreateArray<byte>((Int32)reader.ReadInt32(), () => 0);
+				// are read; a prefix larger than the remaining data is refused.
+				result.SourceFile = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
 				SerializationHelper.DeserializeArray<byte>(result.SourceFile, () => reader.ReadByte());
 				// The task index follows the variable-length name, so its position depends on the
 				// length prefix read just above.
@@ -409,7 +408,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 				
 				// The count prefix is the number of elements, not bytes; each element then takes
 				// four bytes.
-				result.LineNumbers = SerializationHelper.CreateArray<UInt32>((Int32)reader.ReadInt32(), () => 0);
+				result.LineNumbers = SerializationHelper.CreateArray<UInt32>(SerializationHelper.ReadArrayLength(reader, 4), () => 0);
 				SerializationHelper.DeserializeArray<UInt32>(result.LineNumbers, () => reader.ReadUInt32());
 				
 				if (reader.BaseStream.Position != message.Data.Length)
@@ -510,7 +509,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				}
 				
-				result.BinaryDataIn = SerializationHelper.CreateArray<byte>((Int32)reader.ReadInt32(), () => 0);
+				result.BinaryDataIn = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
 				SerializationHelper.DeserializeArray<byte>(result.BinaryDataIn, () => reader.ReadByte());
 				
 				if (reader.BaseStream.Position != message.Data.Length)
@@ -617,7 +616,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				}
 				
-				result.BinaryDataOut = SerializationHelper.CreateArray<byte>((Int32)reader.ReadInt32(), () => 0);
+				result.BinaryDataOut = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
 				SerializationHelper.DeserializeArray<byte>(result.BinaryDataOut, () => reader.ReadByte());
 				
 				if (reader.BaseStream.Position != message.Data.Length)

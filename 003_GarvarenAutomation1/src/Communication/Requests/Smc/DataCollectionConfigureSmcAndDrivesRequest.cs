@@ -65,7 +65,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 @object.Configuration.SampleTrigger.TriggerType = reader.ReadUInt16();
                 // The record count is a signed 32-bit prefix. The array is sized from it before
                 // the records are read, and with zero records the loop is skipped.
-                @object.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(reader.ReadInt32(), () => {return new DataCollectionRecord();});
+                @object.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(SerializationHelper.ReadArrayLength(reader, 1), () => {return new DataCollectionRecord();});
                 for (int index = 0; index < @object.Configuration.Records_Length; index++)
                 {
                     @object.Configuration.Records[index].AdditionalInfo = reader.ReadUInt32();

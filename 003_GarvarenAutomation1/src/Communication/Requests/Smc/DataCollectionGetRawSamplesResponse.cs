@@ -53,7 +53,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 if (requestVersion != RequestVersion) { throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch(); }
                 // The array is sized from the signed 32-bit count before the doubles are read. The
                 // end-of-buffer check then confirms the count matched the data.
-                @object.DataPoints = SerializationHelper.CreateArray<double>(reader.ReadInt32(), () => {return default(double);});
+                @object.DataPoints = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), () => {return default(double);});
                 SerializationHelper.DeserializeArray<double>(@object.DataPoints, () => {return reader.ReadDouble();});
                 if (reader.BaseStream.Position != message.Data.Length) { throw new InvalidDataException("Deserialization did not read the entire buffer."); }
             }

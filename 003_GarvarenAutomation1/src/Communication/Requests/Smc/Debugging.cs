@@ -114,7 +114,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
             // The path comes before TaskIndex and LineNumber; keep this order in step with
             // ToMessage.
             request.SourceFile = SerializationHelper.CreateArray<Byte>(
-                						reader.ReadInt32(),
+                						SerializationHelper.ReadArrayLength(reader, 1),
 										() => 0);
 			SerializationHelper.DeserializeArray(
                 						request.SourceFile,
@@ -363,7 +363,7 @@ public sealed class ObjectFileAddBreakpointResponse : IResponse
             // The path comes before TaskIndex and LineNumber; keep this order in step with
             // ToMessage.
             request.SourceFile = SerializationHelper.CreateArray<Byte>(
-                						reader.ReadInt32(),
+                						SerializationHelper.ReadArrayLength(reader, 1),
 										() => 0);
 			SerializationHelper.DeserializeArray(
                 						request.SourceFile,

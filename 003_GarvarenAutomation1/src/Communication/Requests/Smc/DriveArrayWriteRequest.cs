@@ -62,7 +62,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 
                 // The element count is a signed 32-bit prefix read just before the elements; the
                 // array is created at that size and then filled in order.
-                result.Values = SerializationHelper.CreateArray<double>(reader.ReadInt32(), () => { return default(double); });
+                result.Values = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), () => { return default(double); });
                 SerializationHelper.DeserializeArray(result.Values, () =>
                 {
                     return reader.ReadDouble();

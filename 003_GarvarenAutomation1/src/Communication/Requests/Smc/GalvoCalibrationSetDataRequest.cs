@@ -78,7 +78,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 request.Axis = reader.ReadUInt32();
                 // The length prefix is read before the array is created, so a corrupt or negative
                 // count fails here rather than after reading data.
-                request.CalibrationData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), new Func<byte>(() => 0));
+                request.CalibrationData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), new Func<byte>(() => 0));
                 SerializationHelper.DeserializeArray<byte>(request.CalibrationData, new Func<byte>(() => reader.ReadByte()));
                 // Catches payloads with extra bytes after the declared array, which would mean the
                 // length prefix disagrees with the body.

@@ -183,7 +183,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc {
         }
 
 
-        request.Values = SerializationHelper.CreateArray<Double>(reader.ReadInt32(), () => 0);
+        request.Values = SerializationHelper.CreateArray<Double>(SerializationHelper.ReadArrayLength(reader, 8), () => 0);
         SerializationHelper.DeserializeArray(request.Values, () => reader.ReadDouble());
 
         if (reader.BaseStream.Position != message.Data.Length) {
@@ -289,7 +289,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc {
 
 
         request.StartingIndex = reader.ReadInt32();
-        request.Values = SerializationHelper.CreateArray<Double>(reader.ReadInt32(), () => 0);
+        request.Values = SerializationHelper.CreateArray<Double>(SerializationHelper.ReadArrayLength(reader, 8), () => 0);
         SerializationHelper.DeserializeArray(request.Values, () => reader.ReadDouble());
 
         if (reader.BaseStream.Position != message.Data.Length) {
@@ -542,7 +542,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc {
         }
 
 
-        request.Values = SerializationHelper.CreateArray<Int64>(reader.ReadInt32(), () => 0);
+        request.Values = SerializationHelper.CreateArray<Int64>(SerializationHelper.ReadArrayLength(reader, 8), () => 0);
         SerializationHelper.DeserializeArray(request.Values, () => reader.ReadInt64());
 
         if (reader.BaseStream.Position != message.Data.Length) {
@@ -648,7 +648,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc {
 
 
         request.StartingIndex = reader.ReadInt32();
-        request.Values = SerializationHelper.CreateArray<Int64>(reader.ReadInt32(), () => 0);
+        request.Values = SerializationHelper.CreateArray<Int64>(SerializationHelper.ReadArrayLength(reader, 8), () => 0);
         SerializationHelper.DeserializeArray(request.Values, () => reader.ReadInt64());
 
         if (reader.BaseStream.Position != message.Data.Length) {
@@ -912,9 +912,9 @@ namespace Garvaren.Automation1.Communication.Requests.Smc {
         }
 
 
-        request.Values = SerializationHelper.CreateArray<StringValue>(reader.ReadInt32(), () => new StringValue());
+        request.Values = SerializationHelper.CreateArray<StringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new StringValue());
         for (int i = 0; i < request.Values_Length; ++i) {
-          request.Values[i].Value = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => (byte)0);
+          request.Values[i].Value = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
           SerializationHelper.DeserializeArray(request.Values[i].Value, () => reader.ReadByte());
         }
 

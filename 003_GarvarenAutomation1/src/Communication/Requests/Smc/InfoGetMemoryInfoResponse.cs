@@ -70,18 +70,18 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 response.MemoryInfo.FreeLargestPage = reader.ReadUInt32();
                 response.MemoryInfo.AllocatedDynamic = reader.ReadUInt32();
                 response.MemoryInfo.AllocatedShared = reader.ReadUInt32();
-                // The count comes straight from the data and is used unchecked as the array size
-                // before any bytes back it up, so a wrong value fails here or at the end-of-buffer
-                // check.
+                // The count comes straight from the data and sizes the array before any bytes
+                // back it up; a count larger than the remaining bytes is refused, and another
+                // wrong value fails in the reads or at the end-of-buffer check.
                 response.MemoryInfo.MemoryItems = SerializationHelper.CreateArray<StringValue>(
-                    count: reader.ReadInt32(),
+                    count: SerializationHelper.ReadArrayLength(reader, 1),
                     create_value: () => { return new StringValue(); });
 
                 for (int i = 0; i < response.MemoryInfo.MemoryItems_Length; i++)
                 {
                     // Each item is a four-byte length prefix followed by that many raw bytes.
                     response.MemoryInfo.MemoryItems[i].Value = SerializationHelper.CreateArray<byte>(
-                        count: reader.ReadInt32(),
+                        count: SerializationHelper.ReadArrayLength(reader, 1),
                         create_value: () => { return default; });
 
                     SerializationHelper.DeserializeArray(response.MemoryInfo.MemoryItems[i].Value, () => { return reader.ReadByte(); });

@@ -87,7 +87,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
                 // The handle is kept as raw bytes; it is decoded as UTF-8 only when
                 // ObjectFileHandle_String is read.
-                request.ObjectFileHandle = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), new Func<byte>(() => 0));
+                request.ObjectFileHandle = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), new Func<byte>(() => 0));
                 SerializationHelper.DeserializeArray<byte>(request.ObjectFileHandle, new Func<byte>(() => reader.ReadByte()));
                 request.NumberOfBytes = reader.ReadUInt32();
                 // Any non-zero byte means executable.

@@ -69,7 +69,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 
                 request.ObjectFileIndex = reader.ReadUInt32();
                 
-                request.Data = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                request.Data = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.Data, () => reader.ReadByte());
 
                 // All bytes and/or strings should be completely read.

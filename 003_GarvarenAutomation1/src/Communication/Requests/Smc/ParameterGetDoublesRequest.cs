@@ -55,7 +55,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					instance.QueryDrives = true;
 				// The pair count is read from the data. Each pair is then two Int32s, id first and
 				// then context, in the same order ToMessage writes them.
-				instance.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>(reader.ReadInt32(), () => new ParameterIdContextPair());
+				instance.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterIdContextPair());
 				for (Int32 i_ParameterIdContextPair = 0; i_ParameterIdContextPair < instance.IdContextPairs_Length; i_ParameterIdContextPair++)
 				{
 					instance.IdContextPairs[i_ParameterIdContextPair].ParameterId = reader.ReadInt32();

@@ -50,7 +50,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// Each entry is read in a fixed order: Int32 id, Int32 context, then an 8-byte
 				// double.
-				instance.Values = SerializationHelper.CreateArray<ParameterDoubleValue>(reader.ReadInt32(), () => new ParameterDoubleValue());
+				instance.Values = SerializationHelper.CreateArray<ParameterDoubleValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterDoubleValue());
 				for (Int32 i_ParameterDoubleValue = 0; i_ParameterDoubleValue < instance.Values_Length; i_ParameterDoubleValue++)
 				{
 					instance.Values[i_ParameterDoubleValue].ParameterId = reader.ReadInt32();

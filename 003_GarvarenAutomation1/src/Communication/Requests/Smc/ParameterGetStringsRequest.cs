@@ -50,7 +50,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// The pair count comes from the data. Each pair is two Int32s, the id before the
 				// context.
-				instance.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>(reader.ReadInt32(), () => new ParameterIdContextPair());
+				instance.IdContextPairs = SerializationHelper.CreateArray<ParameterIdContextPair>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterIdContextPair());
 				for (Int32 i_ParameterIdContextPair = 0; i_ParameterIdContextPair < instance.IdContextPairs_Length; i_ParameterIdContextPair++)
 				{
 					instance.IdContextPairs[i_ParameterIdContextPair].ParameterId = reader.ReadInt32();

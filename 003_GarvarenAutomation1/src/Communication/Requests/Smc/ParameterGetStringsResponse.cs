@@ -51,14 +51,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// Both the outer count and each byte length are read from the payload. A zero
 				// length gives an empty value.
-				instance.Values = SerializationHelper.CreateArray<ParameterStringValue>(reader.ReadInt32(), () => new ParameterStringValue());
+				instance.Values = SerializationHelper.CreateArray<ParameterStringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterStringValue());
 				for (Int32 i_ParameterStringValue = 0; i_ParameterStringValue < instance.Values_Length; i_ParameterStringValue++)
 				{
 					instance.Values[i_ParameterStringValue].ParameterId = reader.ReadInt32();
 					instance.Values[i_ParameterStringValue].ContextKey = reader.ReadInt32();
 					// The length prefix comes directly before the bytes, so the order of these two
 					// reads is fixed.
-					instance.Values[i_ParameterStringValue].Value = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), () => new Byte());
+					instance.Values[i_ParameterStringValue].Value = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new Byte());
 					SerializationHelper.DeserializeArray(instance.Values[i_ParameterStringValue].Value, () => reader.ReadByte());
 				}
 				// A mismatch between the declared lengths and the buffer size ends up here or in

@@ -51,7 +51,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// The element count is read from the payload. A count of zero yields an empty
 				// array and no further reads.
-				instance.Values = SerializationHelper.CreateArray<ParameterDoubleValue>(reader.ReadInt32(), () => new ParameterDoubleValue());
+				instance.Values = SerializationHelper.CreateArray<ParameterDoubleValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterDoubleValue());
 				for (Int32 i_ParameterDoubleValue = 0; i_ParameterDoubleValue < instance.Values_Length; i_ParameterDoubleValue++)
 				{
 					instance.Values[i_ParameterDoubleValue].ParameterId = reader.ReadInt32();

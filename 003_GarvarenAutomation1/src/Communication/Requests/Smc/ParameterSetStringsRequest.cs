@@ -51,14 +51,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 					throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
 				// Entries are read in the order they were written. Each byte array is allocated
 				// from its own length prefix.
-				instance.Values = SerializationHelper.CreateArray<ParameterStringValue>(reader.ReadInt32(), () => new ParameterStringValue());
+				instance.Values = SerializationHelper.CreateArray<ParameterStringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new ParameterStringValue());
 				for (Int32 i_ParameterStringValue = 0; i_ParameterStringValue < instance.Values_Length; i_ParameterStringValue++)
 				{
 					instance.Values[i_ParameterStringValue].ParameterId = reader.ReadInt32();
 					instance.Values[i_ParameterStringValue].ContextKey = reader.ReadInt32();
 					// The length read here determines how many bytes the next line consumes. A
 					// wrong prefix shifts every later field.
-					instance.Values[i_ParameterStringValue].Value = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), () => new Byte());
+					instance.Values[i_ParameterStringValue].Value = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new Byte());
 					SerializationHelper.DeserializeArray(instance.Values[i_ParameterStringValue].Value, () => reader.ReadByte());
 				}
 				// Any bytes left over indicate a layout disagreement, so the message is rejected.

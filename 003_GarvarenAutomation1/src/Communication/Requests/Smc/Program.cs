@@ -174,13 +174,13 @@ public sealed class ObjectFileListResponse : IResponse
             // CreateArray fills every slot with a new listing, which the loop below then fills
             // field by field, in the same order ToMessage writes them.
             response.Libraries = SerializationHelper.CreateArray(
-            						reader.ReadInt32(),
+            						SerializationHelper.ReadArrayLength(reader, 1),
             										() => new LibraryObjectFileListing());
 
             for (Int32 serialize_Libraries = 0; serialize_Libraries < response.Libraries_Length; ++serialize_Libraries)
             {
                 response.Libraries[serialize_Libraries].ObjectFileHandle = SerializationHelper.CreateArray<Byte>(
-                						reader.ReadInt32(),
+                						SerializationHelper.ReadArrayLength(reader, 1),
                 										() => 0);
                 SerializationHelper.DeserializeArray(
                 						response.Libraries[serialize_Libraries].ObjectFileHandle,
@@ -193,13 +193,13 @@ public sealed class ObjectFileListResponse : IResponse
             // The program count follows directly after the last library entry; there is no
             // separator between the two lists.
             response.Programs = SerializationHelper.CreateArray(
-            						reader.ReadInt32(),
+            						SerializationHelper.ReadArrayLength(reader, 1),
             										() => new ProgramObjectFileListing());
 
             for (Int32 serialize_Programs = 0; serialize_Programs < response.Programs_Length; ++serialize_Programs)
             {
                 response.Programs[serialize_Programs].ObjectFileHandle = SerializationHelper.CreateArray<Byte>(
-                						reader.ReadInt32(),
+                						SerializationHelper.ReadArrayLength(reader, 1),
                 										() => 0);
                 SerializationHelper.DeserializeArray(
                 						response.Programs[serialize_Programs].ObjectFileHandle,

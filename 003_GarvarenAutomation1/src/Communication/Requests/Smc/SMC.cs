@@ -203,7 +203,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
 				
 				// Process: Stopwatches
-                result.Stopwatches = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return new StopwatchValues(); });
+                result.Stopwatches = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return new StopwatchValues(); });
 				// Each field is read as a 4-byte integer, the same width getMessageDataSize counts
 				// per field.
 				for (int outer = 0; outer < result.Stopwatches_Length; ++outer)
@@ -552,7 +552,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
                 
                 // Process: ObjectFileHandle
-                result.ObjectFileHandle = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.ObjectFileHandle, () => { return reader.ReadByte(); });
+                result.ObjectFileHandle = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.ObjectFileHandle, () => { return reader.ReadByte(); });
 				
 				// Process: ObjectFileHash
 				result.ObjectFileHash = reader.ReadUInt64();
@@ -694,7 +694,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
                 
                 // Process: Content
-                result.Content = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.Content, () => { return reader.ReadByte(); });
+                result.Content = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.Content, () => { return reader.ReadByte(); });
 
                 // The count read above must account for every remaining byte.
                 if (stream.Position != message.Data.Length)
@@ -811,7 +811,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 }
                 
                 // Process: SourceFile
-                result.SourceFile = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.SourceFile, () => { return reader.ReadByte(); });
+                result.SourceFile = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return (byte)0; });                SerializationHelper.DeserializeArray(result.SourceFile, () => { return reader.ReadByte(); });
 				
 				// Process: TaskIndex
 				result.TaskIndex = reader.ReadUInt32();

@@ -75,7 +75,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 result.Configuration.SamplePeriodMsec = reader.ReadUInt32();
                 // Records are pre-created as new objects so the loop can assign their fields; the
                 // count is a signed 32-bit prefix.
-                result.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(reader.ReadInt32(), () => { return new DataCollectionRecord(); });
+                result.Configuration.Records = SerializationHelper.CreateArray<DataCollectionRecord>(SerializationHelper.ReadArrayLength(reader, 1), () => { return new DataCollectionRecord(); });
                 for (var record_index = 0; record_index < result.Configuration.Records_Length; ++record_index)
                 {
                     // Each record is read as 4 + 2 + 2 bytes in this order, matching the write

@@ -51,7 +51,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // Element count is read first, then the doubles; a count that overruns the buffer
                 // ends in a read failure, not a short array.
-                result.DataPoints = SerializationHelper.CreateArray<double>(reader.ReadInt32(), () => { return default(double); });
+                result.DataPoints = SerializationHelper.CreateArray<double>(SerializationHelper.ReadArrayLength(reader, 8), () => { return default(double); });
                 SerializationHelper.DeserializeArray(result.DataPoints, () =>
                 {
                     return reader.ReadDouble();

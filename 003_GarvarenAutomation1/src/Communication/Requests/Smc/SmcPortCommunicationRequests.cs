@@ -458,7 +458,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 // The element count comes first, then each element's fields. Every element must be
                 // fully read before the next one starts, because there is no per-element length or
                 // delimiter to resynchronise on.
-                response.DriveInformation = SerializationHelper.CreateArray<ProtocolDriveInfo>(messageReader.ReadInt32(), () => new ProtocolDriveInfo());
+                response.DriveInformation = SerializationHelper.CreateArray<ProtocolDriveInfo>(SerializationHelper.ReadArrayLength(messageReader, 1), () => new ProtocolDriveInfo());
                 for (int i = 0; i < response.DriveInformation_Length; ++i)
                 {
                     // The field order here must match the write order in ToMessage field for

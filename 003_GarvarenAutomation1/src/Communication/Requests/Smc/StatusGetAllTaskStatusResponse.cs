@@ -67,7 +67,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The count comes first on the wire. Each element is built by the factory so its
                 // nested TaskError and TaskWarning are ready to fill.
-                response.AllStatus = SerializationHelper.CreateArray<AllTaskData>(reader.ReadInt32(), () => new AllTaskData());
+                response.AllStatus = SerializationHelper.CreateArray<AllTaskData>(SerializationHelper.ReadArrayLength(reader, 1), () => new AllTaskData());
                 // Per-task fields are read in the same order ToMessage writes them and
                 // getMessageDataSize counts them.
                 for (int i_AllStatus = 0; i_AllStatus < response.AllStatus_Length; ++i_AllStatus)
@@ -87,20 +87,20 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     response.AllStatus[i_AllStatus].TaskError.IntegerToken0 = reader.ReadInt32();
                     // Each byte string is a 4-byte length followed by that many raw bytes. A count
                     // of zero gives an empty array.
-                    response.AllStatus[i_AllStatus].TaskError.StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].TaskError.StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].TaskError.StringToken0, () => reader.ReadByte());
                     response.AllStatus[i_AllStatus].TaskWarning.ErrorId = reader.ReadInt32();
                     response.AllStatus[i_AllStatus].TaskWarning.IntegerToken0 = reader.ReadInt32();
-                    response.AllStatus[i_AllStatus].TaskWarning.StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].TaskWarning.StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].TaskWarning.StringToken0, () => reader.ReadByte());
                     response.AllStatus[i_AllStatus].TaskStarvations = reader.ReadUInt32();
-                    response.AllStatus[i_AllStatus].CurrentPgmPathProgram = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].CurrentPgmPathProgram = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].CurrentPgmPathProgram, () => reader.ReadByte());
-                    response.AllStatus[i_AllStatus].CurrentPgmPathMotion = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].CurrentPgmPathMotion = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].CurrentPgmPathMotion, () => reader.ReadByte());
-                    response.AllStatus[i_AllStatus].CurrentPgmHandleProgram = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].CurrentPgmHandleProgram = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].CurrentPgmHandleProgram, () => reader.ReadByte());
-                    response.AllStatus[i_AllStatus].CurrentPgmHandleMotion = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => new byte());
+                    response.AllStatus[i_AllStatus].CurrentPgmHandleMotion = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray<byte>(response.AllStatus[i_AllStatus].CurrentPgmHandleMotion, () => reader.ReadByte());
                 }
 

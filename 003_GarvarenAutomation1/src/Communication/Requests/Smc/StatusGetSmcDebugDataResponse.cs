@@ -99,27 +99,27 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
               // Each variable-length field is a 4-byte signed count followed by that many
               // elements. The array is sized from the count first, then filled one element at a
               // time in wire order.
-              response.DebugData.ControllerInitializationError.StringToken0 = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => (byte)0 );
+              response.DebugData.ControllerInitializationError.StringToken0 = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0 );
               SerializationHelper.DeserializeArray<byte>( response.DebugData.ControllerInitializationError.StringToken0, () => reader.ReadByte() );
               // Each warning is laid out like ControllerInitializationError: ErrorId,
               // IntegerToken0, then a length-prefixed byte string.
-              response.DebugData.ControllerInitializationWarnings = SerializationHelper.CreateArray<RequestException>( reader.ReadInt32(), () => new RequestException() );
+              response.DebugData.ControllerInitializationWarnings = SerializationHelper.CreateArray<RequestException>( SerializationHelper.ReadArrayLength(reader, 1), () => new RequestException() );
               // The loop runs over the length of the array just created, so the count read above
               // alone decides how many records are consumed.
               for ( int index_1 = 0; index_1 < response.DebugData.ControllerInitializationWarnings_Length; index_1++ )
               {
                   response.DebugData.ControllerInitializationWarnings[index_1].ErrorId = reader.ReadInt32();
                   response.DebugData.ControllerInitializationWarnings[index_1].IntegerToken0 = reader.ReadInt32();
-                  response.DebugData.ControllerInitializationWarnings[index_1].StringToken0 = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => (byte)0 );
+                  response.DebugData.ControllerInitializationWarnings[index_1].StringToken0 = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0 );
                   SerializationHelper.DeserializeArray<byte>( response.DebugData.ControllerInitializationWarnings[index_1].StringToken0, () => reader.ReadByte() );
               }
 
               response.DebugData.SmcResetState = reader.ReadInt32();
-              response.DebugData.ServerCommunicationErrors.NumberOfRecordsReceived = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.NumberOfRecordsReceived = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.NumberOfRecordsReceived, () => reader.ReadUInt32() );
               response.DebugData.ServerCommunicationErrors.SmcInternalError.ErrorId = reader.ReadInt32();
               response.DebugData.ServerCommunicationErrors.SmcInternalError.IntegerToken0 = reader.ReadInt32();
-              response.DebugData.ServerCommunicationErrors.SmcInternalError.StringToken0 = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => (byte)0 );
+              response.DebugData.ServerCommunicationErrors.SmcInternalError.StringToken0 = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0 );
               SerializationHelper.DeserializeArray<byte>( response.DebugData.ServerCommunicationErrors.SmcInternalError.StringToken0, () => reader.ReadByte() );
               response.DebugData.ServerCommunicationErrors.AxisThatTrippedWatchdog = reader.ReadUInt32();
               response.DebugData.ServerCommunicationErrors.TimeMsecSmcWatchdog = reader.ReadUInt64();
@@ -130,18 +130,18 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
               response.DebugData.ServerCommunicationErrors.PollLoopMin = reader.ReadUInt32();
               response.DebugData.ServerCommunicationErrors.PollLoopDeltaMax = reader.ReadUInt32();
               response.DebugData.ServerCommunicationErrors.PollLoopDeltaMin = reader.ReadUInt32();
-              response.DebugData.ServerCommunicationErrors.DriveCommandsDelayed = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.DriveCommandsDelayed = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.DriveCommandsDelayed, () => reader.ReadUInt32() );
-              response.DebugData.ServerCommunicationErrors.DriveCommandsLost = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.DriveCommandsLost = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.DriveCommandsLost, () => reader.ReadUInt32() );
-              response.DebugData.ServerCommunicationErrors.TransitionOffsetErrors = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.TransitionOffsetErrors = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.TransitionOffsetErrors, () => reader.ReadUInt32() );
               response.DebugData.ServerCommunicationErrors.InterruptExceptions = reader.ReadUInt32();
               response.DebugData.ServerCommunicationErrors.LibraryExceptions = reader.ReadUInt32();
-              response.DebugData.ServerCommunicationErrors.TaskExceptions = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.TaskExceptions = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.TaskExceptions, () => reader.ReadUInt32() );
               response.DebugData.ServerCommunicationErrors.LibraryStarvations = reader.ReadUInt32();
-              response.DebugData.ServerCommunicationErrors.TaskStarvations = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.TaskStarvations = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.TaskStarvations, () => reader.ReadUInt32() );
               response.DebugData.ServerCommunicationErrors.TxSignalsMissed = reader.ReadUInt32();
               response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchMaskLive = reader.ReadUInt32();
@@ -157,38 +157,38 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
               response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TimeMilliseconds = reader.ReadUInt64();
               response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.Axis = reader.ReadInt32();
-              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue = SerializationHelper.CreateArray<int>( reader.ReadInt32(), () => (int)0 );
+              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue = SerializationHelper.CreateArray<int>( SerializationHelper.ReadArrayLength(reader, 4), () => (int)0 );
               SerializationHelper.DeserializeArray<int>( response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.MismatchValue, () => reader.ReadInt32() );
-              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => (byte)0 );
+              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0 );
               SerializationHelper.DeserializeArray<byte>( response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.TickCounterEcho, () => reader.ReadByte() );
-              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.ServerCommunicationErrors.DriveLatencyMismatchLatch.NumberOfRecordsRecieved, () => reader.ReadUInt32() );
               response.DebugData.DynamicMemoryAllocatedBytes = reader.ReadUInt32();
               response.DebugData.SharedMemoryAllocatedBytes = reader.ReadUInt32();
-              response.DebugData.NodeIds = SerializationHelper.CreateArray<ushort>( reader.ReadInt32(), () => (ushort)0 );
+              response.DebugData.NodeIds = SerializationHelper.CreateArray<ushort>( SerializationHelper.ReadArrayLength(reader, 2), () => (ushort)0 );
               SerializationHelper.DeserializeArray<ushort>( response.DebugData.NodeIds, () => reader.ReadUInt16() );
-              response.DebugData.NodeChannels = SerializationHelper.CreateArray<ushort>( reader.ReadInt32(), () => (ushort)0 );
+              response.DebugData.NodeChannels = SerializationHelper.CreateArray<ushort>( SerializationHelper.ReadArrayLength(reader, 2), () => (ushort)0 );
               SerializationHelper.DeserializeArray<ushort>( response.DebugData.NodeChannels, () => reader.ReadUInt16() );
-              response.DebugData.NodeBackplaneSlots = SerializationHelper.CreateArray<ushort>( reader.ReadInt32(), () => (ushort)0 );
+              response.DebugData.NodeBackplaneSlots = SerializationHelper.CreateArray<ushort>( SerializationHelper.ReadArrayLength(reader, 2), () => (ushort)0 );
               SerializationHelper.DeserializeArray<ushort>( response.DebugData.NodeBackplaneSlots, () => reader.ReadUInt16() );
-              response.DebugData.NodeNumberOfChannels = SerializationHelper.CreateArray<ushort>( reader.ReadInt32(), () => (ushort)0 );
+              response.DebugData.NodeNumberOfChannels = SerializationHelper.CreateArray<ushort>( SerializationHelper.ReadArrayLength(reader, 2), () => (ushort)0 );
               SerializationHelper.DeserializeArray<ushort>( response.DebugData.NodeNumberOfChannels, () => reader.ReadUInt16() );
-              response.DebugData.FinalJobNumbers = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.FinalJobNumbers = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.FinalJobNumbers, () => reader.ReadUInt32() );
-              response.DebugData.FinalUnitNumbers = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.FinalUnitNumbers = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.FinalUnitNumbers, () => reader.ReadUInt32() );
               response.DebugData.InterruptMode = reader.ReadUInt32();
               response.DebugData.CommunicationType = reader.ReadInt32();
               response.DebugData.EstimatedProcessorUsageMin = reader.ReadDouble();
               response.DebugData.EstimatedProcessorUsageAvg = reader.ReadDouble();
               response.DebugData.EstimatedProcessorUsageMax = reader.ReadDouble();
-              response.DebugData.HyperWireStatus.NumCrcErrorsPerNode = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.HyperWireStatus.NumCrcErrorsPerNode = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.HyperWireStatus.NumCrcErrorsPerNode, () => reader.ReadUInt32() );
               response.DebugData.HyperWireStatus.NumCrcErrorsTotal = reader.ReadUInt32();
-              response.DebugData.HyperWireStatus.NumMsecEchoErrorsPerNode = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.HyperWireStatus.NumMsecEchoErrorsPerNode = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.HyperWireStatus.NumMsecEchoErrorsPerNode, () => reader.ReadUInt32() );
               response.DebugData.HyperWireStatus.NumMsecEchoErrorsTotal = reader.ReadUInt32();
-              response.DebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.HyperWireStatus.NumRxSegmentNumberErrorsPerNode, () => reader.ReadUInt32() );
               response.DebugData.HyperWireStatus.NumRxSegmentNumberErrorsTotal = reader.ReadUInt32();
               response.DebugData.HyperWireStatus.DmaReadCompletionLatency = reader.ReadDouble();
@@ -208,7 +208,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
               response.DebugData.HyperWireStatus.MsiServicingLatencyMin = reader.ReadDouble();
               // Each port record is seventeen 16-bit signed values, 34 bytes in all, with no
               // padding between records.
-              response.DebugData.HyperWireStatus.Port = SerializationHelper.CreateArray<ProtocolHyperWirePortStatus>( reader.ReadInt32(), () => new ProtocolHyperWirePortStatus() );
+              response.DebugData.HyperWireStatus.Port = SerializationHelper.CreateArray<ProtocolHyperWirePortStatus>( SerializationHelper.ReadArrayLength(reader, 1), () => new ProtocolHyperWirePortStatus() );
               for ( int index_1 = 0; index_1 < response.DebugData.HyperWireStatus.Port_Length; index_1++ )
               {
                   response.DebugData.HyperWireStatus.Port[index_1].AsyncCommErrorsCrc1 = reader.ReadInt16();
@@ -232,7 +232,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
               // Each stopwatch entry is four 32-bit ints in the order Max, Min, Average, Last, 16
               // bytes per entry.
-              response.DebugData.Stopwatches = SerializationHelper.CreateArray<StopwatchValues>( reader.ReadInt32(), () => new StopwatchValues() );
+              response.DebugData.Stopwatches = SerializationHelper.CreateArray<StopwatchValues>( SerializationHelper.ReadArrayLength(reader, 1), () => new StopwatchValues() );
               for ( int index_1 = 0; index_1 < response.DebugData.Stopwatches_Length; index_1++ )
               {
                   response.DebugData.Stopwatches[index_1].Max = reader.ReadInt32();
@@ -241,19 +241,19 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                   response.DebugData.Stopwatches[index_1].Last = reader.ReadInt32();
               }
 
-              response.DebugData.TaskErrorIds = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.TaskErrorIds = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.TaskErrorIds, () => reader.ReadUInt32() );
-              response.DebugData.AxisFaults = SerializationHelper.CreateArray<uint>( reader.ReadInt32(), () => (uint)0 );
+              response.DebugData.AxisFaults = SerializationHelper.CreateArray<uint>( SerializationHelper.ReadArrayLength(reader, 4), () => (uint)0 );
               SerializationHelper.DeserializeArray<uint>( response.DebugData.AxisFaults, () => reader.ReadUInt32() );
-              response.DebugData.DriveAssert = SerializationHelper.CreateArray<byte>( reader.ReadInt32(), () => (byte)0 );
+              response.DebugData.DriveAssert = SerializationHelper.CreateArray<byte>( SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0 );
               SerializationHelper.DeserializeArray<byte>( response.DebugData.DriveAssert, () => reader.ReadByte() );
-              response.DebugData.PeakCurrents = SerializationHelper.CreateArray<double>( reader.ReadInt32(), () => (double)0 );
+              response.DebugData.PeakCurrents = SerializationHelper.CreateArray<double>( SerializationHelper.ReadArrayLength(reader, 8), () => (double)0 );
               SerializationHelper.DeserializeArray<double>( response.DebugData.PeakCurrents, () => reader.ReadDouble() );
               response.DebugData.AliveAxesMask = reader.ReadUInt32();
               // Each drive record is twelve 32-bit fields, 48 bytes. AxisMask is read as unsigned
               // and the other eleven as signed, which changes how values above int.MaxValue appear
               // but not the byte count.
-              response.DebugData.DriveInfos = SerializationHelper.CreateArray<ProtocolDriveInfo>( reader.ReadInt32(), () => new ProtocolDriveInfo() );
+              response.DebugData.DriveInfos = SerializationHelper.CreateArray<ProtocolDriveInfo>( SerializationHelper.ReadArrayLength(reader, 1), () => new ProtocolDriveInfo() );
               for ( int index_1 = 0; index_1 < response.DebugData.DriveInfos_Length; index_1++ )
               {
                   response.DebugData.DriveInfos[index_1].AxisMask = reader.ReadUInt32();

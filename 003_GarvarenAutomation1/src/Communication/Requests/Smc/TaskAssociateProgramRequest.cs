@@ -87,7 +87,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 
                 request.TaskIndex = reader.ReadUInt32();
                 
-                request.ObjectFileHandle = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                request.ObjectFileHandle = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                 SerializationHelper.DeserializeArray(request.ObjectFileHandle, () => reader.ReadByte());
 
                 // All bytes and/or strings should be completely read.

@@ -112,9 +112,9 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // A 4-byte byte count comes first and sizes the array before any text byte is
                 // read.
-                request.ReturnValue = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => 0);
-                // Reads exactly as many bytes as the count says; too few remaining bytes make
-                // ReadByte throw EndOfStreamException.
+                request.ReturnValue = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => 0);
+                // Reads exactly as many bytes as the count says; a count larger than the
+                // remaining bytes was refused above.
                 SerializationHelper.DeserializeArray(request.ReturnValue, () =>
                 {
                     return reader.ReadByte();

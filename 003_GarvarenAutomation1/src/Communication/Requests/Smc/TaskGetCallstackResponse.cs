@@ -90,14 +90,14 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     throw ExceptionResolver.CommunicationException_RequestProcessing_RequestVersionMismatch();
                 }
 
-                result.ObjectFiles = SerializationHelper.CreateArray(reader.ReadInt32(), () => new CallstackObjectFile());
+                result.ObjectFiles = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new CallstackObjectFile());
                 foreach (var objectFile in result.ObjectFiles)
                 {
-                    objectFile.SourceFile = SerializationHelper.CreateArray(reader.ReadInt32(), () => default(byte));
+                    objectFile.SourceFile = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => default(byte));
                     SerializationHelper.DeserializeArray(objectFile.SourceFile, () => reader.ReadByte());
                     objectFile.SourceFileHash = reader.ReadUInt64();
                 }
-                result.CallstackEntries = SerializationHelper.CreateArray(reader.ReadInt32(), () => new CallstackEntry());
+                result.CallstackEntries = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new CallstackEntry());
                 foreach (var entry in result.CallstackEntries)
                 {
                     entry.ObjectFileIndex = reader.ReadInt32();

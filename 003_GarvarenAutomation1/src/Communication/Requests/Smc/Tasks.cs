@@ -294,7 +294,7 @@ public sealed class TaskStopResponse : IResponse
             // The length prefix is read first and sizes the array; its bytes are then filled one
             // by one in the next step.
             request.CommandData = SerializationHelper.CreateArray<Byte>(
-                						reader.ReadInt32(),
+                						SerializationHelper.ReadArrayLength(reader, 1),
 										() => 0);
 			SerializationHelper.DeserializeArray(
                 						request.CommandData,

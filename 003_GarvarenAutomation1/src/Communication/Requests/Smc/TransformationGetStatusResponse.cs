@@ -72,10 +72,10 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 out_response.Status.MatrixTransformationTimes.InverseMaxNs = deserialize_reader.ReadUInt64();
                 out_response.Status.MatrixTransformationTimes.ForwardAvgNs = deserialize_reader.ReadUInt64();
                 out_response.Status.MatrixTransformationTimes.ForwardMaxNs = deserialize_reader.ReadUInt64();
-                out_response.Status.CTransformationStateArray = SerializationHelper.CreateArray<CTransformationState>(deserialize_reader.ReadInt32(), create_value: () => { return new CTransformationState(); });
+                out_response.Status.CTransformationStateArray = SerializationHelper.CreateArray<CTransformationState>(SerializationHelper.ReadArrayLength(deserialize_reader, 1), create_value: () => { return new CTransformationState(); });
                 for (int out_response_Status_CTransformationStateArray_index = 0; out_response_Status_CTransformationStateArray_index < out_response.Status.CTransformationStateArray_Length; out_response_Status_CTransformationStateArray_index++)
                 {
-                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].Name = SerializationHelper.CreateArray<byte>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].Name = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(deserialize_reader, 1), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<byte>(out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].Name, deserialize_value: () => { return deserialize_reader.ReadByte(); });
                     if (deserialize_reader.ReadByte() == (byte)0)
                     {
@@ -87,18 +87,18 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     }
 
                     out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].Rate = deserialize_reader.ReadUInt32();
-                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].InputAxisMap = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].InputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].InputAxisMap, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].OutputAxisMap = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].OutputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].OutputAxisMap, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].RelatedAxes = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].RelatedAxes = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].RelatedAxes, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].ErrorCallbackFunction = SerializationHelper.CreateArray<byte>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].ErrorCallbackFunction = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(deserialize_reader, 1), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<byte>(out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].ErrorCallbackFunction, deserialize_value: () => { return deserialize_reader.ReadByte(); });
                     out_response.Status.CTransformationStateArray[out_response_Status_CTransformationStateArray_index].ErrorCallbackReturnValue = deserialize_reader.ReadInt32();
                 }
 
-                out_response.Status.MatrixTransformationStateArray = SerializationHelper.CreateArray<MatrixTransformationState>(deserialize_reader.ReadInt32(), create_value: () => { return new MatrixTransformationState(); });
+                out_response.Status.MatrixTransformationStateArray = SerializationHelper.CreateArray<MatrixTransformationState>(SerializationHelper.ReadArrayLength(deserialize_reader, 1), create_value: () => { return new MatrixTransformationState(); });
                 for (int out_response_Status_MatrixTransformationStateArray_index = 0; out_response_Status_MatrixTransformationStateArray_index < out_response.Status.MatrixTransformationStateArray_Length; out_response_Status_MatrixTransformationStateArray_index++)
                 {
                     out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].Index = deserialize_reader.ReadUInt32();
@@ -112,13 +112,13 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                     }
 
                     out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].Rate = deserialize_reader.ReadUInt32();
-                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].ArgumentAxes = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].ArgumentAxes = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].ArgumentAxes, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].InputAxisMap = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].InputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].InputAxisMap, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].OutputAxisMap = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].OutputAxisMap = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].OutputAxisMap, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
-                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].RelatedAxes = SerializationHelper.CreateArray<uint>(deserialize_reader.ReadInt32(), create_value: () => { return 0; });
+                    out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].RelatedAxes = SerializationHelper.CreateArray<uint>(SerializationHelper.ReadArrayLength(deserialize_reader, 4), create_value: () => { return 0; });
                     SerializationHelper.DeserializeArray<uint>(out_response.Status.MatrixTransformationStateArray[out_response_Status_MatrixTransformationStateArray_index].RelatedAxes, deserialize_value: () => { return deserialize_reader.ReadUInt32(); });
                 }
 

@@ -61,12 +61,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 				instance.StartingIndex = reader.ReadInt32();
 				// The count comes from the data itself. A truncated buffer makes a later read
 				// throw EndOfStreamException rather than return partial values.
-				instance.Values = SerializationHelper.CreateArray<StringValue>(reader.ReadInt32(), () => new StringValue());
+				instance.Values = SerializationHelper.CreateArray<StringValue>(SerializationHelper.ReadArrayLength(reader, 1), () => new StringValue());
 				for (Int32 i_StringValue = 0; i_StringValue < instance.Values_Length; i_StringValue++)
 				{
 					// Each string is a length-prefixed byte array and is not decoded to text here.
 					// A length of 0 gives an empty value and consumes no further bytes.
-					instance.Values[i_StringValue].Value = SerializationHelper.CreateArray<Byte>(reader.ReadInt32(), () => new Byte());
+					instance.Values[i_StringValue].Value = SerializationHelper.CreateArray<Byte>(SerializationHelper.ReadArrayLength(reader, 1), () => new Byte());
 					SerializationHelper.DeserializeArray(instance.Values[i_StringValue].Value, () => reader.ReadByte());
 				}
 				// Trailing bytes mean a layout mismatch, so this is treated as an error rather

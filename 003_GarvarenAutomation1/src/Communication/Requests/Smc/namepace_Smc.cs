@@ -101,12 +101,12 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
                 // Each array goes on the wire as an Int32 count followed by that many elements.
                 // The count must be read before the elements, and the order here must match the
                 // writes in ToMessage.
-                request.VirtualDriveTypes = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return default(UInt32); });
+                request.VirtualDriveTypes = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 4), () => { return default(UInt32); });
                 SerializationHelper.DeserializeArray(request.VirtualDriveTypes, () => { return reader.ReadUInt32(); });
                 // VirtualDriveStartingAxes follows the last VirtualDriveTypes element directly.
                 // With no separator between them, a wrong count for the first array shifts every
                 // later read.
-                request.VirtualDriveStartingAxes = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return default(Int32); });
+                request.VirtualDriveStartingAxes = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 4), () => { return default(Int32); });
                 SerializationHelper.DeserializeArray(request.VirtualDriveStartingAxes, () => { return reader.ReadInt32(); });
 
                 // This catches buffers longer than the declared counts imply. A buffer that is too
@@ -437,7 +437,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The byte count is an Int32 prefix, and each element then takes one byte on the
                 // wire.
-                response.ReadData = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return default(Byte); });
+                response.ReadData = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return default(Byte); });
                 SerializationHelper.DeserializeArray(response.ReadData, () => { return reader.ReadByte(); });
 
                 if(reader.BaseStream.Position != message.Data.Length)
@@ -551,7 +551,7 @@ namespace Garvaren.Automation1.Communication.Requests.Smc
 
                 // The byte array comes last, so its length prefix alone determines where the body
                 // must end for the final position check to pass.
-                request.WriteData = SerializationHelper.CreateArray(reader.ReadInt32(), () => { return default(Byte); });
+                request.WriteData = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => { return default(Byte); });
                 SerializationHelper.DeserializeArray(request.WriteData, () => { return reader.ReadByte(); });
 
                 if(reader.BaseStream.Position != message.Data.Length)

@@ -361,7 +361,7 @@ namespace Garvaren.Automation1.Communication.Requests.SoftwareAndFirmwareUpdate
                 // A 32-bit count prefixes the node records. CreateArray fills every slot with a
                 // new NodeIdentifyInfo so that the nested CurrentFirmwareVersion can be assigned
                 // field by field below.
-                response.NodeInfo = SerializationHelper.CreateArray(reader.ReadInt32(), () => new NodeIdentifyInfo());
+                response.NodeInfo = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new NodeIdentifyInfo());
                 for (int i = 0; i < response.NodeInfo_Length; i++)
                 {
                     // The field order here is the wire order. It must match ToMessage exactly: 19
@@ -392,7 +392,7 @@ namespace Garvaren.Automation1.Communication.Requests.SoftwareAndFirmwareUpdate
                     response.NodeInfo[i].CurrentFirmwareVersion.Build = reader.ReadInt32();
                     // DriveHardwareTypeName is an int32 byte count followed by that many raw
                     // bytes. For example, a 7-byte name takes 4 + 7 = 11 bytes.
-                    response.NodeInfo[i].DriveHardwareTypeName = SerializationHelper.CreateArray(reader.ReadInt32(), () => new byte());
+                    response.NodeInfo[i].DriveHardwareTypeName = SerializationHelper.CreateArray(SerializationHelper.ReadArrayLength(reader, 1), () => new byte());
                     SerializationHelper.DeserializeArray(response.NodeInfo[i].DriveHardwareTypeName, () => reader.ReadByte());
                 }
                 // The card block follows the last node record. It is fixed-size: two 4-int

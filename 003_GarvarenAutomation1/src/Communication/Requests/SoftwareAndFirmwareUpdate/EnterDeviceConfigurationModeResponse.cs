@@ -64,14 +64,14 @@ namespace Garvaren.Automation1.Communication.Requests.SoftwareAndFirmwareUpdate
                 }
 
                 // Deserialize all std arrays.
-                request.ControllerInitializationWarnings = SerializationHelper.CreateArray<RequestException>(reader.ReadInt32(), () => { return new RequestException(); });
+                request.ControllerInitializationWarnings = SerializationHelper.CreateArray<RequestException>(SerializationHelper.ReadArrayLength(reader, 1), () => { return new RequestException(); });
                 for (int i = 0; i < request.ControllerInitializationWarnings_Length; ++i)
                 {
                     request.ControllerInitializationWarnings[i].ErrorId = reader.ReadInt32();
                     request.ControllerInitializationWarnings[i].IntegerToken0 = reader.ReadInt32();
                     
                     // Parse the StringToken0 string.
-                    request.ControllerInitializationWarnings[i].StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => { return (byte)0; });
+                    request.ControllerInitializationWarnings[i].StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => { return (byte)0; });
                     SerializationHelper.DeserializeArray(request.ControllerInitializationWarnings[i].StringToken0, () => { return reader.ReadByte(); });
                 }
 

@@ -80,10 +80,9 @@ namespace Garvaren.Automation1.Communication.Requests.SoftwareAndFirmwareUpdate
                 }
 
                 // Deserialize all std arrays.
-                request.UpdateFileData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => { return (byte)0; });
-                // The array length comes straight from the message. A prefix larger than the
-                // remaining bytes makes ReadByte hit end of stream, and a negative prefix depends
-                // on how CreateArray handles it.
+                request.UpdateFileData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => { return (byte)0; });
+                // The array length comes straight from the message. A negative prefix or one
+                // larger than the remaining bytes is refused when it is read.
                 SerializationHelper.DeserializeArray(request.UpdateFileData, () => { return reader.ReadByte(); });
 
                 // Deserialize single member items.

@@ -56,7 +56,7 @@ internal static readonly int RequestVersion = 960024729;
 		{
 					// The file bytes are read first because their length prefix decides where the
 					// fixed fields after them begin.
-					request.UpdateFileData = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => (byte)0);
+					request.UpdateFileData = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 					SerializationHelper.DeserializeArray(request.UpdateFileData, () =>  reader.ReadByte());
 				}
 				request.NodeMaskToLoad = reader.ReadUInt32();

@@ -51,11 +51,11 @@ internal static readonly int RequestVersion = 960024729;
 		{
 					// Each warning is its ErrorId, IntegerToken0, then a length-prefixed
 					// StringToken0. This order must match ToMessage.
-					response.UpdateWarnings = SerializationHelper.CreateArray<RequestException>(reader.ReadInt32(), () => new RequestException());
+					response.UpdateWarnings = SerializationHelper.CreateArray<RequestException>(SerializationHelper.ReadArrayLength(reader, 1), () => new RequestException());
 					for (int index = 0; index < response.UpdateWarnings_Length; index++) {
 						response.UpdateWarnings[index].ErrorId = reader.ReadInt32();
 						response.UpdateWarnings[index].IntegerToken0 = reader.ReadInt32();
-						response.UpdateWarnings[index].StringToken0 = SerializationHelper.CreateArray<byte>(reader.ReadInt32(), () => (byte)0);
+						response.UpdateWarnings[index].StringToken0 = SerializationHelper.CreateArray<byte>(SerializationHelper.ReadArrayLength(reader, 1), () => (byte)0);
 						SerializationHelper.DeserializeArray(response.UpdateWarnings[index].StringToken0, () =>  reader.ReadByte());
 					}
 				}
