@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using Garvaren.A3200;
+using Garvaren.A3200.DataCollection;
+using Garvaren.A3200.Status;
+using Garvaren.A3200.Status.Custom;
 using Xunit;
 
 namespace Garvaren.Tests
@@ -35,6 +39,27 @@ namespace Garvaren.Tests
         {
             Controller controller = Controller.Connect();
             Assert.Throws<ArgumentException>(() => controller.Commands.Axes["Z"]);
+        }
+
+        [Fact]
+        public void GetDataReportsProgressOfCollectedPoints()
+        {
+            Controller controller = Controller.Connect();
+            controller.DataCollection.Configuration.PointsToCollect = 10;
+            controller.DataCollection.Configuration.Axis.Add(AxisDataSignal.PositionFeedback, 0, 0);
+            controller.DataCollection.Start();
+            var reported = new List<int>();
+            controller.DataCollection.GetData(10, (s, e) => reported.Add(e.ProgressPercentage));
+            Assert.Contains(100, reported);
+        }
+
+        [Fact]
+        public void RemovingByNameSkipsEntriesAddedByIndex()
+        {
+            var config = new CustomDiagnosticsConfiguration();
+            config.Axis.Add(AxisStatusSignal.PositionFeedback, 0);
+            config.Axis.Add(AxisStatusSignal.PositionFeedback, "X");
+            Assert.True(config.Axis.Remove(AxisStatusSignal.PositionFeedback, "X"));
         }
     }
 }

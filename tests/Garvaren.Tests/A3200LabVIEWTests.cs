@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
 using Garvaren.A3200.LabVIEW;
 using Garvaren.A3200.LabVIEW.Commands;
 using Xunit;
@@ -32,6 +34,33 @@ namespace Garvaren.Tests
                 network.Disconnect();
             }
             Assert.False(network.AlreadyConnected);
+        }
+
+        [Fact]
+        public void EachHandlerSeesEveryDiagPacketOnce()
+        {
+            var network = new Network();
+            network.Connect();
+            try
+            {
+                var poller = new DiagPacketPoller(network.Controller);
+                var seen = new List<object>();
+                var done = new ManualResetEventSlim();
+                DiagPacketPoller.NewDiagPacketArrivedEventHandler first = (c, p) => { lock (seen) { seen.Add(p.BasePacket); if (seen.Count >= 6) done.Set(); } };
+                DiagPacketPoller.NewDiagPacketArrivedEventHandler second = (c, p) => { };
+                poller.NewDiagPacketArrived += first;
+                poller.NewDiagPacketArrived += second;
+                Assert.True(done.Wait(5000));
+                poller.NewDiagPacketArrived -= second;
+                poller.NewDiagPacketArrived -= first;
+                lock (seen)
+                    for (int i = 1; i < seen.Count; i++)
+                        Assert.NotSame(seen[i - 1], seen[i]);
+            }
+            finally
+            {
+                network.Disconnect();
+            }
         }
     }
 }

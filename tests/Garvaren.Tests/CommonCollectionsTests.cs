@@ -35,5 +35,14 @@ namespace Garvaren.Tests
 			Assert.Equal(new[] { a, c }, masked);
 			Assert.Throws<System.InvalidOperationException>(() => masked[Pick.First | Pick.Third]);
 		}
+
+		[Fact]
+		public void RemoveByNameSkipsEmptySlots()
+		{
+			var all = new NamedCollection<Item, string>(new[] { new Item("X"), new Item("Y") });
+			all[0] = null;
+			all.Remove("Y");
+			Assert.Equal(0, all.Count);
+		}
 	}
 }

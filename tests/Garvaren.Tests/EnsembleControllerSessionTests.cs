@@ -26,6 +26,7 @@ namespace Garvaren.Tests
             controller.Commands.Axes["X", "Y"].Motion.Enable();
             controller.Commands.Register.WriteDoubleGlobal(7, 3.25);
             Assert.Equal(3.25, controller.Commands.Register.ReadDoubleGlobal(7));
+            Assert.Equal((Garvaren.Ensemble.Commands.EthernetStatus)0, controller.Commands.Status.EtherStatus());
 
             Controller.Disconnect();
             Assert.False(controller.IsConnected);
@@ -39,6 +40,16 @@ namespace Garvaren.Tests
             controller.Parameters.Axes[0].AxisName = "X";
             controller.Parameters.Axes[1].AxisName = "X";
             Assert.Throws<InvalidOperationException>(() => controller.Commands.Motion.Enable(0));
+        }
+
+        [Fact]
+        public void SettingRequiredAxesKeepsTheUniqueNumbersFlag()
+        {
+            Controller controller = Controller.Connect()[0];
+            controller.Parameters.Axes.RequireUniqueNumbers = true;
+            controller.Parameters.Axes.RequiredAxes = AxisMask.A0 | AxisMask.A1;
+            Assert.True(controller.Parameters.Axes.RequireUniqueNumbers);
+            Assert.Equal(AxisMask.A0 | AxisMask.A1, controller.Parameters.Axes.RequiredAxes);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace Garvaren.Tests
 
                 Assert.Equal(42, controller.Root.Register.ReadIntegerGlobal(false, 3));
                 Assert.Equal(2.5, controller.Root.Register.ReadDoubleGlobal(false, 4));
+                Assert.Equal((Garvaren.Ensemble.Commands.EthernetStatus)0, controller.Root.Status.EtherStatus(false));
             }
             finally
             {

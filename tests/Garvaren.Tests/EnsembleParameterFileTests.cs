@@ -59,5 +59,18 @@ namespace Garvaren.Tests
 
             Assert.Throws<InvalidFileFormatException>(() => new ParameterFile(path));
         }
+
+        [Fact]
+        public void ClearingUserDataKeepsTheDataElementsAttributes()
+        {
+            string path = Path.Combine(dir, "data.prme");
+            File.WriteAllText(path, TwoAxisFile().Replace("<Data />", "<Data owner=\"cell 4\"><Notes>a</Notes><Recipe>b</Recipe></Data>"));
+
+            var file = new ParameterFile(path);
+            file.UserDataSections.Clear();
+            Assert.Empty(file.UserDataSections);
+            var data = (System.Xml.XmlElement)file.UserDataSections.OwnerDocument.GetElementsByTagName("Data", Ns)[0];
+            Assert.Equal("cell 4", data.GetAttribute("owner"));
+        }
     }
 }
