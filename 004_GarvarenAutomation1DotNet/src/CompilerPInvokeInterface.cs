@@ -253,10 +253,10 @@ internal static class CompilerPInvokeInterface
 	/// </summary>
 	internal static void CompilerSetAxisNames(IntPtr compilerHandle, string[] axisNames)
 	{
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerSetAxisNamesLinux64(compilerHandle, axisNames, (uint)axisNames.Length)) : compilerSetAxisNamesWin64(compilerHandle, axisNames, (uint)axisNames.Length)) : compilerSetAxisNamesWin32(compilerHandle, axisNames, (uint)axisNames.Length));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerSetAxisNamesLinux64(compilerHandle, axisNames, (uint)axisNames.Length)) : compilerSetAxisNamesWin64(compilerHandle, axisNames, (uint)axisNames.Length)) : compilerSetAxisNamesWin32(compilerHandle, axisNames, (uint)axisNames.Length));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
@@ -266,11 +266,11 @@ internal static class CompilerPInvokeInterface
 	/// </summary>
 	internal static void CompilerAddAutoImportFile(IntPtr compilerHandle, string filepath, byte[] libraryFileBytes)
 	{
-		byte[] array = MarshalDotNetStringToCBytes(filepath);
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerAddAutoImportFileLinux64(compilerHandle, array, (uint)array.Length, libraryFileBytes, (uint)libraryFileBytes.Length)) : compilerAddAutoImportFileWin64(compilerHandle, array, (uint)array.Length, libraryFileBytes, (uint)libraryFileBytes.Length)) : compilerAddAutoImportFileWin32(compilerHandle, array, (uint)array.Length, libraryFileBytes, (uint)libraryFileBytes.Length));
-		if (num != 0)
+		byte[] filePathBytes = MarshalDotNetStringToCBytes(filepath);
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerAddAutoImportFileLinux64(compilerHandle, filePathBytes, (uint)filePathBytes.Length, libraryFileBytes, (uint)libraryFileBytes.Length)) : compilerAddAutoImportFileWin64(compilerHandle, filePathBytes, (uint)filePathBytes.Length, libraryFileBytes, (uint)libraryFileBytes.Length)) : compilerAddAutoImportFileWin32(compilerHandle, filePathBytes, (uint)filePathBytes.Length, libraryFileBytes, (uint)libraryFileBytes.Length));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
@@ -282,10 +282,10 @@ internal static class CompilerPInvokeInterface
 	internal static IntPtr CompilerOpen()
 	{
 		IntPtr pCompilerHandle = IntPtr.Zero;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerOpenLinux64(ref pCompilerHandle)) : compilerOpenWin64(ref pCompilerHandle)) : compilerOpenWin32(ref pCompilerHandle));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerOpenLinux64(ref pCompilerHandle)) : compilerOpenWin64(ref pCompilerHandle)) : compilerOpenWin32(ref pCompilerHandle));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		return pCompilerHandle;
 	}
@@ -321,10 +321,10 @@ internal static class CompilerPInvokeInterface
 	/// </summary>
 	internal static void CompilerSetFileOpenCallbacks(IntPtr compilerHandle, FileCallbackGetSize getFileSize, FileCallbackGetData getFileContents)
 	{
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerSetFileOpenCallbacksLinux64(compilerHandle, getFileSize, getFileContents)) : compilerSetFileOpenCallbacksWin64(compilerHandle, getFileSize, getFileContents)) : compilerSetFileOpenCallbacksWin32(compilerHandle, getFileSize, getFileContents));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerSetFileOpenCallbacksLinux64(compilerHandle, getFileSize, getFileContents)) : compilerSetFileOpenCallbacksWin64(compilerHandle, getFileSize, getFileContents)) : compilerSetFileOpenCallbacksWin32(compilerHandle, getFileSize, getFileContents));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
@@ -334,21 +334,21 @@ internal static class CompilerPInvokeInterface
 	/// </summary>
 	internal static void CompilerCompileString(IntPtr compilerHandle, byte[] filePathBytes, byte[] stringBytes, bool isLibrary, bool omitDebugInformation)
 	{
-		uint num = 0u;
+		uint compilerOptions = 0u;
 		if (isLibrary)
 		{
-			num |= 1u;
+			compilerOptions |= 1u;
 		}
 		if (omitDebugInformation)
 		{
-			num |= 4u;
+			compilerOptions |= 4u;
 		}
 		// Both lengths are narrowed to 32 bits before being widened into a UIntPtr. Each byte
 		// array is passed with its own length, so no terminator is needed.
-		int num2 = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerCompileStringLinux64(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), num)) : compilerCompileStringWin64(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), num)) : compilerCompileStringWin32(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), num));
-		if (num2 != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerCompileStringLinux64(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), compilerOptions)) : compilerCompileStringWin64(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), compilerOptions)) : compilerCompileStringWin32(compilerHandle, filePathBytes, new UIntPtr((uint)filePathBytes.Length), stringBytes, new UIntPtr((uint)stringBytes.Length), compilerOptions));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num2);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
@@ -364,10 +364,10 @@ internal static class CompilerPInvokeInterface
 		// Out parameters must be assigned before the ref call. The native side overwrites this
 		// value on success.
 		numberOfSourceLines = 0u;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetOutputBytesLinux64(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines)) : compilerGetOutputBytesWin64(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines)) : compilerGetOutputBytesWin32(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetOutputBytesLinux64(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines)) : compilerGetOutputBytesWin64(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines)) : compilerGetOutputBytesWin32(compilerHandle, ref ppOutputBytes, ref pNumBytes, ref numberOfSourceLines));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		// The native count is read as 32 bits and then cast to int, which sets the managed array
 		// length. For example, a count of 1024 gives a 1024-byte array filled by Marshal.Copy.
@@ -382,10 +382,10 @@ internal static class CompilerPInvokeInterface
 	internal static ulong CompilerGetNumBuildResults(IntPtr compilerHandle)
 	{
 		UIntPtr pNumResults = UIntPtr.Zero;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetNumBuildResultsLinux64(compilerHandle, ref pNumResults)) : compilerGetNumBuildResultsWin64(compilerHandle, ref pNumResults)) : compilerGetNumBuildResultsWin32(compilerHandle, ref pNumResults));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetNumBuildResultsLinux64(compilerHandle, ref pNumResults)) : compilerGetNumBuildResultsWin64(compilerHandle, ref pNumResults)) : compilerGetNumBuildResultsWin32(compilerHandle, ref pNumResults));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		return pNumResults.ToUInt64();
 	}
@@ -407,25 +407,25 @@ internal static class CompilerPInvokeInterface
 		columnNumberEnd = 0u;
 		// Sizing call. Both buffer arguments are null, so only the lengths and the scalar fields
 		// come back.
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetBuildResultAtIndexLinux64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin32(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetBuildResultAtIndexLinux64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin32(compilerHandle, new UIntPtr(buildResultIndex), ref isError, null, ref pMessageLength, null, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		// Each buffer is the full length the native side reported. For example, a reported message
 		// length of 12 gives a 12-byte buffer, and any trailing terminator is trimmed after decoding.
-		byte[] array = new byte[(int)pMessageLength.ToUInt32()];
-		byte[] array2 = new byte[(int)pFilePathLength.ToUInt32()];
+		byte[] messageBytes = new byte[(int)pMessageLength.ToUInt32()];
+		byte[] filePathBytes = new byte[(int)pFilePathLength.ToUInt32()];
 		// Filling call for the same index. It gets the buffers allocated above and the lengths
 		// reported by the sizing call, and it writes the scalar fields again.
-		int num2 = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetBuildResultAtIndexLinux64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin32(compilerHandle, new UIntPtr(buildResultIndex), ref isError, array, ref pMessageLength, array2, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd));
-		if (num2 != 0)
+		int fillStatus = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerGetBuildResultAtIndexLinux64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, messageBytes, ref pMessageLength, filePathBytes, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin64(compilerHandle, new UIntPtr(buildResultIndex), ref isError, messageBytes, ref pMessageLength, filePathBytes, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd)) : compilerGetBuildResultAtIndexWin32(compilerHandle, new UIntPtr(buildResultIndex), ref isError, messageBytes, ref pMessageLength, filePathBytes, ref pFilePathLength, ref lineNumberStart, ref lineNumberEnd, ref columnNumberStart, ref columnNumberEnd));
+		if (fillStatus != 0)
 		{
-			throw new CompilerPInvokeException(num2);
+			throw new CompilerPInvokeException(fillStatus);
 		}
 		// Both strings are decoded only after the second call has returned success.
-		message = MarshalCBytesToDotNetString(array).TrimEnd('\0');
-		filepath = MarshalCBytesToDotNetString(array2).TrimEnd('\0');
+		message = MarshalCBytesToDotNetString(messageBytes).TrimEnd('\0');
+		filepath = MarshalCBytesToDotNetString(filePathBytes).TrimEnd('\0');
 	}
 
 	/// <summary>
@@ -435,10 +435,10 @@ internal static class CompilerPInvokeInterface
 	internal static IntPtr CompilerDebugObjectOpenFromBytes(byte[] objectFileBytes)
 	{
 		IntPtr debugHandle = IntPtr.Zero;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectOpenFromBytesLinux64(objectFileBytes, (ulong)objectFileBytes.Length, ref debugHandle)) : compilerDebugObjectOpenFromBytesWin64(objectFileBytes, (ulong)objectFileBytes.Length, ref debugHandle)) : compilerDebugObjectOpenFromBytesWin32(objectFileBytes, (uint)objectFileBytes.Length, ref debugHandle));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectOpenFromBytesLinux64(objectFileBytes, (ulong)objectFileBytes.Length, ref debugHandle)) : compilerDebugObjectOpenFromBytesWin64(objectFileBytes, (ulong)objectFileBytes.Length, ref debugHandle)) : compilerDebugObjectOpenFromBytesWin32(objectFileBytes, (uint)objectFileBytes.Length, ref debugHandle));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		return debugHandle;
 	}
@@ -474,10 +474,10 @@ internal static class CompilerPInvokeInterface
 	internal static IntPtr CompilerDebugObjectGetVariableInformation(IntPtr debugHandle, ref uint dataOutNumBytes)
 	{
 		IntPtr dataOut = IntPtr.Zero;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectGetVariableInformationLinux64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectGetVariableInformationWin64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectGetVariableInformationWin32(debugHandle, ref dataOut, ref dataOutNumBytes));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectGetVariableInformationLinux64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectGetVariableInformationWin64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectGetVariableInformationWin32(debugHandle, ref dataOut, ref dataOutNumBytes));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		return dataOut;
 	}
@@ -489,24 +489,24 @@ internal static class CompilerPInvokeInterface
 	internal static IntPtr CompilerDebugObjectFileGetBytes(IntPtr debugHandle, ref uint dataOutNumBytes)
 	{
 		IntPtr dataOut = IntPtr.Zero;
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectFileGetBytesLinux64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectFileGetBytesWin64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectFileGetBytesWin32(debugHandle, ref dataOut, ref dataOutNumBytes));
-		if (num != 0)
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerDebugObjectFileGetBytesLinux64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectFileGetBytesWin64(debugHandle, ref dataOut, ref dataOutNumBytes)) : compilerDebugObjectFileGetBytesWin32(debugHandle, ref dataOut, ref dataOutNumBytes));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 		return dataOut;
 	}
 
 	internal static void CompilerDebugObjectStripDebugInformation(IntPtr debugHandle)
 	{
-		int num;
+		int status;
 		if (IsWin32())
 		{
-			num = compilerDebugObjectStripDebugInformationWin32(debugHandle);
+			status = compilerDebugObjectStripDebugInformationWin32(debugHandle);
 		}
 		else if (IsWin64())
 		{
-			num = compilerDebugObjectStripDebugInformationWin64(debugHandle);
+			status = compilerDebugObjectStripDebugInformationWin64(debugHandle);
 		}
 		else
 		{
@@ -514,11 +514,11 @@ internal static class CompilerPInvokeInterface
 			{
 				throw new BadImageFormatException(compilerWrongPlatformErrorMessage);
 			}
-			num = compilerDebugObjectStripDebugInformationLinux64(debugHandle);
+			status = compilerDebugObjectStripDebugInformationLinux64(debugHandle);
 		}
-		if (num != 0)
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
@@ -528,11 +528,11 @@ internal static class CompilerPInvokeInterface
 	/// </summary>
 	internal static void CompilerAddAutoIncludeFile(IntPtr compilerHandle, string filePath, byte[] fileBytes)
 	{
-		byte[] array = MarshalDotNetStringToCBytes(filePath);
-		int num = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerAddAutoIncludeFileLinux64(compilerHandle, array, (uint)array.Length, fileBytes, (uint)fileBytes.Length)) : compilerAddAutoIncludeFileWin64(compilerHandle, array, (uint)array.Length, fileBytes, (uint)fileBytes.Length)) : compilerAddAutoIncludeFileWin32(compilerHandle, array, (uint)array.Length, fileBytes, (uint)fileBytes.Length));
-		if (num != 0)
+		byte[] filePathBytes = MarshalDotNetStringToCBytes(filePath);
+		int status = ((!IsWin32()) ? ((!IsWin64()) ? ((!IsLinux64()) ? throw new BadImageFormatException(compilerWrongPlatformErrorMessage) : compilerAddAutoIncludeFileLinux64(compilerHandle, filePathBytes, (uint)filePathBytes.Length, fileBytes, (uint)fileBytes.Length)) : compilerAddAutoIncludeFileWin64(compilerHandle, filePathBytes, (uint)filePathBytes.Length, fileBytes, (uint)fileBytes.Length)) : compilerAddAutoIncludeFileWin32(compilerHandle, filePathBytes, (uint)filePathBytes.Length, fileBytes, (uint)fileBytes.Length));
+		if (status != 0)
 		{
-			throw new CompilerPInvokeException(num);
+			throw new CompilerPInvokeException(status);
 		}
 	}
 
