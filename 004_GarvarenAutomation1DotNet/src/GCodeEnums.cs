@@ -4,7 +4,7 @@ namespace Garvaren.Automation1.DotNet
 	/// Letters with a 0/1 suffix come in pairs, one per numbered slot, e.g. _I0 and _I1 are 3 and
 	/// 4.
 	/// </summary>
-	internal enum __GCodeLetter
+	internal enum GCodeLetter
 	{
 		_E = 0,
 		_F = 1,
@@ -26,7 +26,7 @@ namespace Garvaren.Automation1.DotNet
 	/// Non-negative values equal the G-code number itself (G12 is 12); negative values mean no code
 	/// is written and the modal motion of that group applies, one sentinel per group.
 	/// </summary>
-	internal enum __GCodeMotion
+	internal enum GCodeMotion
 	{
 		Linear_G0 = 0,
 		Linear_G1 = 1,
