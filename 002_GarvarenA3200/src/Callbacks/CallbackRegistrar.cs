@@ -390,8 +390,8 @@ namespace Garvaren.A3200.Callbacks
                         return;
                     }
 
-                    int sequenceNumber = 0, callbackNumber = 0;
-                    ErrorData error = Wrapper.AerCallbackWait(this.hAerCtrl.Value, ref sequenceNumber, ref callbackNumber, -1);
+                    int taskNumber = 0, callbackNumber = 0;
+                    ErrorData error = Wrapper.AerCallbackWait(this.hAerCtrl.Value, ref taskNumber, ref callbackNumber, -1);
                     // A cancel wakes the wait when Listening goes false; continue re-enters the
                     // lock and parks until it turns true again.
                     if (error.Equals(LibraryCallbackWaitCancel))
@@ -432,18 +432,18 @@ namespace Garvaren.A3200.Callbacks
                         {
                             // Argument read failures are still answered so the waiting program
                             // receives an error instead of waiting indefinitely.
-                            Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, sequenceNumber, ts.ErrorCode, 0.0, 0.0);
+                            Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, taskNumber, ts.ErrorCode, 0.0, 0.0);
                             continue;
                         }
                         catch (Exception)
                         {
-                            Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, sequenceNumber, new ErrorData(98, 2), 0.0, 0);
+                            Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, taskNumber, new ErrorData(98, 2), 0.0, 0);
                             continue;
                         }
 
-                        // The sequence number is passed where a TaskId is expected and is also the
-                        // key used for every reply below.
-                        var evt = new CallbackOccurredEventArgs(this.hAerCtrl, this.controller, args, (TaskId)sequenceNumber, callbackNumber);
+                        // The task number is the task the controller reports for this callback; every
+                        // reply below names the same task.
+                        var evt = new CallbackOccurredEventArgs(this.hAerCtrl, this.controller, args, (TaskId)taskNumber, callbackNumber);
 
                         // Handle the callback
                         ErrorData returnError = ErrorData.NoError;
@@ -475,13 +475,13 @@ namespace Garvaren.A3200.Callbacks
                             switch (type)
                             {
                                 case TypeCode.Double:
-                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnDouble(this.hAerCtrl.Value, sequenceNumber, (double)evt.ReturnValue, returnError, info0, info1));
+                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnDouble(this.hAerCtrl.Value, taskNumber, (double)evt.ReturnValue, returnError, info0, info1));
                                     break;
                                 case TypeCode.String:
-                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnString(this.hAerCtrl.Value, sequenceNumber, ((string)evt.ReturnValue), returnError, info0, info1));
+                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnString(this.hAerCtrl.Value, taskNumber, ((string)evt.ReturnValue), returnError, info0, info1));
                                     break;
                                 case TypeCode.Empty:
-                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, sequenceNumber, returnError, info0, info1));
+                                    ExceptionResolver.ResolveThrow(Wrapper.AerCallbackReturnVoid(this.hAerCtrl.Value, taskNumber, returnError, info0, info1));
                                     break;
                             }
                         }
