@@ -191,19 +191,19 @@ namespace Garvaren.A3200.Parameters
                                                                                PrimitiveType.String;
                                                                     });
 
-                    short[] stackTypes = new short[doubleCompat.Count];
-                    short[] stackIndexers = new short[doubleCompat.Count];
+                    short[] itemIndexes = new short[doubleCompat.Count];
+                    short[] itemCodes = new short[doubleCompat.Count];
                     int[] itemNumbers = new int[doubleCompat.Count];
                     double[] itemValues = new double[doubleCompat.Count];
                     for (int i = 0; i < doubleCompat.Count; ++i)
                     {
-                        stackTypes[i] = stackIndexer;
-                        stackIndexers[i] = stackType;
+                        itemIndexes[i] = stackIndexer;
+                        itemCodes[i] = stackType;
                         itemNumbers[i] = doubleCompat[i].Number;
                     }
                     ExceptionResolver.ResolveThrow(
-                        Wrapper.AerStatusGetItems(this.controller.Handle.Value, doubleCompat.Count, stackTypes,
-                                                  stackIndexers, itemNumbers, itemValues));
+                        Wrapper.AerStatusGetItems(this.controller.Handle.Value, doubleCompat.Count, itemIndexes,
+                                                  itemCodes, itemNumbers, itemValues));
 
                     for (int i = 0; i < doubleCompat.Count; ++i)
                     {
