@@ -34,15 +34,15 @@ namespace Garvaren.A3200.Commands
 			// This overload has no axis list. The controller receives only the keyword and the
 			// percentage.
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// The trailing space separates the keyword from the number. The [0..100] range in the
 			// summary is not enforced here, so any double reaches ToString and is sent.
-			__builder.Append("SCURVE ");
-			__builder.Append(ToString(Value));
+			sb.Append("SCURVE ");
+			sb.Append(ToString(Value));
 
 			// Each public call ends with this single call, so it produces exactly one command line
 			// on TaskNumber and returns nothing to the caller.
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -65,11 +65,11 @@ namespace Garvaren.A3200.Commands
 		public void Absolute()
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// The whole command is this keyword with no arguments, so no trailing space is added.
-			__builder.Append("ABSOLUTE");
+			sb.Append("ABSOLUTE");
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <remarks>
@@ -89,11 +89,11 @@ namespace Garvaren.A3200.Commands
 		public void Incremental()
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// This is a bare keyword like Absolute. The two commands differ only in this text.
-			__builder.Append("INCREMENTAL");
+			sb.Append("INCREMENTAL");
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -117,12 +117,12 @@ namespace Garvaren.A3200.Commands
 		public void RampType(RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// In the task-wide form the type is the last token, so no space follows it.
-			__builder.Append("RAMP TYPE ");
-			__builder.Append(ToString(Type));
+			sb.Append("RAMP TYPE ");
+			sb.Append(ToString(Type));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -147,10 +147,10 @@ namespace Garvaren.A3200.Commands
 		public void RampType(            int[] axisIndexes,             RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TYPE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TYPE ");
 			// The space after the type separates it from the first axis name appended below.
-			__builder.Append(ToString(Type) + " ");
+			sb.Append(ToString(Type) + " ");
 			// The check runs before ExecuteInternal, so an empty selection throws and nothing is
 			// sent. Text already in the builder is discarded with it.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
@@ -158,10 +158,10 @@ namespace Garvaren.A3200.Commands
 			{
 				// Each name is followed by one space, so the command ends in a trailing space. Two
 				// axes give RAMP TYPE, the type, then both names.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -186,18 +186,18 @@ namespace Garvaren.A3200.Commands
 		public void RampType(            int axisIndex,             RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TYPE ");
-			__builder.Append(ToString(Type) + " ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TYPE ");
+			sb.Append(ToString(Type) + " ");
 			// The one-element array still goes through AxisSelectionEnumerator, and the count must
 			// be exactly one, not at least one. In every single-axis overload the exception names
 			// "AxisMask" as the parameter, whichever argument was passed, so code that reads
 			// ParamName sees that string.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// The name is the last token and gets no trailing space, unlike the multi-axis loops.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -222,10 +222,10 @@ namespace Garvaren.A3200.Commands
 		public void RampType(            string[] axisNames,             RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TYPE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TYPE ");
 			// This space separates the type from the axis names that follow.
-			__builder.Append(ToString(Type) + " ");
+			sb.Append(ToString(Type) + " ");
 			// An empty or fully unresolved name list throws here, and ArgumentName carries the
 			// name of the argument the enumerator was built with.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
@@ -233,10 +233,10 @@ namespace Garvaren.A3200.Commands
 			{
 				// Names are sent in the order the enumerator yields them, which is not necessarily
 				// the order the caller passed them in.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -261,18 +261,18 @@ namespace Garvaren.A3200.Commands
 		public void RampType(            string axisName,             RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TYPE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TYPE ");
 			// The type is followed by a space because a single axis name comes next.
-			__builder.Append(ToString(Type) + " ");
+			sb.Append(ToString(Type) + " ");
 			// A name that does not resolve to exactly one axis throws, and the exception reports
 			// "AxisMask" as the parameter.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// The name is taken from Controller.Information.Axes and not from the caller's string,
 			// so the controller receives the axis's own name.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -297,19 +297,19 @@ namespace Garvaren.A3200.Commands
 		public void RampType(            AxisMask axisMask,             RampType Type)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TYPE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TYPE ");
 			// As in the other selection forms, the type comes before the axis names.
-			__builder.Append(ToString(Type) + " ");
+			sb.Append(ToString(Type) + " ");
 			// A mask that selects no axes throws before anything is sent.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Every axis the mask resolves to is listed in enumerator order.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -333,13 +333,13 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
 			// Task-wide form. Per the param docs, changing the mode during segment motion gives a
 			// task error on the controller, and nothing here prevents sending it then.
-			__builder.Append(ToString(Mode));
+			sb.Append(ToString(Mode));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -364,10 +364,10 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(            int[] axisIndexes,             RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
 			// The mode must come before the axis list, and the space separates them.
-			__builder.Append(ToString(Mode) + " ");
+			sb.Append(ToString(Mode) + " ");
 			// This check runs before ExecuteInternal, so no RAMP MODE line is sent for an empty
 			// selection.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
@@ -375,10 +375,10 @@ namespace Garvaren.A3200.Commands
 			{
 				// Each axis name is followed by a space, which leaves a trailing space at the end
 				// of the command.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -403,17 +403,17 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(            int axisIndex,             RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
 			// This space separates the mode from the single axis name appended after the check.
-			__builder.Append(ToString(Mode) + " ");
+			sb.Append(ToString(Mode) + " ");
 			// Exactly one axis is required. The reported parameter name is "AxisMask" even though
 			// the argument is an index.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// No space follows the last token.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -438,11 +438,11 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(            string[] axisNames,             RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
 			// Mode first, then names. The trailing space after the mode is needed even when only
 			// one name follows.
-			__builder.Append(ToString(Mode) + " ");
+			sb.Append(ToString(Mode) + " ");
 			// The enumerator may drop names, for example duplicates per the docs. What must be
 			// non-zero is the resolved count, not the array length.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
@@ -450,10 +450,10 @@ namespace Garvaren.A3200.Commands
 			{
 				// The axis's Name from Controller.Information.Axes is sent, not the string the
 				// caller passed.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -478,14 +478,14 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(            string axisName,             RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
-			__builder.Append(ToString(Mode) + " ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
+			sb.Append(ToString(Mode) + " ");
 			// A name that resolves to no axis throws here, before ExecuteInternal.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -510,18 +510,18 @@ namespace Garvaren.A3200.Commands
 		public void RampMode(            AxisMask axisMask,             RampMode Mode)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP MODE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP MODE ");
 			// The mask form builds the same text as the index and name forms once it is resolved.
-			__builder.Append(ToString(Mode) + " ");
+			sb.Append(ToString(Mode) + " ");
 			// A zero-axis mask is rejected here, before any text is sent.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -540,13 +540,13 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// Task-wide rate with no axis names. The Automatic-mode cap described in the remarks
 			// is applied by the controller, not in this class.
-			__builder.Append(ToString(Value));
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -565,14 +565,14 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// ACCEL must come after RAMP RATE and before the value. Keeping the two Append calls
 			// in this order gives RAMP RATE ACCEL followed by the value.
-			__builder.Append("ACCEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("ACCEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -591,13 +591,13 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// DECEL takes the place of ACCEL. Otherwise the text matches RampRateAccel(double).
-			__builder.Append("DECEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("DECEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -617,8 +617,8 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// This runs before the length check, so an empty selection is reported as an axis
 			// error even when Value is also wrong.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
@@ -633,11 +633,11 @@ namespace Garvaren.A3200.Commands
 				// for axis_enum[i]. With two axes the text is RAMP RATE, then first name, first
 				// value, second name, second value, each followed by one space, which leaves a
 				// trailing space.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -657,18 +657,18 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// A single-axis overload that reports "AxisMask" as ParamName, as all the others do.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// Name and value are separated by one space, and the value is the last token with no
 			// trailing space.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
 			// The value is rendered by the base ToString overload for double, which is the same
 			// one the multi-axis forms use.
-			__builder.Append(ToString(Value));
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -688,8 +688,8 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// The empty check comes first, and then Value must match the resolved count.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// If duplicate names collapse in the enumerator, Value must be shortened to match, or
@@ -698,11 +698,11 @@ namespace Garvaren.A3200.Commands
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Value[i] pairs with the i-th resolved axis, not with axisNames[i].
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -722,15 +722,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// An unresolved name throws here, and ParamName is "AxisMask".
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// The resolved axis name is sent, not the caller's string.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -750,8 +750,8 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// An empty mask throws before the Value array is looked at.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// For a mask, the order of axis_enum is set by AxisSelectionEnumerator, not by the
@@ -759,11 +759,11 @@ namespace Garvaren.A3200.Commands
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -783,18 +783,18 @@ namespace Garvaren.A3200.Commands
 		public void RampRate(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
 			// A mask can name several axes, but this overload accepts only a mask that resolves to
 			// exactly one axis. A mask that selects none or several throws, so multi-axis masks
 			// must use the double[] overload.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// Exactly one name-value pair with no trailing space, so the text matches the single
 			// index and single name forms.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -814,9 +814,9 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// The ACCEL keyword is already in the builder, but nothing is sent if this throws.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// The length is measured against resolved axes, as in RampRate.
@@ -825,11 +825,11 @@ namespace Garvaren.A3200.Commands
 			{
 				// Pairs follow the ACCEL keyword, so the text reads RAMP RATE ACCEL, then name,
 				// value, name, value, each followed by a space.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -849,16 +849,16 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// The index must resolve to exactly one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// Name, space, value: the same shape as RampRate with ACCEL inserted in front.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -878,9 +878,9 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// An empty name list throws with the enumerator's ArgumentName.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// A null Value throws NullReferenceException here.
@@ -888,11 +888,11 @@ namespace Garvaren.A3200.Commands
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Value[i] goes with the i-th resolved name.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -912,15 +912,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// Exactly one resolved axis, reported as "AxisMask" when it fails.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -940,20 +940,20 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// An empty mask is rejected before the length check.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value must follow the enumerator's axis order for this mask.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -973,15 +973,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRateAccel(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("ACCEL ");
 			// Only single-axis masks are accepted here.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1001,9 +1001,9 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// DECEL is already appended, and nothing is sent on failure.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// The resolved count governs the required length of Value.
@@ -1011,11 +1011,11 @@ namespace Garvaren.A3200.Commands
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Pairs are emitted in enumerator order after DECEL.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1035,15 +1035,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// The index form requires exactly one resolved axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1063,20 +1063,20 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// Names that resolve to no axes throw before any text is sent.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value.Length must equal the resolved count.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1096,15 +1096,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// The single name must resolve to exactly one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1124,20 +1124,20 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// An empty mask throws here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Values are matched to the mask's resolved axes in enumerator order.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1157,15 +1157,15 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDecel(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE ");
+			sb.Append("DECEL ");
 			// A mask with more than one axis throws, even though DECEL has already been appended.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1182,14 +1182,14 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDependentAccel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// DEPENDENT is part of the fixed prefix. ACCEL or DECEL comes next, then the value,
 			// and no axis list follows in either method.
-			__builder.Append("RAMP RATE DEPENDENT ");
-			__builder.Append("ACCEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("RAMP RATE DEPENDENT ");
+			sb.Append("ACCEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1206,13 +1206,13 @@ namespace Garvaren.A3200.Commands
 		public void RampRateDependentDecel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP RATE DEPENDENT ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP RATE DEPENDENT ");
 			// This differs from RampRateDependentAccel only in this keyword.
-			__builder.Append("DECEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("DECEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1231,12 +1231,12 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// Task-wide time in seconds. The minimum in the param docs is not enforced here.
-			__builder.Append("RAMP TIME ");
-			__builder.Append(ToString(Value));
+			sb.Append("RAMP TIME ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1255,13 +1255,13 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// ACCEL sits between RAMP TIME and the value, in the same order as RampRateAccel.
-			__builder.Append("ACCEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("ACCEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1280,13 +1280,13 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            double Value)
 		{
 			AxisSelectionEnumerator axis_enum = AxisEnumerator;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// DECEL variant of the task-wide ramp time.
-			__builder.Append("DECEL ");
-			__builder.Append(ToString(Value));
+			sb.Append("DECEL ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1306,8 +1306,8 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// Empty selections throw before Value is read.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value is sized to the resolved axes, not to the axisIndexes array.
@@ -1315,11 +1315,11 @@ namespace Garvaren.A3200.Commands
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Each name is followed by its own time value, in enumerator order.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1339,14 +1339,14 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// Exactly one axis is required, reported as "AxisMask".
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1366,19 +1366,19 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// An empty name selection throws here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Duplicates that collapse in the enumerator shrink the required length of Value.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1398,14 +1398,14 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// An unresolved name throws before sending.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1425,19 +1425,19 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// A zero-axis mask throws here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Values follow the enumerator's order for the mask.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1457,14 +1457,14 @@ namespace Garvaren.A3200.Commands
 		public void RampTime(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
 			// Only a mask resolving to exactly one axis is accepted.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1484,20 +1484,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// ACCEL is in the builder already, but nothing is sent on this throw.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// The length is checked against resolved axes.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1517,15 +1517,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// The single index must resolve to exactly one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1545,20 +1545,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// Empty name lists are rejected.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value.Length must match the resolved count.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1578,15 +1578,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// One name, one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1606,20 +1606,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// An empty mask is rejected before the lengths are compared.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value entries follow the enumerator order of the mask's axes.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1639,15 +1639,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeAccel(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("ACCEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("ACCEL ");
 			// Several axes in the mask throw here.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1667,20 +1667,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// An empty selection throws before any DECEL line is sent.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value must match the resolved count.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1700,15 +1700,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// Exactly one axis is required.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1728,20 +1728,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// An empty name list throws.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// The length is compared with resolved names.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1761,15 +1761,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// A name that does not resolve throws.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1789,20 +1789,20 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// A zero-axis mask throws here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Value follows the mask's resolved order.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1822,15 +1822,15 @@ namespace Garvaren.A3200.Commands
 		public void RampTimeDecel(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("RAMP TIME ");
-			__builder.Append("DECEL ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("RAMP TIME ");
+			sb.Append("DECEL ");
 			// The mask must resolve to exactly one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <remarks>
@@ -1847,16 +1847,16 @@ namespace Garvaren.A3200.Commands
 			// therefore does not run here, and whatever that indexer does with a bad index happens
 			// before any text is built.
 			String arg1 = Controller.Information.Axes[Axis].Name;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("SETEXTPOS ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("SETEXTPOS ");
 			// A comma and a space separate the axis from the value here, while Servo and the
 			// selection overloads use spaces only. Changing the separator changes the text the
 			// controller receives. The name passes through ToString like the value does, whereas
 			// the selection overloads append Axes[...].Name directly.
-			__builder.Append(ToString(arg1) + ", ");
-			__builder.Append(ToString(Value));
+			sb.Append(ToString(arg1) + ", ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <remarks>
@@ -1871,12 +1871,12 @@ namespace Garvaren.A3200.Commands
 			// The caller's string is used as it stands, with no lookup in
 			// Controller.Information.Axes, so an unknown axis name is not caught on this side.
 			String arg1 = Axis;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("SETEXTPOS ");
-			__builder.Append(ToString(arg1) + ", ");
-			__builder.Append(ToString(Value));
+			StringBuilder sb = new StringBuilder();
+			sb.Append("SETEXTPOS ");
+			sb.Append(ToString(arg1) + ", ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1894,10 +1894,10 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            int[] axisIndexes,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			// POSOFFSET is shared with the Clear methods, and SET or CLEAR picks the action.
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// An empty selection throws before any offset text is sent.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Offsets are paired with resolved axes, so Value.Length must equal axis_enum.Count.
@@ -1906,11 +1906,11 @@ namespace Garvaren.A3200.Commands
 			{
 				// Each axis name is followed by its offset, in enumerator order, with a trailing
 				// space at the end.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1928,15 +1928,15 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            int axisIndex,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// Exactly one axis is required, reported as "AxisMask".
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1954,20 +1954,20 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            string[] axisNames,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// Names that resolve to no axes throw here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// A null Value throws NullReferenceException at this line.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -1985,15 +1985,15 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            string axisName,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// An unresolved name throws before sending.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2011,20 +2011,20 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            AxisMask axisMask,             double[] Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// A zero-axis mask throws.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Offsets must be listed in the enumerator's order for the mask.
 			if (Value.Length != axis_enum.Count) throw new ArgumentOutOfRangeException(nameof(Value), Resources.ArraySizeMustMatchNumberOfAxes);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
-				__builder.Append(ToString(Value[i]) + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(ToString(Value[i]) + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2042,15 +2042,15 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetSet(            AxisMask axisMask,             double Value)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("SET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("SET ");
 			// Only a single-axis mask is accepted.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
-			__builder.Append(ToString(Value));
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name + " ");
+			sb.Append(ToString(Value));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2067,19 +2067,19 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetClear(            int[] axisIndexes)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisIndexes, nameof(axisIndexes));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
 			// CLEAR takes axis names only and no values, so these methods have no Value parameter.
-			__builder.Append("CLEAR ");
+			sb.Append("CLEAR ");
 			// An empty selection throws, so there is no CLEAR with an empty axis list.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
 				// Each name is followed by one space, which leaves a trailing space.
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2096,15 +2096,15 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetClear(            int axisIndex)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisIndex }, nameof(axisIndex));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("CLEAR ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("CLEAR ");
 			// Exactly one resolved axis is required.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 			// The single name is the last token, with no trailing space.
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2121,17 +2121,17 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetClear(            string[] axisNames)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisNames, nameof(axisNames));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("CLEAR ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("CLEAR ");
 			// Names resolving to no axes throw before sending.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2148,14 +2148,14 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetClear(            string axisName)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, new[] { axisName }, nameof(axisName));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("CLEAR ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("CLEAR ");
 			// The single name must resolve to exactly one axis.
 			if (axis_enum.Count != 1) throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
-			__builder.Append(Controller.Information.Axes[axis_enum[0]].Name);
+			sb.Append(Controller.Information.Axes[axis_enum[0]].Name);
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2172,17 +2172,17 @@ namespace Garvaren.A3200.Commands
 		public void PosOffsetClear(            AxisMask axisMask)
 		{
 			AxisSelectionEnumerator axis_enum = new AxisSelectionEnumerator(Controller, axisMask, nameof(axisMask));
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("POSOFFSET ");
-			__builder.Append("CLEAR ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("POSOFFSET ");
+			sb.Append("CLEAR ");
 			// A mask selecting no axes throws here.
 			if (axis_enum.Count <= 0) throw new ArgumentOutOfRangeException(axis_enum.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			for (int i = 0; i < axis_enum.Count; i++)
 			{
-				__builder.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
+				sb.Append(Controller.Information.Axes[axis_enum[i]].Name + " ");
 			}
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2203,15 +2203,15 @@ namespace Garvaren.A3200.Commands
 			// As in SetExtPos, the index is looked up directly and skips AxisSelectionEnumerator,
 			// so no count check applies. The lookup runs before the builder is created.
 			String arg1 = Controller.Information.Axes[Axis].Name;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("SERVO ");
+			StringBuilder sb = new StringBuilder();
+			sb.Append("SERVO ");
 			// Axis and state are separated by a space here, whereas SetExtPos uses a comma.
-			__builder.Append(ToString(arg1) + " ");
+			sb.Append(ToString(arg1) + " ");
 			// OnOff is rendered by the base ToString overload for that enum, and it is the last
 			// token.
-			__builder.Append(ToString(OnOff));
+			sb.Append(ToString(OnOff));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 
 		/// <summary>
@@ -2231,12 +2231,12 @@ namespace Garvaren.A3200.Commands
 		{
 			// The caller's string is not checked against the controller's axes before it is sent.
 			String arg1 = Axis;
-			StringBuilder __builder = new StringBuilder();
-			__builder.Append("SERVO ");
-			__builder.Append(ToString(arg1) + " ");
-			__builder.Append(ToString(OnOff));
+			StringBuilder sb = new StringBuilder();
+			sb.Append("SERVO ");
+			sb.Append(ToString(arg1) + " ");
+			sb.Append(ToString(OnOff));
 
-			Controller.Commands.ExecuteInternal(TaskNumber, __builder.ToString());
+			Controller.Commands.ExecuteInternal(TaskNumber, sb.ToString());
 		}
 	}
 }
