@@ -16,7 +16,7 @@ using Garvaren.Ensemble.Core;
 using Garvaren.Ensemble.Properties;
 using Garvaren.Ensemble.Status;
 
-using __PrimitiveType = Garvaren.Ensemble.Parameters.PrimitiveType;
+using ParameterPrimitiveType = Garvaren.Ensemble.Parameters.PrimitiveType;
 
 namespace Garvaren.Ensemble {
 	/// <summary>Useful utility subroutines.</summary>
@@ -125,14 +125,14 @@ namespace Garvaren.Ensemble {
 		/// <returns>Object of type <see cref="T:System.Type"/>.</returns>
 		/// <exception cref="T:System.ArgumentException">The <paramref name="primType"/> specified is not implemented.
 		/// Check to ensure you are not using an enumeration that did not originate from Ensemble.</exception>
-		public static Type GetTypeObjectFromPrimitiveType(__PrimitiveType primType) {
+		public static Type GetTypeObjectFromPrimitiveType(ParameterPrimitiveType primType) {
 			switch (primType) {
-				case __PrimitiveType.Double: return typeof(double);
-				case __PrimitiveType.Integer: return typeof(int);
-				case __PrimitiveType.Long: return typeof(long);
-				case __PrimitiveType.Single: return typeof(float);
-				case __PrimitiveType.String: return typeof(string);
-				default: throw new ArgumentException(string.Format(Resources.UnknownValueOfEnumeration, typeof(__PrimitiveType).Name, primType));
+				case ParameterPrimitiveType.Double: return typeof(double);
+				case ParameterPrimitiveType.Integer: return typeof(int);
+				case ParameterPrimitiveType.Long: return typeof(long);
+				case ParameterPrimitiveType.Single: return typeof(float);
+				case ParameterPrimitiveType.String: return typeof(string);
+				default: throw new ArgumentException(string.Format(Resources.UnknownValueOfEnumeration, typeof(ParameterPrimitiveType).Name, primType));
 			}
 		}
 
@@ -144,14 +144,14 @@ namespace Garvaren.Ensemble {
 		/// <returns>Primitive value of enumerated type.</returns>
 		/// <exception cref="T:System.ArgumentException">The <paramref name="primType"/> specified is not implemented.
 		/// Check to ensure you are not using an enumeration that did not originate from Ensemble.</exception>
-		internal static object ConvertStringToPrimitive(string input, __PrimitiveType primType, CultureInfo culture) {
+		internal static object ConvertStringToPrimitive(string input, ParameterPrimitiveType primType, CultureInfo culture) {
 			switch (primType) {
-				case __PrimitiveType.Double: return double.Parse(input, culture.NumberFormat);
-				case __PrimitiveType.Integer: return int.Parse(input, culture.NumberFormat);
-				case __PrimitiveType.Long: return long.Parse(input, culture.NumberFormat);
-				case __PrimitiveType.Single: return float.Parse(input, culture.NumberFormat);
-				case __PrimitiveType.String: return input;
-				default: throw new ArgumentException(string.Format(Resources.UnknownValueOfEnumeration, typeof(__PrimitiveType).Name, primType));
+				case ParameterPrimitiveType.Double: return double.Parse(input, culture.NumberFormat);
+				case ParameterPrimitiveType.Integer: return int.Parse(input, culture.NumberFormat);
+				case ParameterPrimitiveType.Long: return long.Parse(input, culture.NumberFormat);
+				case ParameterPrimitiveType.Single: return float.Parse(input, culture.NumberFormat);
+				case ParameterPrimitiveType.String: return input;
+				default: throw new ArgumentException(string.Format(Resources.UnknownValueOfEnumeration, typeof(ParameterPrimitiveType).Name, primType));
 			}
 		}
 
@@ -333,9 +333,9 @@ namespace Garvaren.Ensemble {
 				}
 			}
 			if (o is Array) {
-				int num2 = 0;
+				int elementIndex = 0;
 				foreach (object element in o as Array) {
-					Console.WriteLine(offset + "[" + num2++ + "] :");
+					Console.WriteLine(offset + "[" + elementIndex++ + "] :");
 				}
 			}
 			else {
