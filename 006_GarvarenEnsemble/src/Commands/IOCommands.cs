@@ -17,22 +17,22 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Analog input value in volts.</returns>
 		public System.Double AnalogInput(System.Int32 Axis, System.Int32 Channel)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As DOUBLE\n");
-			StringBuilder.Append("RET");
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As DOUBLE\n");
+			cmd.Append("RET");
 			// For axis 1 and channel 2 the text is "DIM RET As DOUBLE" followed by "RET = AIN(@1,
 			// 2)" on a second line.
-			StringBuilder.Append(" = AIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Channel));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" = AIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Channel));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 			// The result must come back as a boxed Double or the cast throws.
-			return (System.Double)RET;
+			return (System.Double)result;
 		}
 		/// <summary>
 		/// <para>This function returns Analog Input Data. Reads the value of the indicated analog input channel.</para>
@@ -43,19 +43,19 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Analog input value in volts.</returns>
 		public System.Double AnalogInput(System.String Axis, System.Int32 Channel)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As DOUBLE\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = AIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Channel));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
-			return (System.Double)RET;
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As DOUBLE\n");
+			cmd.Append("RET");
+			cmd.Append(" = AIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Channel));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
+			return (System.Double)result;
 		}
 		/// <summary>
 		/// <para>Output Analog Output Data. This command sends voltage commands to the indicated analog output ports. Because the analog output hardware provided with this controller uses anti-aliasing filters to reduce noise, the full amount of the voltage commands might not be realized. Refer to your hardware specifications to determine the bandwidth of these filters.</para>
@@ -65,11 +65,11 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">Value(s) to supply to the analog output port(s).</param>
 		public void AnalogOutput(System.Int32 Axis, System.Int32[] Channel, System.Double[] Value)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("AOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("AOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
 			// N is taken from Channel, so the check that follows can never fire; only the Value
 			// length check can reject a call.
 			System.Int32 N = Channel.Length;
@@ -79,15 +79,15 @@ namespace Garvaren.Ensemble.Commands
 			if(Value.Length != N) throw new System.ArgumentOutOfRangeException("Value", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			for (System.Int32 _i = 0; _i < N; ++_i)
 			{
-				StringBuilder.Append(ToString(Channel[_i]));
+				cmd.Append(ToString(Channel[_i]));
 				// Each pair is written as channel:value, so channels {0, 1} with values {1.5, 2}
 				// give "AOUT @0, 0:1.5, 1:2".
-				StringBuilder.Append(":"); StringBuilder.Append(ToString(Value[_i]));
+				cmd.Append(":"); cmd.Append(ToString(Value[_i]));
 				// A separator goes only between pairs, so the text never ends in a comma; empty
 				// arrays leave the text ending in "@n, ".
-				if (_i + 1 != N) { StringBuilder.Append(", "); };
+				if (_i + 1 != N) { cmd.Append(", "); };
 			}
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Output Analog Output Data. This command sends voltage commands to the indicated analog output ports. Because the analog output hardware provided with this controller uses anti-aliasing filters to reduce noise, the full amount of the voltage commands might not be realized. Refer to your hardware specifications to determine the bandwidth of these filters.</para>
@@ -97,22 +97,22 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">Value(s) to supply to the analog output port(s).</param>
 		public void AnalogOutput(System.String Axis, System.Int32[] Channel, System.Double[] Value)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("AOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("AOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
 			// As in the integer overload, only the Value length comparison can fail here.
 			System.Int32 N = Channel.Length;
 			if(Channel.Length != N) throw new System.ArgumentOutOfRangeException("Channel", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			if(Value.Length != N) throw new System.ArgumentOutOfRangeException("Value", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			for (System.Int32 _i = 0; _i < N; ++_i)
 			{
-				StringBuilder.Append(ToString(Channel[_i]));
-				StringBuilder.Append(":"); StringBuilder.Append(ToString(Value[_i]));
-				if (_i + 1 != N) { StringBuilder.Append(", "); };
+				cmd.Append(ToString(Channel[_i]));
+				cmd.Append(":"); cmd.Append(ToString(Value[_i]));
+				if (_i + 1 != N) { cmd.Append(", "); };
 			}
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>This function returns digital inputs. Reads the digital inputs on the indicated digital input port and returns the value to the override register as an integer value.</para>
@@ -124,22 +124,22 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>8-bit digital input value.</returns>
 		public System.Int32 DigitalInput(System.Int32 Axis, System.Int32 Port)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As INTEGER\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = DIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As INTEGER\n");
+			cmd.Append("RET");
+			cmd.Append(" = DIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
 			// A port-only DIN reads the whole port; according to the summary, a result of 5 means
 			// bits 0 and 2 are on.
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(ToString(Port));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 			// The result must come back as a boxed Int32 or the cast throws.
-			return (System.Int32)RET;
+			return (System.Int32)result;
 		}
 		/// <summary>
 		/// <para>This function returns digital inputs. Reads the digital inputs on the indicated digital input port and returns the value to the override register as an integer value.</para>
@@ -151,19 +151,19 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>8-bit digital input value.</returns>
 		public System.Int32 DigitalInput(System.String Axis, System.Int32 Port)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As INTEGER\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = DIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
-			return (System.Int32)RET;
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As INTEGER\n");
+			cmd.Append("RET");
+			cmd.Append(" = DIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
+			return (System.Int32)result;
 		}
 		/// <summary>
 		/// <para>This function returns a digital input bit. Reads the indicated bit on the indicated digital input port and returns the value to the override register as an integer value (0 or 1).</para>
@@ -174,22 +174,22 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Value for the specified bit.</returns>
 		public System.Int32 DigitalInputBit(System.Int32 Axis, System.Int32 Port, System.Int32 Bit)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As INTEGER\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = DIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As INTEGER\n");
+			cmd.Append("RET");
+			cmd.Append(" = DIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
 			// A third argument after the port selects one bit, giving for example "DIN(@0, 1, 3)".
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Bit));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
-			return (System.Int32)RET;
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
+			cmd.Append(ToString(Bit));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
+			return (System.Int32)result;
 		}
 		/// <summary>
 		/// <para>This function returns a digital input bit. Reads the indicated bit on the indicated digital input port and returns the value to the override register as an integer value (0 or 1).</para>
@@ -200,21 +200,21 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Value for the specified bit.</returns>
 		public System.Int32 DigitalInputBit(System.String Axis, System.Int32 Port, System.Int32 Bit)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As INTEGER\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = DIN(");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Bit));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
-			return (System.Int32)RET;
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As INTEGER\n");
+			cmd.Append("RET");
+			cmd.Append(" = DIN(");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
+			cmd.Append(ToString(Bit));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
+			return (System.Int32)result;
 		}
 		/// <summary>
 		/// <para>This command has two different formats. Two methods are provided so that the use can address all or some of the outputs in the digital output port.</para>
@@ -226,16 +226,16 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">8-bit pattern to be applied to the digital outputs.</param>
 		public void DigitalOutputEntire(System.Int32 Axis, System.Int32 Port, System.Int32 Value)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Value));
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
+			cmd.Append(ToString(Value));
 			// For axis 0, port 1 and pattern 5 the text is "DOUT @0, 1, 5".
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>This command has two different formats. Two methods are provided so that the use can address all or some of the outputs in the digital output port.</para>
@@ -247,15 +247,15 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">8-bit pattern to be applied to the digital outputs.</param>
 		public void DigitalOutputEntire(System.String Axis, System.Int32 Port, System.Int32 Value)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Value));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
+			cmd.Append(ToString(Value));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>This command has two different formats. Two methods are provided so that the use can address all or some of the outputs in the digital output port.</para>
@@ -271,13 +271,13 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Values">Binary value (ON_OFF) of the outputs.</param>
 		public void DigitalOutputByBits(System.Int32 Axis, System.Int32 Port, System.Int32[] Bits, System.Int32[] Values)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
 			// As in AnalogOutput, only the Values length check is effective, because N is taken
 			// from Bits.
 			System.Int32 N = Bits.Length;
@@ -285,13 +285,13 @@ namespace Garvaren.Ensemble.Commands
 			if(Values.Length != N) throw new System.ArgumentOutOfRangeException("Values", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			for (System.Int32 _i = 0; _i < N; ++_i)
 			{
-				StringBuilder.Append(ToString(Bits[_i]));
-				StringBuilder.Append(":"); StringBuilder.Append(ToString(Values[_i]));
+				cmd.Append(ToString(Bits[_i]));
+				cmd.Append(":"); cmd.Append(ToString(Values[_i]));
 				// Pairs here are joined by "," with no space, unlike AnalogOutput; Bits {0, 4}
 				// with Values {1, 3} give "DOUT @0, 1, 0:1,4:3".
-				if (_i + 1 != N) { StringBuilder.Append(","); };
+				if (_i + 1 != N) { cmd.Append(","); };
 			}
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>This command has two different formats. Two methods are provided so that the use can address all or some of the outputs in the digital output port.</para>
@@ -307,24 +307,24 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Values">Binary value (ON_OFF) of the outputs.</param>
 		public void DigitalOutputByBits(System.String Axis, System.Int32 Port, System.Int32[] Bits, System.Int32[] Values)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DOUT ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(", ");
-			StringBuilder.Append(ToString(Port));
-			StringBuilder.Append(", ");
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DOUT ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(", ");
+			cmd.Append(ToString(Port));
+			cmd.Append(", ");
 			System.Int32 N = Bits.Length;
 			if(Bits.Length != N) throw new System.ArgumentOutOfRangeException("Bits", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			// A mismatched Values array throws before any text is sent.
 			if(Values.Length != N) throw new System.ArgumentOutOfRangeException("Values", Garvaren.Ensemble.Properties.Resources.ArraySizeMustMatchNumberOfAxes);
 			for (System.Int32 _i = 0; _i < N; ++_i)
 			{
-				StringBuilder.Append(ToString(Bits[_i]));
-				StringBuilder.Append(":"); StringBuilder.Append(ToString(Values[_i]));
-				if (_i + 1 != N) { StringBuilder.Append(","); };
+				cmd.Append(ToString(Bits[_i]));
+				cmd.Append(":"); cmd.Append(ToString(Values[_i]));
+				if (_i + 1 != N) { cmd.Append(","); };
 			}
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Enables or disables active brake(s) for indicated axes. This command is normally used when the motor is stopped and de-energized, and then later re-energized to engage the brake, as the engagement and disengagement motions can cause unwanted axis movement. The axis must be disabled to activate the brake and enabled to deactivate the brake.</para>
@@ -336,8 +336,8 @@ namespace Garvaren.Ensemble.Commands
 			// The enumerator turns the index array into the selected axes; the argument name given
 			// here is what an exception from that step reports.
 			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisIndexes, "axisIndexes");
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("BRAKE ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("BRAKE ");
 			// Selecting no axes throws before any command is sent, so an empty BRAKE line is never
 			// produced.
 			if (_enumAxis.Count <= 0) throw new System.ArgumentOutOfRangeException(_enumAxis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -345,11 +345,11 @@ namespace Garvaren.Ensemble.Commands
 			{
 				// Each axis is followed by a space, and the line after this loop adds one more, so
 				// the text reads "BRAKE @0 @1  " with two spaces before the on/off word.
-				StringBuilder.Append("@"); StringBuilder.Append(_enumAxis[_i]); StringBuilder.Append(" ");
+				cmd.Append("@"); cmd.Append(_enumAxis[_i]); cmd.Append(" ");
 			}
-			StringBuilder.Append(" ");
-			StringBuilder.Append(ToString(OnOff));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" ");
+			cmd.Append(ToString(OnOff));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Enables or disables active brake(s) for indicated axes. This command is normally used when the motor is stopped and de-energized, and then later re-energized to engage the brake, as the engagement and disengagement motions can cause unwanted axis movement. The axis must be disabled to activate the brake and enabled to deactivate the brake.</para>
@@ -359,16 +359,16 @@ namespace Garvaren.Ensemble.Commands
 		public void Brake(System.Int32 axisIndex, OnOff OnOff)
 		{
 			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, new System.Int32[]{axisIndex}, "axisIndex");
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("BRAKE ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("BRAKE ");
 			// A single index should always give a count of one, so this guards against the
 			// enumerator dropping or expanding the axis; the exception reports the parameter as
 			// "AxisMask" rather than "axisIndex".
 			if(_enumAxis.Count != 1) throw new System.ArgumentOutOfRangeException("AxisMask", Garvaren.Ensemble.Properties.Resources.ExactlyOneAxisMustBeSelected);
-			StringBuilder.Append("@"); StringBuilder.Append(_enumAxis[0]);
-			StringBuilder.Append(" ");
-			StringBuilder.Append(ToString(OnOff));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append("@"); cmd.Append(_enumAxis[0]);
+			cmd.Append(" ");
+			cmd.Append(ToString(OnOff));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Enables or disables active brake(s) for indicated axes. This command is normally used when the motor is stopped and de-energized, and then later re-energized to engage the brake, as the engagement and disengagement motions can cause unwanted axis movement. The axis must be disabled to activate the brake and enabled to deactivate the brake.</para>
@@ -380,16 +380,16 @@ namespace Garvaren.Ensemble.Commands
 			// Names go through the same enumerator as indexes, so the text still uses the numeric
 			// "@n" form.
 			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisNames, "axisNames");
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("BRAKE ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("BRAKE ");
 			if (_enumAxis.Count <= 0) throw new System.ArgumentOutOfRangeException(_enumAxis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
 			for (System.Int32 _i = 0; _i < _enumAxis.Count; ++_i)
 			{
-				StringBuilder.Append("@"); StringBuilder.Append(_enumAxis[_i]); StringBuilder.Append(" ");
+				cmd.Append("@"); cmd.Append(_enumAxis[_i]); cmd.Append(" ");
 			}
-			StringBuilder.Append(" ");
-			StringBuilder.Append(ToString(OnOff));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" ");
+			cmd.Append(ToString(OnOff));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Enables or disables active brake(s) for indicated axes. This command is normally used when the motor is stopped and de-energized, and then later re-energized to engage the brake, as the engagement and disengagement motions can cause unwanted axis movement. The axis must be disabled to activate the brake and enabled to deactivate the brake.</para>
@@ -399,15 +399,15 @@ namespace Garvaren.Ensemble.Commands
 		public void Brake(System.String axisName, OnOff OnOff)
 		{
 			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, new System.String[]{axisName}, "axisName");
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("BRAKE ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("BRAKE ");
 			// This also reports "AxisMask" as the parameter name even though the argument is
 			// axisName.
 			if(_enumAxis.Count != 1) throw new System.ArgumentOutOfRangeException("AxisMask", Garvaren.Ensemble.Properties.Resources.ExactlyOneAxisMustBeSelected);
-			StringBuilder.Append("@"); StringBuilder.Append(_enumAxis[0]);
-			StringBuilder.Append(" ");
-			StringBuilder.Append(ToString(OnOff));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append("@"); cmd.Append(_enumAxis[0]);
+			cmd.Append(" ");
+			cmd.Append(ToString(OnOff));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Enables or disables active brake(s) for indicated axes. This command is normally used when the motor is stopped and de-energized, and then later re-energized to engage the brake, as the engagement and disengagement motions can cause unwanted axis movement. The axis must be disabled to activate the brake and enabled to deactivate the brake.</para>
@@ -418,16 +418,16 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// A mask with no bits set gives a count of zero and is rejected by the check below.
 			Garvaren.Ensemble.Commands.AxisSelectionEnumerator _enumAxis = new Garvaren.Ensemble.Commands.AxisSelectionEnumerator(this.Controller, axisMask, "axisMask");
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("BRAKE ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("BRAKE ");
 			if (_enumAxis.Count <= 0) throw new System.ArgumentOutOfRangeException(_enumAxis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
 			for (System.Int32 _i = 0; _i < _enumAxis.Count; ++_i)
 			{
-				StringBuilder.Append("@"); StringBuilder.Append(_enumAxis[_i]); StringBuilder.Append(" ");
+				cmd.Append("@"); cmd.Append(_enumAxis[_i]); cmd.Append(" ");
 			}
-			StringBuilder.Append(" ");
-			StringBuilder.Append(ToString(OnOff));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" ");
+			cmd.Append(ToString(OnOff));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 	}
 }

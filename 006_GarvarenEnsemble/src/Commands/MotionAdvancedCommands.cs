@@ -20,11 +20,11 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// The integer overload passes the axis number through unchanged, so an out-of-range
 			// index is only rejected by the controller.
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVEOUTLIM ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVEOUTLIM ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Motion until either a software limit or hardware limit occurs. Motion is initiated toward or away from the positive limit switch based upon the sign of the DIRECTION of the indicated axis. Hardware or software limits stop motion. This command is used to initially set limits. A hardware limit external fault or secondary limit condition will stop motion.</para>
@@ -37,12 +37,12 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// The name is resolved to its axis number before any text is built, so an unknown name
 			// fails in the lookup and nothing is sent to the controller.
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVEOUTLIM ");
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVEOUTLIM ");
 			// The resulting text has the form "MOVEOUTLIM @2" for axis 2.
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// Motion toward the CW limit.
@@ -50,14 +50,14 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Axis">Axis to operate on - @0, @1, etc., or name of axis (if defined).</param>
 		public void MoveToLimCW(System.Int32 Axis)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVETOLIM ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVETOLIM ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
 			// The direction keyword follows the axis after one space, giving for example
 			// "MOVETOLIM @0 CW".
-			StringBuilder.Append(" CW");
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" CW");
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// Motion toward the CW limit.
@@ -67,12 +67,12 @@ namespace Garvaren.Ensemble.Commands
 		{
 			// As in MoveOutLim, a name is turned into its number here, so the text always carries
 			// the numeric "@n" form and never the name.
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVETOLIM ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(" CW");
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVETOLIM ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(" CW");
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// Motion toward the CCW limit.
@@ -80,14 +80,14 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Axis">Axis to operate on - @0, @1, etc., or name of axis (if defined).</param>
 		public void MoveToLimCCW(System.Int32 Axis)
 		{
-			System.Int32 __axis = Axis;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVETOLIM ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
+			System.Int32 axis = Axis;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVETOLIM ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
 			// This differs from MoveToLimCW only in this keyword, so the two overloads must stay
 			// in step if the command format changes.
-			StringBuilder.Append(" CCW");
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(" CCW");
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// Motion toward the CCW limit.
@@ -95,12 +95,12 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Axis">Axis to operate on - @0, @1, etc., or name of axis (if defined).</param>
 		public void MoveToLimCCW(System.String Axis)
 		{
-			System.Int32 __axis = this.Controller.Information.Axes[Axis].Number;
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("MOVETOLIM ");
-			StringBuilder.Append("@"); StringBuilder.Append(ToString(__axis));
-			StringBuilder.Append(" CCW");
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			System.Int32 axis = this.Controller.Information.Axes[Axis].Number;
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("MOVETOLIM ");
+			cmd.Append("@"); cmd.Append(ToString(axis));
+			cmd.Append(" CCW");
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 	}
 }

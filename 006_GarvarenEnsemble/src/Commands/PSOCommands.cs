@@ -33,7 +33,7 @@ namespace Garvaren.Ensemble.Commands
             // The integer overload sends the axis number exactly as given, with no check against
             // the controller's axis list, so an out-of-range number is only rejected by the
             // controller itself.
-            int retValue_Axis = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             // The query is a two-statement script separated by "\n": it declares RET, then assigns
             // it from PSOSTATUS. Both statements must name the same variable, because the
@@ -46,7 +46,7 @@ namespace Garvaren.Ensemble.Commands
             // "@" marks the argument as an axis index rather than a plain value, so the text for
             // axis 2 is "PSOSTATUS (@2)".
             cmd.Append("@");
-            cmd.Append(ToString(retValue_Axis));
+            cmd.Append(ToString(axis));
             cmd.Append(")");
             // The same builder text is sent to the task chosen in the constructor. Two commands
             // sent to the same task from different callers are not ordered by anything in this
@@ -67,7 +67,7 @@ namespace Garvaren.Ensemble.Commands
             // The name is looked up in the controller's axis table on every call, and only the
             // resulting number is written into the command. An unknown name fails in the indexer
             // before anything is sent.
-            int retValue_Axis = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             // This must produce text identical to the integer overload so that a name and its
             // number give the same result.
@@ -77,7 +77,7 @@ namespace Garvaren.Ensemble.Commands
             cmd.Append("RET");
             cmd.Append(" = PSOSTATUS (");
             cmd.Append("@");
-            cmd.Append(ToString(retValue_Axis));
+            cmd.Append(ToString(axis));
             cmd.Append(")");
             object retValue = Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
             return (int)(retValue);
@@ -96,11 +96,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // Arguments are written in the order axis, start index, element count. For axis 1,
             // start 0 and 100 elements the command is "PSOARRAY @1, 0, 100".
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -123,11 +123,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // Keep this body in step with the integer overload, because only the axis resolution
             // differs between them.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -148,11 +148,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // This is the same text as Array with a trailing trigger-source keyword, giving
             // "PSOARRAY @1, 0, 100, DISTANCE".
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -175,11 +175,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectDistance(string Axis, int StartIndex, int NumberOfElements)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -200,11 +200,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectLaser(int Axis, int StartIndex, int NumberOfElements)
         {
             // This differs from ArrayFifoSelectDistance only in the final keyword, LASER.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -226,11 +226,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectLaser(string Axis, int StartIndex, int NumberOfElements)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -252,11 +252,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // The window variants send WIN1 or WIN2, not the spelled-out "Window1" used in the
             // method name.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -279,11 +279,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectWindow1(string Axis, int StartIndex, int NumberOfElements)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -304,11 +304,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectWindow2(int Axis, int StartIndex, int NumberOfElements)
         {
             // Same as ArrayFifoSelectWindow1, but with the WIN2 keyword.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -329,11 +329,11 @@ namespace Garvaren.Ensemble.Commands
         public void ArrayFifoSelectWindow2(string Axis, int StartIndex, int NumberOfElements)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOARRAY ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(", ");
             cmd.Append(ToString(StartIndex));
             cmd.Append(", ");
@@ -351,11 +351,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // The mode is separated from the axis by a space, not a comma, as in "PSOCONTROL @1
             // <mode>".
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOCONTROL ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             // The text of the mode comes from the base ToString overload for PsoMode, so renaming
             // enum members can change what the controller receives.
@@ -371,11 +371,11 @@ namespace Garvaren.Ensemble.Commands
         public void Control(string Axis, PsoMode Mode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOCONTROL ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(Mode));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -389,11 +389,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // This sends the fixed text "PSODISTANCE @n ARRAY". The firing distances come from
             // whatever array was set up earlier, for example by Array.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSODISTANCE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append("ARRAY");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -406,11 +406,11 @@ namespace Garvaren.Ensemble.Commands
         public void DistanceArray(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSODISTANCE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append("ARRAY");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -425,11 +425,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // This sends "PSODISTANCE @n FIXED d", with the distance written after the keyword and
             // a single space between them.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSODISTANCE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append("FIXED ");
             // The distance is a double, so its text form depends on the base ToString, including
@@ -446,11 +446,11 @@ namespace Garvaren.Ensemble.Commands
         public void DistanceFixed(string Axis, double FireDistance)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSODISTANCE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append("FIXED ");
             cmd.Append(ToString(FireDistance));
@@ -465,11 +465,11 @@ namespace Garvaren.Ensemble.Commands
         {
             // All output-mode methods share the prefix "PSOOUTPUT @n" and differ only in the
             // trailing keywords, each of which starts with its own space.
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The result is "PSOOUTPUT @1 PULSE".
             cmd.Append(" PULSE");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -482,11 +482,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulse(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -497,11 +497,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">PSO Control Axis.</param>
         public void OutputPulseBitMask(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // Multi-word modes are sent as separate space-separated words, giving "PSOOUTPUT @1
             // PULSE BIT MASK".
             cmd.Append(" PULSE BIT MASK");
@@ -515,11 +515,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseBitMask(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE BIT MASK");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -530,11 +530,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">PSO Control Axis.</param>
         public void OutputToggle(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The result is "PSOOUTPUT @1 TOGGLE".
             cmd.Append(" TOGGLE");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -547,11 +547,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputToggle(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TOGGLE");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -562,11 +562,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">AxisName to enable position based firing, using the firing distances from the array, and to determine if a gating window is available for filtering outputs.</param>
         public void OutputWindow(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // Only the WINDOW keyword is sent. The window itself is defined and switched on
             // through the Window* methods.
             cmd.Append(" WINDOW");
@@ -580,11 +580,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputWindow(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" WINDOW");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -595,11 +595,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">AxisName to put the Output modules into pulse window and mask mode.</param>
         public void OutputPulseWindowMask(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The result is "PSOOUTPUT @1 PULSE WINDOW MASK".
             cmd.Append(" PULSE WINDOW MASK");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -612,11 +612,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseWindowMask(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW MASK");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -627,11 +627,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">PSO Control Axis.</param>
         public void OutputPulseWindowMaskHard(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW MASK");
             // HARD is appended after the mode words, giving "PSOOUTPUT @1 PULSE WINDOW MASK HARD".
             cmd.Append(" HARD");
@@ -645,11 +645,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseWindowMaskHard(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW MASK");
             cmd.Append(" HARD");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -662,11 +662,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="EdgeMode">0 - Off or Stop (Default) | 1 - On or Rising | 2 - Invert (Toggle)</param>
         public void OutputPulseWindowMaskEdgeMode(int Axis, int EdgeMode)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW MASK");
             // EDGE and its code follow the mode words. For code 1 the result is "PSOOUTPUT @1
             // PULSE WINDOW MASK EDGE 1".
@@ -685,11 +685,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseWindowMaskEdgeMode(string Axis, int EdgeMode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW MASK");
             cmd.Append(" EDGE ");
             cmd.Append(ToString(EdgeMode));
@@ -702,11 +702,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">AxisName to put the Output modules into pulse window and bit mask mode.</param>
         public void OutputPulseWindowBitMask(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // This differs from OutputPulseWindowMask only by the extra BIT word.
             cmd.Append(" PULSE WINDOW BIT MASK");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -719,11 +719,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseWindowBitMask(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW BIT MASK");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -735,11 +735,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="EdgeMode">0 - Off or Stop (Default) | 1 - On or Rising | 2 - Invert (Toggle)</param>
         public void OutputPulseWindowBitMaskEdgeMode(int Axis, int EdgeMode)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW BIT MASK");
             // This gives, for example, "PSOOUTPUT @1 PULSE WINDOW BIT MASK EDGE 2". The code is
             // passed through unchecked.
@@ -756,11 +756,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseWindowBitMaskEdgeMode(string Axis, int EdgeMode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE WINDOW BIT MASK");
             cmd.Append(" EDGE ");
             cmd.Append(ToString(EdgeMode));
@@ -774,11 +774,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Mode">Output control mode.</param>
         public void OutputControl(int Axis, int Mode)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The mode number follows the CONTROL keyword, as in "PSOOUTPUT @1 CONTROL 3". It is
             // passed through unchecked.
             cmd.Append(" CONTROL ");
@@ -794,11 +794,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputControl(string Axis, int Mode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" CONTROL ");
             cmd.Append(ToString(Mode));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -810,11 +810,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">PSO Control Axis.</param>
         public void OutputBitMap(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // This overload sends no mode argument at all, whereas the two-argument overload
             // always sends one.
             cmd.Append(" BIT MAP");
@@ -828,11 +828,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputBitMap(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" BIT MAP");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -844,11 +844,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Mode">This parameter is reserved for future use, and should be left blank, or set to 0.</param>
         public void OutputBitMap(int Axis, int Mode)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" BIT MAP");
             // The mode is always written, even when it is 0, so this gives "PSOOUTPUT @1 BIT MAP
             // 0" rather than the shorter form.
@@ -865,11 +865,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputBitMap(string Axis, int Mode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" BIT MAP");
             cmd.Append(" ");
             cmd.Append(ToString(Mode));
@@ -882,11 +882,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Axis">PSO Output module placed into pulse ext sync mode.</param>
         public void OutputPulseExtSync(int Axis)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // EXTSYNC is a single word, giving "PSOOUTPUT @1 PULSE EXTSYNC".
             cmd.Append(" PULSE EXTSYNC");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -899,11 +899,11 @@ namespace Garvaren.Ensemble.Commands
         public void OutputPulseExtSync(string Axis)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOOUTPUT ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" PULSE EXTSYNC");
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
         }
@@ -916,11 +916,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="OnTime">Pulse width (active time).</param>
         public void Pulse(int Axis, double TotalTime, double OnTime)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The total time comes before the on time, so swapping the two arguments silently
             // changes the duty cycle. For 10 and 2 the result is "PSOPULSE @1 TIME 10, 2".
             cmd.Append(" TIME ");
@@ -941,11 +941,11 @@ namespace Garvaren.Ensemble.Commands
         public void Pulse(string Axis, double TotalTime, double OnTime)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -962,11 +962,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="NumCycles">The fire will be gated by the specified number of cycles. PSO voltage will be ON for this many cycles before enabling fire output during first <see cref="TotalTime"/>. The number of cycles must be followed by the CYCLES keyword.</param>
         public void PulseCyclesOrDelayCyclesOnly(int Axis, double TotalTime, double OnTime, double NumCycles)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -990,11 +990,11 @@ namespace Garvaren.Ensemble.Commands
         public void PulseCyclesOrDelayCyclesOnly(string Axis, double TotalTime, double OnTime, double NumCycles)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -1013,11 +1013,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="DelayTime">The fire will be delayed by the specified delay time. PSO voltage will be OFF until the delay time is expired. The Delay must be expressed in microseconds and followed by the DELAY keyword.</param>
         public void PulseCyclesOrDelayDelayOnly(int Axis, double TotalTime, double OnTime, double DelayTime)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -1038,11 +1038,11 @@ namespace Garvaren.Ensemble.Commands
         public void PulseCyclesOrDelayDelayOnly(string Axis, double TotalTime, double OnTime, double DelayTime)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -1062,11 +1062,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="DelayTime">The fire will be delayed by the specified delay time. PSO voltage will be OFF until the delay time is expired. The Delay must be expressed in microseconds and followed by the DELAY keyword.</param>
         public void PulseCyclesOrDelayCyclesAndDelay(int Axis, double TotalTime, double OnTime, double NumCycles, double DelayTime)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -1091,11 +1091,11 @@ namespace Garvaren.Ensemble.Commands
         public void PulseCyclesOrDelayCyclesAndDelay(string Axis, double TotalTime, double OnTime, double NumCycles, double DelayTime)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOPULSE ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" TIME ");
             cmd.Append(ToString(TotalTime));
             cmd.Append(", ");
@@ -1114,11 +1114,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Source1">Specify the high speed signal source used for first Out1 of the APR card in Slot 1 of the controller</param>
         public void TrackInput(int Axis, int Source1)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The number of source arguments sent depends on which overload is called: one, two or
             // three, separated by commas.
             cmd.Append(" INPUT ");
@@ -1134,11 +1134,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackInput(string Axis, int Source1)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" INPUT ");
             cmd.Append(ToString(Source1));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -1152,11 +1152,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Source2">If a second parameter is provided, it uses the second Out module (Out2) on the APR card in Slot1.</param>
         public void TrackInput(int Axis, int Source1, int Source2)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" INPUT ");
             cmd.Append(ToString(Source1));
             // The second source is only ever written after the first, for example "PSOTRACK @1
@@ -1175,11 +1175,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackInput(string Axis, int Source1, int Source2)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" INPUT ");
             cmd.Append(ToString(Source1));
             cmd.Append(", ");
@@ -1196,11 +1196,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Source3">If a third parameter is provided, it uses the third Out (Out3) module on the APR card in Slot1.</param>
         public void TrackInput(int Axis, int Source1, int Source2, int Source3)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" INPUT ");
             cmd.Append(ToString(Source1));
             cmd.Append(", ");
@@ -1222,11 +1222,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackInput(string Axis, int Source1, int Source2, int Source3)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" INPUT ");
             cmd.Append(ToString(Source1));
             cmd.Append(", ");
@@ -1243,11 +1243,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="RBitMask">RBitMask can be used to cause resetting of the accumalated positions for ONLY specified encoders. Three bits are used, one for each encoder, as shown in the table.</param>
         public void TrackReset(int Axis, int RBitMask)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The mask is written in decimal, so the mask with bits 0 and 2 set is sent as "RESET
             // 5".
             cmd.Append(" RESET ");
@@ -1263,11 +1263,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackReset(string Axis, int RBitMask)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" RESET ");
             cmd.Append(ToString(RBitMask));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -1280,11 +1280,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="PreScale1">Specify the high speed signal source or the prescale of the position source used for first Out1 of the APR card in Slot 1 of the controller.</param>
         public void TrackScale(int Axis, int PreScale1)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // This sends "PSOTRACK @n SCALE v". Whether the value is taken as a divider or a
             // source is decided by the controller from the value itself; nothing here checks it.
             cmd.Append(" SCALE ");
@@ -1300,11 +1300,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackScale(string Axis, int PreScale1)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" SCALE ");
             cmd.Append(ToString(PreScale1));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -1318,11 +1318,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="PreScale2">If a second parameter is provided, it uses the second Out module (Out2) on the APR card in Slot1.</param>
         public void TrackScale(int Axis, int PreScale1, int PreScale2)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" SCALE ");
             cmd.Append(ToString(PreScale1));
             // The second value applies to the second output and is only present in this overload
@@ -1341,11 +1341,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackScale(string Axis, int PreScale1, int PreScale2)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" SCALE ");
             cmd.Append(ToString(PreScale1));
             cmd.Append(", ");
@@ -1362,11 +1362,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="PreScale3">If a third parameter is provided, it uses the third Out (Out3) module on the APR card in Slot1.</param>
         public void TrackScale(int Axis, int PreScale1, int PreScale2, int PreScale3)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" SCALE ");
             cmd.Append(ToString(PreScale1));
             cmd.Append(", ");
@@ -1387,11 +1387,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackScale(string Axis, int PreScale1, int PreScale2, int PreScale3)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" SCALE ");
             cmd.Append(ToString(PreScale1));
             cmd.Append(", ");
@@ -1408,11 +1408,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="DBitMask">The DBITMASK indicates up to 24 bits of information, where each bit indicates the direction of one input. Bit 0 is the LSB. IF the input is not a bit mask, it will not matter if the bit value is 0 or 1 (Off or On).</param>
         public void TrackDirection(int Axis, int DBitMask)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // The mask is sent as a decimal int, so bits above the documented 24 are passed
             // through unchanged if the caller sets them.
             cmd.Append(" DIRECTION ");
@@ -1428,11 +1428,11 @@ namespace Garvaren.Ensemble.Commands
         public void TrackDirection(string Axis, int DBitMask)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOTRACK ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" DIRECTION ");
             cmd.Append(ToString(DBitMask));
             Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
@@ -1445,11 +1445,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="WindowNumber">Window, the window number (1 or 2).</param>
         public void WindowOn(int Axis, int WindowNumber)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             // Every PSOWINDOW command puts the window number right after the axis, separated by a
             // space, as in "PSOWINDOW @1 2 ON". The window number is not limited to 1 or 2 here.
             cmd.Append(" ");
@@ -1466,11 +1466,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowOn(string Axis, int WindowNumber)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" ON");
@@ -1484,11 +1484,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="WindowNumber">Window, the window number (1 or 2).</param>
         public void WindowOnInvert(int Axis, int WindowNumber)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" ON");
@@ -1505,11 +1505,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowOnInvert(string Axis, int WindowNumber)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" ON");
@@ -1524,11 +1524,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="WindowNumber">Window, the window number (1 or 2).</param>
         public void WindowOff(int Axis, int WindowNumber)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // The result is "PSOWINDOW @1 1 OFF".
@@ -1544,11 +1544,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowOff(string Axis, int WindowNumber)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" OFF");
@@ -1563,11 +1563,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Source">AxisName, AccPosition, FdbkPosition, CmdPosition.</param>
         public void WindowInput(int Axis, int WindowNumber, int Source)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // The source is sent as a plain integer after INPUT, as in "PSOWINDOW @1 1 INPUT 3".
@@ -1585,11 +1585,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowInput(string Axis, int WindowNumber, int Source)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" INPUT ");
@@ -1605,11 +1605,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Source">AxisName, AccPosition, FdbkPosition, CmdPosition.</param>
         public void WindowInputInvert(int Axis, int WindowNumber, int Source)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" INPUT ");
@@ -1628,11 +1628,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowInputInvert(string Axis, int WindowNumber, int Source)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" INPUT ");
@@ -1649,11 +1649,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="BitMask">Window reset bitmask, the window will be reset to the loaded value when a high speed trigger on the areas specified in the BitMask is received.</param>
         public void WindowReset(int Axis, int WindowNumber, int BitMask)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // The mask is written in decimal after RESET, as in "PSOWINDOW @1 2 RESET 1".
@@ -1671,11 +1671,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowReset(string Axis, int WindowNumber, int BitMask)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" RESET ");
@@ -1691,11 +1691,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="Value">Load value (counts), into the Load Value field of the PSO object.</param>
         public void WindowLoad(int Axis, int WindowNumber, int Value)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // The load value is an int count, as in "PSOWINDOW @1 1 LOAD 1000".
@@ -1713,11 +1713,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowLoad(string Axis, int WindowNumber, int Value)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" LOAD ");
@@ -1732,11 +1732,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="WindowNumber">Window, the window number (1 or 2).</param>
         public void WindowRangeArray(int Axis, int WindowNumber)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // This sends "PSOWINDOW @n w RANGE ARRAY" with no edge clause.
@@ -1752,11 +1752,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowRangeArray(string Axis, int WindowNumber)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" RANGE ARRAY");
@@ -1771,11 +1771,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="EdgeCode">0 - Off/ No Pulse (default) | 1 - Rising Edge only | 2 - Rising and Falling Edge.</param>
         public void WindowRangeArrayEdge(int Axis, int WindowNumber, double EdgeCode)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" RANGE ARRAY");
@@ -1795,11 +1795,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowRangeArrayEdge(string Axis, int WindowNumber, double EdgeCode)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" RANGE ARRAY");
@@ -1817,11 +1817,11 @@ namespace Garvaren.Ensemble.Commands
         /// <param name="HighValue">High Value, a fixed number between from 0 to 536,870 that defines the valid range of the output pulse.</param>
         public void WindowRange(int Axis, int WindowNumber, double LowValue, double HighValue)
         {
-            int Axis_1 = Axis;
+            int axis = Axis;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             // The low value is written before the high value and nothing here checks that low is
@@ -1843,11 +1843,11 @@ namespace Garvaren.Ensemble.Commands
         public void WindowRange(string Axis, int WindowNumber, double LowValue, double HighValue)
         {
             // Same as the integer overload after the name has been resolved to a number.
-            int Axis_1 = Controller.Information.Axes[Axis].Number;
+            int axis = Controller.Information.Axes[Axis].Number;
             StringBuilder cmd = new StringBuilder();
             cmd.Append("PSOWINDOW ");
             cmd.Append("@");
-            cmd.Append(ToString(Axis_1));
+            cmd.Append(ToString(axis));
             cmd.Append(" ");
             cmd.Append(ToString(WindowNumber));
             cmd.Append(" RANGE ");

@@ -17,12 +17,12 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Semaphore">Number indicating semaphore.</param>
 		public void Lock(Semaphores Semaphore)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("LOCK ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("LOCK ");
 			// The semaphore enum is written through ToString, so its text form must match what
 			// LOCK and UNLOCK accept.
-			StringBuilder.Append(ToString(Semaphore));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(ToString(Semaphore));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Releases control of the indicated semaphore from the current task.</para>
@@ -31,10 +31,10 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Semaphore">Number indicating semaphore.</param>
 		public void UnLock(Semaphores Semaphore)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("UNLOCK ");
-			StringBuilder.Append(ToString(Semaphore));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("UNLOCK ");
+			cmd.Append(ToString(Semaphore));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Writes the value indicated in the second parameter to the indicated integer global register. The number of registers is how many registers are desired. Number of registers equal to 32 would mean IGLOBAL(0) through IGLOBAL(31)available.</para>
@@ -44,13 +44,13 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">Value to be written to the integer register.</param>
 		public void WriteIntegerGlobal(System.Int32 RegNumber, System.Int32 Value)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("IGLOBAL(");
-			StringBuilder.Append(ToString(RegNumber));
-			StringBuilder.Append(") = ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("IGLOBAL(");
+			cmd.Append(ToString(RegNumber));
+			cmd.Append(") = ");
 			// For register 3 and value 10 the text is "IGLOBAL(3) = 10".
-			StringBuilder.Append(ToString(Value));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(ToString(Value));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Writes the value indicated in the second parameter to the indicated integer global register. The number of registers is how many registers are desired. Number of registers equal to 32 would mean IGLOBAL(0) through IGLOBAL(31) available.</para>
@@ -60,20 +60,20 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Value read from the integer register.</returns>
 		public System.Int32 ReadIntegerGlobal(System.Int32 RegNumber)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
+			var cmd = new System.Text.StringBuilder();
 			// A read declares RET first and then assigns to it on the next line; the value
 			// ExecuteInternal returns is taken as the result of the read.
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As INTEGER\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = IGLOBAL(");
-			StringBuilder.Append(ToString(RegNumber));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As INTEGER\n");
+			cmd.Append("RET");
+			cmd.Append(" = IGLOBAL(");
+			cmd.Append(ToString(RegNumber));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 			// This is an unboxing cast, so the returned object must be a boxed Int32; any other
 			// boxed type throws InvalidCastException.
-			return (System.Int32)RET;
+			return (System.Int32)result;
 		}
 		/// <summary>
 		/// <para>Writes the value indicated in the second parameter to the indicated double precision global register. The number of registers is how many registers are wanted. Number of registers equal to 64 would mean DGLOBAL(0) through DGLOBAL(63) available.</para>
@@ -83,14 +83,14 @@ namespace Garvaren.Ensemble.Commands
 		/// <param name="Value">Value to be written to the register.</param>
 		public void WriteDoubleGlobal(System.Int32 RegNumber, System.Double Value)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DGLOBAL(");
-			StringBuilder.Append(ToString(RegNumber));
-			StringBuilder.Append(") = ");
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DGLOBAL(");
+			cmd.Append(ToString(RegNumber));
+			cmd.Append(") = ");
 			// The double is formatted by the base ToString, and the controller has to parse that
 			// exact text back as a number.
-			StringBuilder.Append(ToString(Value));
-			this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			cmd.Append(ToString(Value));
+			this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 		}
 		/// <summary>
 		/// <para>Writes the value indicated in the second parameter to the indicated double precision global register. The number of registers is how many registers are wanted. Number of registers equal to 64 would mean DGLOBAL(0) through DGLOBAL(63) available.</para>
@@ -100,18 +100,18 @@ namespace Garvaren.Ensemble.Commands
 		/// <returns>Value read from the register.</returns>
 		public System.Double ReadDoubleGlobal(System.Int32 RegNumber)
 		{
-			var StringBuilder = new System.Text.StringBuilder();
-			StringBuilder.Append("DIM ");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" As DOUBLE\n");
-			StringBuilder.Append("RET");
-			StringBuilder.Append(" = DGLOBAL(");
-			StringBuilder.Append(ToString(RegNumber));
-			StringBuilder.Append(")");
-			object RET = this.Controller.Commands.ExecuteInternal(this.TaskNumber, StringBuilder.ToString());
+			var cmd = new System.Text.StringBuilder();
+			cmd.Append("DIM ");
+			cmd.Append("RET");
+			cmd.Append(" As DOUBLE\n");
+			cmd.Append("RET");
+			cmd.Append(" = DGLOBAL(");
+			cmd.Append(ToString(RegNumber));
+			cmd.Append(")");
+			object result = this.Controller.Commands.ExecuteInternal(this.TaskNumber, cmd.ToString());
 			// This unboxing cast requires a boxed Double; a boxed Int32 would throw even though
 			// the value would fit.
-			return (System.Double)RET;
+			return (System.Double)result;
 		}
 		/// <summary>
 		/// <para>Retrieve bulk integer register values from the controller.</para>
