@@ -154,7 +154,7 @@ namespace Garvaren.Ensemble.DataCollection
 			DiagPacket contData = new DiagPacket();
 			// 1023 sets the low ten bits, one for each of the ten axes, to request controller-wide
 			// data.
-			Wrapper.dllDriveDiagPacket( controller, 1023, ref contData );
+			Wrapper.dllDriveDiagPacket( controller, Global.ControllerAxisNumber, ref contData );
 			return retrieveDiagnostics( contData, previous );
 		}
 

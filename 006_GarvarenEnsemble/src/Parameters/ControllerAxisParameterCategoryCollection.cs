@@ -24,16 +24,16 @@ namespace Garvaren.Ensemble.Parameters
 		/// </summary>
 		public bool RequireUniqueNumbers
 		{
-			get { return (controller.Parameters.AxisMaskLock.Value & (int)0x10000) > 0; }
+			get { return (controller.Parameters.AxisMaskLock.Value & Global.RequireUniqueNumbersMask) > 0; }
 			set
 			{
 				if (value)
 				{
-					controller.Parameters.AxisMaskLock.Value |= (int)0x10000;
+					controller.Parameters.AxisMaskLock.Value |= Global.RequireUniqueNumbersMask;
 				}
 				else
 				{
-					controller.Parameters.AxisMaskLock.Value &= ~0x10000;
+					controller.Parameters.AxisMaskLock.Value &= ~Global.RequireUniqueNumbersMask;
 				}
 			}
 		}
@@ -45,8 +45,8 @@ namespace Garvaren.Ensemble.Parameters
 		/// </summary>
 		public AxisMask RequiredAxes
 		{
-			get { return (AxisMask)(controller.Parameters.AxisMaskLock.Value & 0x3FF); }
-			set { controller.Parameters.AxisMaskLock.Value = (controller.Parameters.AxisMaskLock.Value & ~0x3FF) | (((int)value) & 0x3FF); }
+			get { return (AxisMask)(controller.Parameters.AxisMaskLock.Value & (int)AxisMask.All); }
+			set { controller.Parameters.AxisMaskLock.Value = (controller.Parameters.AxisMaskLock.Value & ~(int)AxisMask.All) | (((int)value) & (int)AxisMask.All); }
 		}
 
 

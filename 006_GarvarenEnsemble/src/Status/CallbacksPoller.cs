@@ -240,7 +240,7 @@ namespace Garvaren.Ensemble.Status
             DiagPacket status = new DiagPacket();
             // Reads diagnostic status using a fixed mask value; DebugFlags from that status
             // signals which requests are pending.
-            try { Wrapper.dllDriveDiagPacket( controller, 1023, ref status ); }
+            try { Wrapper.dllDriveDiagPacket( controller, Global.ControllerAxisNumber, ref status ); }
             catch ( Exception e ) { spooler.Set( controllerNumber, delegate { controller.ControlCenter.Callbacks.RaiseErrorOccurred( e ); } ); return; }
             // The reset check happens after the read, so no pending request is consumed while the
             // controller is resetting.

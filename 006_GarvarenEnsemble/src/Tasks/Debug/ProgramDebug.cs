@@ -89,7 +89,7 @@ namespace Garvaren.Ensemble.Tasks.Debug {
 				// PC (task position) and not other diagnostic packet values.
 				DiagPacket packet = new DiagPacket();
 				// 1023 is passed to the diagnostic packet call as is.
-				Wrapper.dllDriveDiagPacket(this.controller, 1023, ref packet);
+				Wrapper.dllDriveDiagPacket(this.controller, Global.ControllerAxisNumber, ref packet);
 
 				TaskInfoCollection<int> pcs = ControllerDiagPacket.GetTaskInformation(packet);
 
