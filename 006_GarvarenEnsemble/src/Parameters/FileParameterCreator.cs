@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using Garvaren.Ensemble.Core.Internal;
 using Garvaren.Ensemble.Exceptions;
 
 namespace Garvaren.Ensemble.Parameters
@@ -12,7 +13,7 @@ namespace Garvaren.Ensemble.Parameters
     /// </summary>
     internal class FileParameterCreator : IFileParameterCreator
 	{
-        private const string ParameterNamespace = "http://www.vendor.example/xsd/Controller/Parameters/2009/";
+        private const string ParameterNamespace = Constants.ParametersNamespace;
         private const string StandAloneParameterNamespace = "http://www.vendor.example/xsd/StandAlone/Parameters/2006/";
 
         private XmlDocument xdoc;

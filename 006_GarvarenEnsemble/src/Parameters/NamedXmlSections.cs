@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 
+using Garvaren.Ensemble.Core.Internal;
 using Garvaren.Ensemble.Properties;
 
 namespace Garvaren.Ensemble.Parameters
@@ -59,7 +60,7 @@ namespace Garvaren.Ensemble.Parameters
         /// <summary>
         /// Gets the namespace name of the child element which contains all the parameter definitions.
         /// </summary>
-        public string ParameterNamespace { get { return "http://www.vendor.example/xsd/Controller/Parameters/2009/"; } }
+        public string ParameterNamespace { get { return Constants.ParametersNamespace; } }
 
         /// <summary>
         /// Gets the list of all the tracked child elements' names.
