@@ -204,7 +204,7 @@ namespace Garvaren.Ensemble.FileSystem
         {
             // The local path is made absolute before it reaches native code, and the hidden flag
             // is passed as 1 or 0.
-            Core.Wrapper.dllSaveToArchiveAxis(controller, axisNumber, new StringBuilder(Path.GetFullPath(fileName)), userAttributes, hidden == true ? (int)1 : 0);
+            Core.Wrapper.dllSaveToArchiveAxis(controller, axisNumber, new StringBuilder(Path.GetFullPath(fileName)), userAttributes, hidden ? 1 : 0);
 
             // Looks the file up again by its bare file name, because the archive stores names
             // without the local folder part.

@@ -96,7 +96,7 @@ namespace Garvaren.Ensemble.Status
 		/// </summary>
 		public void Resume( )
 		{
-			if (enabled == false)
+			if (!enabled)
 			{
 				lock (this.subscriptionMutex)
 				{
@@ -203,7 +203,7 @@ namespace Garvaren.Ensemble.Status
 				spooler.Set(number, () => controller.ControlCenter.Diagnostics.RaiseErrorOccurred(e));
 				// Communication errors keep the previous packet. Any other error clears it so the
 				// next retrieval starts from null.
-				if (e is CommunicationException == false)
+				if (!(e is CommunicationException))
 					this.last = null;//start over from null for the next diagnostic packet
 				return;
 			}

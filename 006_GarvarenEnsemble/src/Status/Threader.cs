@@ -73,7 +73,7 @@ namespace Garvaren.Ensemble.Status
 			lock (subscriptionMutex)
 			{
 				// A controller already in the list is not added twice.
-				if (toPoll.Contains(controller) == false)
+				if (!toPoll.Contains(controller))
 					toPoll.Add(controller);
 				lock (threadMutex)
 				{
