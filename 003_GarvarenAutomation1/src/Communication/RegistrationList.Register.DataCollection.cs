@@ -1,4 +1,4 @@
-// Registrations of the data-collection status and stop requests, whose Send and Unregister stand in Requester.3.cs and Requester_UnregisterHelper.cs.
+// Registrations of the data-collection status and stop requests, whose Send and Unregister stand in Requester.SendHelper.SmcInfoToObjectFile.cs and Requester_UnregisterHelper.cs.
 using System;
 using Garvaren.Automation1.Communication.ClientServer;
 
