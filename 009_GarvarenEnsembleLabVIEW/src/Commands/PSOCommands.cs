@@ -26,42 +26,42 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// status only in foreground mode.
         /// </summary>
         public int Status(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("DIM ");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("DIM ");
             // The name "RET" is written in both the DIM line and the assignment below. The two
             // must stay identical, or the assignment targets an undeclared name.
-            ezEnsembleAxisStringBuilder_1.Append("RET");
+            commandText.Append("RET");
             // The "\n" splits the script into two lines, the declaration and then the assignment.
             // The declaration has to come first.
-            ezEnsembleAxisStringBuilder_1.Append(" As INTEGER\n");
-            ezEnsembleAxisStringBuilder_1.Append("RET");
+            commandText.Append(" As INTEGER\n");
+            commandText.Append("RET");
             // The space before "(" and the closing ")" on the next lines wrap the axis argument as
             // a function call. The full text is "DIM RET As INTEGER\nRET = PSOSTATUS (@<axis>)".
-            ezEnsembleAxisStringBuilder_1.Append(" = PSOSTATUS (");
+            commandText.Append(" = PSOSTATUS (");
             // Every command in this class writes "@" directly before the axis number, with no
             // space between them.
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(")");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(")");
             // When false, the command runs on this thread, and any result or error comes back
             // before the method returns.
             if ((executeInBgThread == false)) {
-                object ezEnsembleAxisObject_2 = this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                object result = this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 // This unboxes the result, so it needs ExecuteInternal to return a boxed int. A
                 // boxed value of any other type, such as a double or a long, throws
                 // InvalidCastException here. A null result throws NullReferenceException.
-                return ((int)(ezEnsembleAxisObject_2));
+                return ((int)(result));
             }
             // The delegate captures the builder itself, not a finished string, so ToString runs on
             // the background thread. This holds only because nothing appends to the builder after
             // this point. Any step added after ExecuteAsynch would race with that read.
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
             // The delegate throws away what ExecuteInternal returns, so this path passes no
             // command result back to the caller.
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
             // In background mode the status is never read back, so this 0 is only a placeholder.
             // Callers cannot tell it apart from a real status of 0 and must not read it as one.
             return 0;
@@ -74,24 +74,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // The name is resolved on the calling thread before the background branch is reached.
             // So whatever the indexer does with an unknown name happens here, even when
             // executeInBgThread is true, and no command is built or sent.
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("DIM ");
-            ezEnsembleAxisStringBuilder_1.Append("RET");
-            ezEnsembleAxisStringBuilder_1.Append(" As INTEGER\n");
-            ezEnsembleAxisStringBuilder_1.Append("RET");
-            ezEnsembleAxisStringBuilder_1.Append(" = PSOSTATUS (");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(")");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("DIM ");
+            commandText.Append("RET");
+            commandText.Append(" As INTEGER\n");
+            commandText.Append("RET");
+            commandText.Append(" = PSOSTATUS (");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(")");
             if ((executeInBgThread == false)) {
-                object ezEnsembleAxisObject_2 = this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
-                return ((int)(ezEnsembleAxisObject_2));
+                object result = this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
+                return ((int)(result));
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
             return 0;
         }
         /// <summary>
@@ -100,330 +100,330 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// controller as given.
         /// </summary>
         public void Array(bool executeInBgThread, int Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
             // PSOARRAY separates its fields with ", ", unlike PSOCONTROL, PSODISTANCE and
             // PSOOUTPUT, which use a single space after the axis.
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
             // NumberOfElements must stay after StartIndex. The controller reads the fields by
             // position, so swapping them changes the meaning.
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
+            commandText.Append(this.ToString(NumberOfElements));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of Array. The lookup on the next line must succeed before any text is
         /// built.
         /// </summary>
         public void Array(bool executeInBgThread, string Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Same as Array, plus a fourth field that selects the distance FIFO: "PSOARRAY
         /// @&lt;axis&gt;, &lt;StartIndex&gt;, &lt;NumberOfElements&gt;, DISTANCE".
         /// </summary>
         public void ArrayFifoSelectDistance(bool executeInBgThread, int Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
             // The selector goes last and carries its own ", " separator, so it always follows the
             // element count.
-            ezEnsembleAxisStringBuilder_1.Append(", DISTANCE");
+            commandText.Append(", DISTANCE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of ArrayFifoSelectDistance. It builds the same text once the axis number
         /// is resolved.
         /// </summary>
         public void ArrayFifoSelectDistance(bool executeInBgThread, string Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
-            ezEnsembleAxisStringBuilder_1.Append(", DISTANCE");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
+            commandText.Append(", DISTANCE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// PSOARRAY with the LASER selector as the fourth field: "PSOARRAY @&lt;axis&gt;,
         /// &lt;StartIndex&gt;, &lt;NumberOfElements&gt;, LASER".
         /// </summary>
         public void ArrayFifoSelectLaser(bool executeInBgThread, int Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
             // Comes after the count, like the other selectors. Only one selector is ever written
             // per command.
-            ezEnsembleAxisStringBuilder_1.Append(", LASER");
+            commandText.Append(", LASER");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of ArrayFifoSelectLaser.
         /// </summary>
         public void ArrayFifoSelectLaser(bool executeInBgThread, string Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
-            ezEnsembleAxisStringBuilder_1.Append(", LASER");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
+            commandText.Append(", LASER");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// PSOARRAY with the WIN1 selector as the fourth field. The command differs from
         /// ArrayFifoSelectWindow2 only in this keyword.
         /// </summary>
         public void ArrayFifoSelectWindow1(bool executeInBgThread, int Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
             // The window selector is part of the literal. Its window number does not come from a
             // parameter.
-            ezEnsembleAxisStringBuilder_1.Append(", WIN1");
+            commandText.Append(", WIN1");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of ArrayFifoSelectWindow1.
         /// </summary>
         public void ArrayFifoSelectWindow1(bool executeInBgThread, string Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
-            ezEnsembleAxisStringBuilder_1.Append(", WIN1");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
+            commandText.Append(", WIN1");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// PSOARRAY with the WIN2 selector as the fourth field: "PSOARRAY @&lt;axis&gt;,
         /// &lt;StartIndex&gt;, &lt;NumberOfElements&gt;, WIN2".
         /// </summary>
         public void ArrayFifoSelectWindow2(bool executeInBgThread, int Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
-            ezEnsembleAxisStringBuilder_1.Append(", WIN2");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
+            commandText.Append(", WIN2");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of ArrayFifoSelectWindow2.
         /// </summary>
         public void ArrayFifoSelectWindow2(bool executeInBgThread, string Axis, int StartIndex, int NumberOfElements) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOARRAY ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(StartIndex));
-            ezEnsembleAxisStringBuilder_1.Append(", ");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(NumberOfElements));
-            ezEnsembleAxisStringBuilder_1.Append(", WIN2");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOARRAY ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(StartIndex));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(NumberOfElements));
+            commandText.Append(", WIN2");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOCONTROL @&lt;axis&gt; &lt;Mode&gt;". The mode is written through the PsoMode
         /// overload of ToString, so its text form is set by that overload, not here.
         /// </summary>
         public void Control(bool executeInBgThread, int Axis, PsoMode Mode) {
-            int ezEnsembleAxis_0 = Axis;
-            PsoMode ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOCONTROL ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
+            int axisNumber = Axis;
+            PsoMode mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOCONTROL ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
             // A single space, not a comma, separates the axis from the mode in PSOCONTROL.
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of Control. The mode is passed through unchanged.
         /// </summary>
         public void Control(bool executeInBgThread, string Axis, PsoMode Mode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            PsoMode ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOCONTROL ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            PsoMode mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOCONTROL ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSODISTANCE @&lt;axis&gt; ARRAY", which takes the firing distances from an array
         /// instead of a fixed value. It takes no distance argument.
         /// </summary>
         public void DistanceArray(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSODISTANCE ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" ");
-            ezEnsembleAxisStringBuilder_1.Append("ARRAY");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSODISTANCE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append("ARRAY");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of DistanceArray.
         /// </summary>
         public void DistanceArray(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSODISTANCE ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" ");
-            ezEnsembleAxisStringBuilder_1.Append("ARRAY");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSODISTANCE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append("ARRAY");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSODISTANCE @&lt;axis&gt; FIXED &lt;FireDistance&gt;". The distance goes through
@@ -431,581 +431,581 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// values are sent as given.
         /// </summary>
         public void DistanceFixed(bool executeInBgThread, int Axis, double FireDistance) {
-            int ezEnsembleAxis_0 = Axis;
-            double ezEnsembleAxis_1 = FireDistance;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSODISTANCE ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
+            int axisNumber = Axis;
+            double fireDistance = FireDistance;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSODISTANCE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
             // The trailing space in "FIXED " is the only separator before the distance. Dropping
             // it joins the keyword and the number into one token.
-            ezEnsembleAxisStringBuilder_2.Append("FIXED ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            commandText.Append("FIXED ");
+            commandText.Append(this.ToString(fireDistance));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of DistanceFixed.
         /// </summary>
         public void DistanceFixed(bool executeInBgThread, string Axis, double FireDistance) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            double ezEnsembleAxis_1 = FireDistance;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSODISTANCE ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append("FIXED ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            double fireDistance = FireDistance;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSODISTANCE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append("FIXED ");
+            commandText.Append(this.ToString(fireDistance));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE". All the Output* methods share this prefix and
         /// differ only in the mode words after the axis.
         /// </summary>
         public void OutputPulse(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
             // The mode words bring their own leading space, because nothing is appended between
             // the axis number and this literal.
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE");
+            commandText.Append(" PULSE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulse.
         /// </summary>
         public void OutputPulse(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE BIT MASK". The words must stay in this order as one
         /// literal.
         /// </summary>
         public void OutputPulseBitMask(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE BIT MASK");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE BIT MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseBitMask.
         /// </summary>
         public void OutputPulseBitMask(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE BIT MASK");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE BIT MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; TOGGLE". It takes no arguments beyond the axis.
         /// </summary>
         public void OutputToggle(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" TOGGLE");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TOGGLE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputToggle.
         /// </summary>
         public void OutputToggle(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" TOGGLE");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TOGGLE");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; WINDOW".
         /// </summary>
         public void OutputWindow(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" WINDOW");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" WINDOW");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputWindow.
         /// </summary>
         public void OutputWindow(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" WINDOW");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" WINDOW");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE WINDOW MASK". The Hard and EdgeMode variants below
         /// start with this same text and add a suffix.
         /// </summary>
         public void OutputPulseWindowMask(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW MASK");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseWindowMask.
         /// </summary>
         public void OutputPulseWindowMask(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW MASK");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE WINDOW MASK HARD".
         /// </summary>
         public void OutputPulseWindowMaskHard(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW MASK");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
             // HARD is a suffix of the mask form and has to follow it. Putting it first would
             // produce a different command.
-            ezEnsembleAxisStringBuilder_1.Append(" HARD");
+            commandText.Append(" HARD");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseWindowMaskHard.
         /// </summary>
         public void OutputPulseWindowMaskHard(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW MASK");
-            ezEnsembleAxisStringBuilder_1.Append(" HARD");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
+            commandText.Append(" HARD");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE WINDOW MASK EDGE &lt;EdgeMode&gt;". EdgeMode is an
         /// int and is sent unchecked.
         /// </summary>
         public void OutputPulseWindowMaskEdgeMode(bool executeInBgThread, int Axis, int EdgeMode) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = EdgeMode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" PULSE WINDOW MASK");
+            int axisNumber = Axis;
+            int edgeMode = EdgeMode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
             // " EDGE " has spaces on both sides: one separates it from MASK and one separates it
             // from the value that follows.
-            ezEnsembleAxisStringBuilder_2.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeMode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseWindowMaskEdgeMode.
         /// </summary>
         public void OutputPulseWindowMaskEdgeMode(bool executeInBgThread, string Axis, int EdgeMode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = EdgeMode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" PULSE WINDOW MASK");
-            ezEnsembleAxisStringBuilder_2.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int edgeMode = EdgeMode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW MASK");
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeMode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE WINDOW BIT MASK". It differs from
         /// OutputPulseWindowMask only by the word BIT.
         /// </summary>
         public void OutputPulseWindowBitMask(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW BIT MASK");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW BIT MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseWindowBitMask.
         /// </summary>
         public void OutputPulseWindowBitMask(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE WINDOW BIT MASK");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW BIT MASK");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE WINDOW BIT MASK EDGE &lt;EdgeMode&gt;". The suffix
         /// is built the same way as in OutputPulseWindowMaskEdgeMode.
         /// </summary>
         public void OutputPulseWindowBitMaskEdgeMode(bool executeInBgThread, int Axis, int EdgeMode) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = EdgeMode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" PULSE WINDOW BIT MASK");
-            ezEnsembleAxisStringBuilder_2.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int edgeMode = EdgeMode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW BIT MASK");
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeMode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseWindowBitMaskEdgeMode.
         /// </summary>
         public void OutputPulseWindowBitMaskEdgeMode(bool executeInBgThread, string Axis, int EdgeMode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = EdgeMode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" PULSE WINDOW BIT MASK");
-            ezEnsembleAxisStringBuilder_2.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int edgeMode = EdgeMode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE WINDOW BIT MASK");
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeMode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; CONTROL &lt;Mode&gt;". Mode is a raw int here, unlike the
         /// PsoMode of Control, and it is sent unchecked.
         /// </summary>
         public void OutputControl(bool executeInBgThread, int Axis, int Mode) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" CONTROL ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" CONTROL ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputControl.
         /// </summary>
         public void OutputControl(bool executeInBgThread, string Axis, int Mode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" CONTROL ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" CONTROL ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; BIT MAP" with no mode field. The overload below adds one.
         /// </summary>
         public void OutputBitMap(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" BIT MAP");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" BIT MAP");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputBitMap without a mode.
         /// </summary>
         public void OutputBitMap(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" BIT MAP");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" BIT MAP");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; BIT MAP &lt;Mode&gt;". This is the only overload pair
         /// that differs from its sibling just by the extra trailing field.
         /// </summary>
         public void OutputBitMap(bool executeInBgThread, int Axis, int Mode) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" BIT MAP");
+            int axisNumber = Axis;
+            int mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" BIT MAP");
             // A separate space comes before the mode because the " BIT MAP" literal is shared with
             // the form that has no mode, so it carries no trailing space.
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputBitMap with a mode.
         /// </summary>
         public void OutputBitMap(bool executeInBgThread, string Axis, int Mode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = Mode;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" BIT MAP");
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int mode = Mode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" BIT MAP");
+            commandText.Append(" ");
+            commandText.Append(this.ToString(mode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOOUTPUT @&lt;axis&gt; PULSE EXTSYNC".
         /// </summary>
         public void OutputPulseExtSync(bool executeInBgThread, int Axis) {
-            int ezEnsembleAxis_0 = Axis;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE EXTSYNC");
+            int axisNumber = Axis;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE EXTSYNC");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of OutputPulseExtSync.
         /// </summary>
         public void OutputPulseExtSync(bool executeInBgThread, string Axis) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            StringBuilder ezEnsembleAxisStringBuilder_1 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_1.Append("PSOOUTPUT ");
-            ezEnsembleAxisStringBuilder_1.Append("@");
-            ezEnsembleAxisStringBuilder_1.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_1.Append(" PULSE EXTSYNC");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOOUTPUT ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" PULSE EXTSYNC");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_2 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_1.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_2);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOPULSE @&lt;axis&gt; TIME &lt;TotalTime&gt;, &lt;OnTime&gt;". TotalTime must
@@ -1013,51 +1013,51 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// given.
         /// </summary>
         public void Pulse(bool executeInBgThread, int Axis, double TotalTime, double OnTime) {
-            int ezEnsembleAxis_0 = Axis;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
             // A comma separates the two time values. Any later CYCLES or DELAY field follows with
             // only a space.
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of Pulse.
         /// </summary>
         public void Pulse(bool executeInBgThread, string Axis, double TotalTime, double OnTime) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Pulse with a cycle count: "PSOPULSE @&lt;axis&gt; TIME &lt;TotalTime&gt;, &lt;OnTime&gt;
@@ -1065,936 +1065,936 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// overload of ToString.
         /// </summary>
         public void PulseCyclesOrDelayCyclesOnly(bool executeInBgThread, int Axis, double TotalTime, double OnTime, double NumCycles) {
-            int ezEnsembleAxis_0 = Axis;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = NumCycles;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double numCycles = NumCycles;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
             // The CYCLES field follows the on time with no comma, only the spaces inside this
             // literal.
-            ezEnsembleAxisStringBuilder_4.Append(" CYCLES ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            commandText.Append(" CYCLES ");
+            commandText.Append(this.ToString(numCycles));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of PulseCyclesOrDelayCyclesOnly.
         /// </summary>
         public void PulseCyclesOrDelayCyclesOnly(bool executeInBgThread, string Axis, double TotalTime, double OnTime, double NumCycles) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = NumCycles;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(" CYCLES ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double numCycles = NumCycles;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
+            commandText.Append(" CYCLES ");
+            commandText.Append(this.ToString(numCycles));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Pulse with a delay: "PSOPULSE @&lt;axis&gt; TIME &lt;TotalTime&gt;, &lt;OnTime&gt; DELAY
         /// &lt;DelayTime&gt;". No cycle count is written.
         /// </summary>
         public void PulseCyclesOrDelayDelayOnly(bool executeInBgThread, int Axis, double TotalTime, double OnTime, double DelayTime) {
-            int ezEnsembleAxis_0 = Axis;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = DelayTime;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double delayTime = DelayTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
             // DELAY takes the place that CYCLES has in the cycles-only form, directly after the on
             // time.
-            ezEnsembleAxisStringBuilder_4.Append(" DELAY ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            commandText.Append(" DELAY ");
+            commandText.Append(this.ToString(delayTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of PulseCyclesOrDelayDelayOnly.
         /// </summary>
         public void PulseCyclesOrDelayDelayOnly(bool executeInBgThread, string Axis, double TotalTime, double OnTime, double DelayTime) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = DelayTime;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(" DELAY ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double delayTime = DelayTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
+            commandText.Append(" DELAY ");
+            commandText.Append(this.ToString(delayTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Pulse with both fields: "PSOPULSE @&lt;axis&gt; TIME &lt;TotalTime&gt;, &lt;OnTime&gt;
         /// CYCLES &lt;NumCycles&gt; DELAY &lt;DelayTime&gt;".
         /// </summary>
         public void PulseCyclesOrDelayCyclesAndDelay(bool executeInBgThread, int Axis, double TotalTime, double OnTime, double NumCycles, double DelayTime) {
-            int ezEnsembleAxis_0 = Axis;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = NumCycles;
-            double ezEnsembleAxis_4 = DelayTime;
-            StringBuilder ezEnsembleAxisStringBuilder_5 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_5.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_5.Append("@");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_5.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_5.Append(", ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double numCycles = NumCycles;
+            double delayTime = DelayTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
             // CYCLES is always written before DELAY. Keep this order if either field changes.
-            ezEnsembleAxisStringBuilder_5.Append(" CYCLES ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_3));
-            ezEnsembleAxisStringBuilder_5.Append(" DELAY ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_4));
+            commandText.Append(" CYCLES ");
+            commandText.Append(this.ToString(numCycles));
+            commandText.Append(" DELAY ");
+            commandText.Append(this.ToString(delayTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_5.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_6 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_5.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_6);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of PulseCyclesOrDelayCyclesAndDelay.
         /// </summary>
         public void PulseCyclesOrDelayCyclesAndDelay(bool executeInBgThread, string Axis, double TotalTime, double OnTime, double NumCycles, double DelayTime) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            double ezEnsembleAxis_1 = TotalTime;
-            double ezEnsembleAxis_2 = OnTime;
-            double ezEnsembleAxis_3 = NumCycles;
-            double ezEnsembleAxis_4 = DelayTime;
-            StringBuilder ezEnsembleAxisStringBuilder_5 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_5.Append("PSOPULSE ");
-            ezEnsembleAxisStringBuilder_5.Append("@");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_5.Append(" TIME ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_5.Append(", ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_5.Append(" CYCLES ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_3));
-            ezEnsembleAxisStringBuilder_5.Append(" DELAY ");
-            ezEnsembleAxisStringBuilder_5.Append(this.ToString(ezEnsembleAxis_4));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            double totalTime = TotalTime;
+            double onTime = OnTime;
+            double numCycles = NumCycles;
+            double delayTime = DelayTime;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOPULSE ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" TIME ");
+            commandText.Append(this.ToString(totalTime));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(onTime));
+            commandText.Append(" CYCLES ");
+            commandText.Append(this.ToString(numCycles));
+            commandText.Append(" DELAY ");
+            commandText.Append(this.ToString(delayTime));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_5.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_6 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_5.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_6);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOTRACK @&lt;axis&gt; INPUT &lt;Source1&gt;" with one source. The two- and
         /// three-source overloads extend the same text.
         /// </summary>
         public void TrackInput(bool executeInBgThread, int Axis, int Source1) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = Source1;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int source1 = Source1;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackInput with one source.
         /// </summary>
         public void TrackInput(bool executeInBgThread, string Axis, int Source1) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = Source1;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int source1 = Source1;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// "PSOTRACK @&lt;axis&gt; INPUT &lt;Source1&gt;, &lt;Source2&gt;". The sources are written
         /// in parameter order.
         /// </summary>
         public void TrackInput(bool executeInBgThread, int Axis, int Source1, int Source2) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = Source1;
-            int ezEnsembleAxis_2 = Source2;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int source1 = Source1;
+            int source2 = Source2;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
             // Extra sources are separated by ", ", while INPUT itself is separated from the first
             // source by a space.
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source2));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackInput with two sources.
         /// </summary>
         public void TrackInput(bool executeInBgThread, string Axis, int Source1, int Source2) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = Source1;
-            int ezEnsembleAxis_2 = Source2;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int source1 = Source1;
+            int source2 = Source2;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source2));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// "PSOTRACK @&lt;axis&gt; INPUT &lt;Source1&gt;, &lt;Source2&gt;, &lt;Source3&gt;". Three
         /// is the most sources any overload writes.
         /// </summary>
         public void TrackInput(bool executeInBgThread, int Axis, int Source1, int Source2, int Source3) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = Source1;
-            int ezEnsembleAxis_2 = Source2;
-            int ezEnsembleAxis_3 = Source3;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = Axis;
+            int source1 = Source1;
+            int source2 = Source2;
+            int source3 = Source3;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source3));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackInput with three sources.
         /// </summary>
         public void TrackInput(bool executeInBgThread, string Axis, int Source1, int Source2, int Source3) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = Source1;
-            int ezEnsembleAxis_2 = Source2;
-            int ezEnsembleAxis_3 = Source3;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int source1 = Source1;
+            int source2 = Source2;
+            int source3 = Source3;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(source3));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOTRACK @&lt;axis&gt; RESET &lt;RBitMask&gt;". The mask is written as one int
         /// and is not checked here.
         /// </summary>
         public void TrackReset(bool executeInBgThread, int Axis, int RBitMask) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = RBitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" RESET ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int rBitMask = RBitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" RESET ");
+            commandText.Append(this.ToString(rBitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackReset.
         /// </summary>
         public void TrackReset(bool executeInBgThread, string Axis, int RBitMask) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = RBitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" RESET ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int rBitMask = RBitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" RESET ");
+            commandText.Append(this.ToString(rBitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOTRACK @&lt;axis&gt; SCALE &lt;PreScale1&gt;". Zero or negative scale values
         /// are sent unchecked.
         /// </summary>
         public void TrackScale(bool executeInBgThread, int Axis, int PreScale1) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = PreScale1;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int preScale1 = PreScale1;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackScale with one value.
         /// </summary>
         public void TrackScale(bool executeInBgThread, string Axis, int PreScale1) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = PreScale1;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int preScale1 = PreScale1;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// "PSOTRACK @&lt;axis&gt; SCALE &lt;PreScale1&gt;, &lt;PreScale2&gt;". The values follow
         /// the comma layout of TrackInput.
         /// </summary>
         public void TrackScale(bool executeInBgThread, int Axis, int PreScale1, int PreScale2) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = PreScale1;
-            int ezEnsembleAxis_2 = PreScale2;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int preScale1 = PreScale1;
+            int preScale2 = PreScale2;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale2));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackScale with two values.
         /// </summary>
         public void TrackScale(bool executeInBgThread, string Axis, int PreScale1, int PreScale2) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = PreScale1;
-            int ezEnsembleAxis_2 = PreScale2;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(", ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int preScale1 = PreScale1;
+            int preScale2 = PreScale2;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale2));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// "PSOTRACK @&lt;axis&gt; SCALE &lt;PreScale1&gt;, &lt;PreScale2&gt;, &lt;PreScale3&gt;".
         /// </summary>
         public void TrackScale(bool executeInBgThread, int Axis, int PreScale1, int PreScale2, int PreScale3) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = PreScale1;
-            int ezEnsembleAxis_2 = PreScale2;
-            int ezEnsembleAxis_3 = PreScale3;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = Axis;
+            int preScale1 = PreScale1;
+            int preScale2 = PreScale2;
+            int preScale3 = PreScale3;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale3));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackScale with three values.
         /// </summary>
         public void TrackScale(bool executeInBgThread, string Axis, int PreScale1, int PreScale2, int PreScale3) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = PreScale1;
-            int ezEnsembleAxis_2 = PreScale2;
-            int ezEnsembleAxis_3 = PreScale3;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" SCALE ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int preScale1 = PreScale1;
+            int preScale2 = PreScale2;
+            int preScale3 = PreScale3;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" SCALE ");
+            commandText.Append(this.ToString(preScale1));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale2));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(preScale3));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOTRACK @&lt;axis&gt; DIRECTION &lt;DBitMask&gt;". The mask is a single int.
         /// </summary>
         public void TrackDirection(bool executeInBgThread, int Axis, int DBitMask) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = DBitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" DIRECTION ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = Axis;
+            int dBitMask = DBitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" DIRECTION ");
+            commandText.Append(this.ToString(dBitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of TrackDirection.
         /// </summary>
         public void TrackDirection(bool executeInBgThread, string Axis, int DBitMask) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = DBitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOTRACK ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" DIRECTION ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int dBitMask = DBitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOTRACK ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" DIRECTION ");
+            commandText.Append(this.ToString(dBitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; ON". Every PSOWINDOW command puts
         /// the window number directly after the axis.
         /// </summary>
         public void WindowOn(bool executeInBgThread, int Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
             // Only a space separates the axis from the window number. A comma here would change
             // how the fields are split.
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" ON");
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" ON");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowOn.
         /// </summary>
         public void WindowOn(bool executeInBgThread, string Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" ON");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" ON");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; ON INVERT".
         /// </summary>
         public void WindowOnInvert(bool executeInBgThread, int Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" ON");
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" ON");
             // INVERT must follow ON. It is appended as a separate literal after the base form.
-            ezEnsembleAxisStringBuilder_2.Append(" INVERT");
+            commandText.Append(" INVERT");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowOnInvert.
         /// </summary>
         public void WindowOnInvert(bool executeInBgThread, string Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" ON");
-            ezEnsembleAxisStringBuilder_2.Append(" INVERT");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" ON");
+            commandText.Append(" INVERT");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; OFF". It has no INVERT variant.
         /// </summary>
         public void WindowOff(bool executeInBgThread, int Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" OFF");
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" OFF");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowOff.
         /// </summary>
         public void WindowOff(bool executeInBgThread, string Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" OFF");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" OFF");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; INPUT &lt;Source&gt;". Both numbers
         /// are sent unchecked.
         /// </summary>
         public void WindowInput(bool executeInBgThread, int Axis, int WindowNumber, int Source) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Source;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            int source = Source;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowInput.
         /// </summary>
         public void WindowInput(bool executeInBgThread, string Axis, int WindowNumber, int Source) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Source;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            int source = Source;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; INPUT &lt;Source&gt; INVERT".
         /// </summary>
         public void WindowInputInvert(bool executeInBgThread, int Axis, int WindowNumber, int Source) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Source;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            int source = Source;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source));
             // INVERT comes after the source value, not after the INPUT keyword.
-            ezEnsembleAxisStringBuilder_3.Append(" INVERT");
+            commandText.Append(" INVERT");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowInputInvert.
         /// </summary>
         public void WindowInputInvert(bool executeInBgThread, string Axis, int WindowNumber, int Source) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Source;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" INPUT ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_3.Append(" INVERT");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            int source = Source;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" INPUT ");
+            commandText.Append(this.ToString(source));
+            commandText.Append(" INVERT");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; RESET &lt;BitMask&gt;".
         /// </summary>
         public void WindowReset(bool executeInBgThread, int Axis, int WindowNumber, int BitMask) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = BitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" RESET ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            int bitMask = BitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RESET ");
+            commandText.Append(this.ToString(bitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowReset.
         /// </summary>
         public void WindowReset(bool executeInBgThread, string Axis, int WindowNumber, int BitMask) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = BitMask;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" RESET ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            int bitMask = BitMask;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RESET ");
+            commandText.Append(this.ToString(bitMask));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; LOAD &lt;Value&gt;". Value is an
         /// int, so fractional positions cannot be passed through this method.
         /// </summary>
         public void WindowLoad(bool executeInBgThread, int Axis, int WindowNumber, int Value) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Value;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" LOAD ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            int value = Value;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" LOAD ");
+            commandText.Append(this.ToString(value));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowLoad.
         /// </summary>
         public void WindowLoad(bool executeInBgThread, string Axis, int WindowNumber, int Value) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            int ezEnsembleAxis_2 = Value;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" LOAD ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            int value = Value;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" LOAD ");
+            commandText.Append(this.ToString(value));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; RANGE ARRAY", which takes the range
         /// from an array instead of from two values.
         /// </summary>
         public void WindowRangeArray(bool executeInBgThread, int Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" RANGE ARRAY");
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ARRAY");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowRangeArray.
         /// </summary>
         public void WindowRangeArray(bool executeInBgThread, string Axis, int WindowNumber) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            StringBuilder ezEnsembleAxisStringBuilder_2 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_2.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_2.Append("@");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_2.Append(" ");
-            ezEnsembleAxisStringBuilder_2.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_2.Append(" RANGE ARRAY");
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ARRAY");
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_3 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_2.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_3);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; RANGE ARRAY EDGE &lt;EdgeCode&gt;".
@@ -2002,53 +2002,53 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// EdgeMode used by the Output methods.
         /// </summary>
         public void WindowRangeArrayEdge(bool executeInBgThread, int Axis, int WindowNumber, double EdgeCode) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            double ezEnsembleAxis_2 = EdgeCode;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" RANGE ARRAY");
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            double edgeCode = EdgeCode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ARRAY");
             // EDGE follows RANGE ARRAY. Like the Output edge forms, it carries spaces on both
             // sides.
-            ezEnsembleAxisStringBuilder_3.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeCode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowRangeArrayEdge.
         /// </summary>
         public void WindowRangeArrayEdge(bool executeInBgThread, string Axis, int WindowNumber, double EdgeCode) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            double ezEnsembleAxis_2 = EdgeCode;
-            StringBuilder ezEnsembleAxisStringBuilder_3 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_3.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_3.Append("@");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_3.Append(" ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_3.Append(" RANGE ARRAY");
-            ezEnsembleAxisStringBuilder_3.Append(" EDGE ");
-            ezEnsembleAxisStringBuilder_3.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            double edgeCode = EdgeCode;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ARRAY");
+            commandText.Append(" EDGE ");
+            commandText.Append(this.ToString(edgeCode));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_4 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_3.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_4);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Sends "PSOWINDOW @&lt;axis&gt; &lt;WindowNumber&gt; RANGE &lt;LowValue&gt;,
@@ -2056,56 +2056,56 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         /// is sent in parameter order.
         /// </summary>
         public void WindowRange(bool executeInBgThread, int Axis, int WindowNumber, double LowValue, double HighValue) {
-            int ezEnsembleAxis_0 = Axis;
-            int ezEnsembleAxis_1 = WindowNumber;
-            double ezEnsembleAxis_2 = LowValue;
-            double ezEnsembleAxis_3 = HighValue;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(" RANGE ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
+            int axisNumber = Axis;
+            int windowNumber = WindowNumber;
+            double lowValue = LowValue;
+            double highValue = HighValue;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ");
+            commandText.Append(this.ToString(lowValue));
             // The comma separates low from high. Swapping the two appends would swap the bounds.
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(highValue));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
         /// <summary>
         /// Name overload of WindowRange.
         /// </summary>
         public void WindowRange(bool executeInBgThread, string Axis, int WindowNumber, double LowValue, double HighValue) {
-            int ezEnsembleAxis_0 = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
-            int ezEnsembleAxis_1 = WindowNumber;
-            double ezEnsembleAxis_2 = LowValue;
-            double ezEnsembleAxis_3 = HighValue;
-            StringBuilder ezEnsembleAxisStringBuilder_4 = new StringBuilder();
-            ezEnsembleAxisStringBuilder_4.Append("PSOWINDOW ");
-            ezEnsembleAxisStringBuilder_4.Append("@");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_0));
-            ezEnsembleAxisStringBuilder_4.Append(" ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_1));
-            ezEnsembleAxisStringBuilder_4.Append(" RANGE ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_2));
-            ezEnsembleAxisStringBuilder_4.Append(", ");
-            ezEnsembleAxisStringBuilder_4.Append(this.ToString(ezEnsembleAxis_3));
+            int axisNumber = ((INamedConstantCollection<AxisInfo, string>)this.Controller.Information.Axes)[Axis].Number;
+            int windowNumber = WindowNumber;
+            double lowValue = LowValue;
+            double highValue = HighValue;
+            StringBuilder commandText = new StringBuilder();
+            commandText.Append("PSOWINDOW ");
+            commandText.Append("@");
+            commandText.Append(this.ToString(axisNumber));
+            commandText.Append(" ");
+            commandText.Append(this.ToString(windowNumber));
+            commandText.Append(" RANGE ");
+            commandText.Append(this.ToString(lowValue));
+            commandText.Append(", ");
+            commandText.Append(this.ToString(highValue));
             if ((executeInBgThread == false)) {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
-            System.Threading.ThreadStart ezEnsembleAxisThreadStart_5 = delegate {
-                this.Controller.Commands.ExecuteInternal(TaskNumber, ezEnsembleAxisStringBuilder_4.ToString());
+            System.Threading.ThreadStart callback = delegate {
+                this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             };
-            InternalUtilities.ExecuteAsynch(ezEnsembleAxisThreadStart_5);
+            InternalUtilities.ExecuteAsynch(callback);
         }
     }
 }
