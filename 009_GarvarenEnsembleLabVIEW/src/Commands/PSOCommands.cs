@@ -46,12 +46,12 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(")");
             // When false, the command runs on this thread, and any result or error comes back
             // before the method returns.
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 object result = this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 // This unboxes the result, so it needs ExecuteInternal to return a boxed int. A
                 // boxed value of any other type, such as a double or a long, throws
                 // InvalidCastException here. A null result throws NullReferenceException.
-                return ((int)(result));
+                return (int)result;
             }
             // The delegate captures the builder itself, not a finished string, so ToString runs on
             // the background thread. This holds only because nothing appends to the builder after
@@ -84,9 +84,9 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(")");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 object result = this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
-                return ((int)(result));
+                return (int)result;
             }
             System.Threading.ThreadStart callback = delegate {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
@@ -113,7 +113,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // NumberOfElements must stay after StartIndex. The controller reads the fields by
             // position, so swapping them changes the meaning.
             commandText.Append(this.ToString(NumberOfElements));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -136,7 +136,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(StartIndex));
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -162,7 +162,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // The selector goes last and carries its own ", " separator, so it always follows the
             // element count.
             commandText.Append(", DISTANCE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -186,7 +186,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
             commandText.Append(", DISTANCE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -212,7 +212,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // Comes after the count, like the other selectors. Only one selector is ever written
             // per command.
             commandText.Append(", LASER");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -235,7 +235,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
             commandText.Append(", LASER");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -261,7 +261,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // The window selector is part of the literal. Its window number does not come from a
             // parameter.
             commandText.Append(", WIN1");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -284,7 +284,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
             commandText.Append(", WIN1");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -308,7 +308,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
             commandText.Append(", WIN2");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -331,7 +331,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(", ");
             commandText.Append(this.ToString(NumberOfElements));
             commandText.Append(", WIN2");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -354,7 +354,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // A single space, not a comma, separates the axis from the mode in PSOCONTROL.
             commandText.Append(" ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -375,7 +375,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -396,7 +396,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" ");
             commandText.Append("ARRAY");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -416,7 +416,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" ");
             commandText.Append("ARRAY");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -442,7 +442,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // it joins the keyword and the number into one token.
             commandText.Append("FIXED ");
             commandText.Append(this.ToString(fireDistance));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -464,7 +464,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append("FIXED ");
             commandText.Append(this.ToString(fireDistance));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -486,7 +486,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // The mode words bring their own leading space, because nothing is appended between
             // the axis number and this literal.
             commandText.Append(" PULSE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -505,7 +505,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -525,7 +525,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE BIT MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -544,7 +544,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE BIT MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -563,7 +563,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" TOGGLE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -582,7 +582,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" TOGGLE");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -601,7 +601,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" WINDOW");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -620,7 +620,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" WINDOW");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -640,7 +640,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE WINDOW MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -659,7 +659,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE WINDOW MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -681,7 +681,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // HARD is a suffix of the mask form and has to follow it. Putting it first would
             // produce a different command.
             commandText.Append(" HARD");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -701,7 +701,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE WINDOW MASK");
             commandText.Append(" HARD");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -726,7 +726,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // from the value that follows.
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeMode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -748,7 +748,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" PULSE WINDOW MASK");
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeMode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -768,7 +768,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE WINDOW BIT MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -787,7 +787,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE WINDOW BIT MASK");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -810,7 +810,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" PULSE WINDOW BIT MASK");
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeMode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -832,7 +832,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" PULSE WINDOW BIT MASK");
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeMode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -854,7 +854,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" CONTROL ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -875,7 +875,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" CONTROL ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -894,7 +894,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" BIT MAP");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -913,7 +913,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" BIT MAP");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -938,7 +938,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // the form that has no mode, so it carries no trailing space.
             commandText.Append(" ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -960,7 +960,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" BIT MAP");
             commandText.Append(" ");
             commandText.Append(this.ToString(mode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -979,7 +979,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE EXTSYNC");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -998,7 +998,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append("@");
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" PULSE EXTSYNC");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1026,7 +1026,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // only a space.
             commandText.Append(", ");
             commandText.Append(this.ToString(onTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1050,7 +1050,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(totalTime));
             commandText.Append(", ");
             commandText.Append(this.ToString(onTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1081,7 +1081,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // literal.
             commandText.Append(" CYCLES ");
             commandText.Append(this.ToString(numCycles));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1108,7 +1108,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(onTime));
             commandText.Append(" CYCLES ");
             commandText.Append(this.ToString(numCycles));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1138,7 +1138,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // time.
             commandText.Append(" DELAY ");
             commandText.Append(this.ToString(delayTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1165,7 +1165,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(onTime));
             commandText.Append(" DELAY ");
             commandText.Append(this.ToString(delayTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1197,7 +1197,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(numCycles));
             commandText.Append(" DELAY ");
             commandText.Append(this.ToString(delayTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1227,7 +1227,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(numCycles));
             commandText.Append(" DELAY ");
             commandText.Append(this.ToString(delayTime));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1249,7 +1249,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" INPUT ");
             commandText.Append(this.ToString(source1));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1270,7 +1270,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" INPUT ");
             commandText.Append(this.ToString(source1));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1297,7 +1297,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // source by a space.
             commandText.Append(", ");
             commandText.Append(this.ToString(source2));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1321,7 +1321,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(source1));
             commandText.Append(", ");
             commandText.Append(this.ToString(source2));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1349,7 +1349,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(source2));
             commandText.Append(", ");
             commandText.Append(this.ToString(source3));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1376,7 +1376,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(source2));
             commandText.Append(", ");
             commandText.Append(this.ToString(source3));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1398,7 +1398,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" RESET ");
             commandText.Append(this.ToString(rBitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1419,7 +1419,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" RESET ");
             commandText.Append(this.ToString(rBitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1441,7 +1441,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" SCALE ");
             commandText.Append(this.ToString(preScale1));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1462,7 +1462,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" SCALE ");
             commandText.Append(this.ToString(preScale1));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1487,7 +1487,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(preScale1));
             commandText.Append(", ");
             commandText.Append(this.ToString(preScale2));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1511,7 +1511,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(preScale1));
             commandText.Append(", ");
             commandText.Append(this.ToString(preScale2));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1538,7 +1538,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(preScale2));
             commandText.Append(", ");
             commandText.Append(this.ToString(preScale3));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1565,7 +1565,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(preScale2));
             commandText.Append(", ");
             commandText.Append(this.ToString(preScale3));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1586,7 +1586,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" DIRECTION ");
             commandText.Append(this.ToString(dBitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1607,7 +1607,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(axisNumber));
             commandText.Append(" DIRECTION ");
             commandText.Append(this.ToString(dBitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1632,7 +1632,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" ON");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1654,7 +1654,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" ON");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1678,7 +1678,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ON");
             // INVERT must follow ON. It is appended as a separate literal after the base form.
             commandText.Append(" INVERT");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1701,7 +1701,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" ON");
             commandText.Append(" INVERT");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1723,7 +1723,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" OFF");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1745,7 +1745,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" OFF");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1770,7 +1770,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" INPUT ");
             commandText.Append(this.ToString(source));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1794,7 +1794,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" INPUT ");
             commandText.Append(this.ToString(source));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1820,7 +1820,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(source));
             // INVERT comes after the source value, not after the INPUT keyword.
             commandText.Append(" INVERT");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1845,7 +1845,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" INPUT ");
             commandText.Append(this.ToString(source));
             commandText.Append(" INVERT");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1869,7 +1869,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" RESET ");
             commandText.Append(this.ToString(bitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1893,7 +1893,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" RESET ");
             commandText.Append(this.ToString(bitMask));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1918,7 +1918,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" LOAD ");
             commandText.Append(this.ToString(value));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1942,7 +1942,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" LOAD ");
             commandText.Append(this.ToString(value));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1965,7 +1965,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" RANGE ARRAY");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -1987,7 +1987,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" ");
             commandText.Append(this.ToString(windowNumber));
             commandText.Append(" RANGE ARRAY");
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -2016,7 +2016,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // sides.
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeCode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -2041,7 +2041,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(" RANGE ARRAY");
             commandText.Append(" EDGE ");
             commandText.Append(this.ToString(edgeCode));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -2071,7 +2071,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             // The comma separates low from high. Swapping the two appends would swap the bounds.
             commandText.Append(", ");
             commandText.Append(this.ToString(highValue));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
@@ -2098,7 +2098,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             commandText.Append(this.ToString(lowValue));
             commandText.Append(", ");
             commandText.Append(this.ToString(highValue));
-            if ((executeInBgThread == false)) {
+            if (!executeInBgThread) {
                 this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
                 return;
             }
