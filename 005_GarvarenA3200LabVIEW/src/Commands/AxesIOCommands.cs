@@ -20,10 +20,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
+		  var commandText = new System.Text.StringBuilder();
 		  // Unlike the ramp commands, the on/off argument follows the axis names instead of the
 		  // keyword.
-		  __sb__.Append("BRAKE ");
+		  commandText.Append("BRAKE ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -31,24 +31,24 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  // Each axis name already ends with a space, so this adds a second one before the ON/OFF
 		  // token.
-		  __sb__.Append(" ");
+		  commandText.Append(" ");
 		  // OnOff goes through EnumToBase before formatting, unlike the ramp enums, which are
 		  // passed straight to ToString.
-		  __sb__.Append(ToString(EnumToBase(OnOff)));
+		  commandText.Append(ToString(EnumToBase(OnOff)));
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
 			 // In the background the brake change happens after this method returns, and any
 			 // controller error is not reported to the caller.
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 

@@ -19,9 +19,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
+		  var commandText = new System.Text.StringBuilder();
 		  // The command is "HOMEASYNC" followed by the axis names, each one trailed by a space.
-		  __sb__.Append("HOMEASYNC ");
+		  commandText.Append("HOMEASYNC ");
 		  // An empty selection throws before anything is sent.
 		  if (axisEnumerator.Count <= 0)
 		  {
@@ -30,18 +30,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
 			 // With executeInBgThread true, even the dispatch of the command happens on another
 			 // thread, so the caller does not see controller errors.
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -53,8 +53,8 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("HOMEASYNC ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("HOMEASYNC ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -62,21 +62,21 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  // CONDITIONAL has to come after the axis names. The extra space here means two spaces
 		  // come before it, because each axis name already ends with a space.
-		  __sb__.Append(" ");
+		  commandText.Append(" ");
 		  // This is the only difference from HomeAsync: the trailing CONDITIONAL keyword.
-		  __sb__.Append("CONDITIONAL");
+		  commandText.Append("CONDITIONAL");
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 

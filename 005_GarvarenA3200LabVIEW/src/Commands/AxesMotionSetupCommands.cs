@@ -22,12 +22,12 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  // command text all use the same selection.
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP TYPE ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP TYPE ");
 		  // The command text is built as "RAMP TYPE <type> <axis> <axis> ...", with a single space
 		  // between each token and a trailing space after the last axis.
-		  __sb__.Append(ToString(Type));
-		  __sb__.Append(" ");
+		  commandText.Append(ToString(Type));
+		  commandText.Append(" ");
 		  // An empty selection throws before any text reaches the controller, so a command with no
 		  // axis names is never sent.
 		  if (axisEnumerator.Count <= 0)
@@ -39,20 +39,20 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  // entry in the enumerator, duplicates included.
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
 			 // Run synchronously, any error from the controller surfaces to the caller here.
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
 			 // In the background the command is executed on another thread, so this method returns
 			 // before the controller acts and the caller never sees its exceptions. The lambda
 			 // captures the builder, and ToString is only called when the thread runs.
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -65,12 +65,12 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP MODE ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP MODE ");
 		  // This uses the same layout as RampType: "RAMP MODE <mode>" followed by the axis names,
 		  // each one trailed by a space.
-		  __sb__.Append(ToString(Mode));
-		  __sb__.Append(" ");
+		  commandText.Append(ToString(Mode));
+		  commandText.Append(" ");
 		  // An empty selection is rejected before sending.
 		  if (axisEnumerator.Count <= 0)
 		  {
@@ -79,16 +79,16 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -101,8 +101,8 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP RATE ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP RATE ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -118,21 +118,21 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  // <axis1> 10 <axis2> 20 ".
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
 			 // The synchronous path lets controller errors propagate to the caller.
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
 			 // The background path returns at once, and a failure is not reported back to the
 			 // caller.
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -145,11 +145,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP RATE ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP RATE ");
 		  // The ACCEL keyword must come before the axis/value pairs. Otherwise the setup matches
 		  // RampRate.
-		  __sb__.Append("ACCEL ");
+		  commandText.Append("ACCEL ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -163,18 +163,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -187,11 +187,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP RATE ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP RATE ");
 		  // The DECEL keyword must come before the axis/value pairs. Otherwise the setup matches
 		  // RampRate.
-		  __sb__.Append("DECEL ");
+		  commandText.Append("DECEL ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -205,18 +205,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -229,8 +229,8 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP TIME ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP TIME ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -243,20 +243,20 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 			 // Values are formatted through the base class ToString(double), giving "RAMP TIME
 			 // <axis> <value> ..." for each axis.
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -269,11 +269,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP TIME ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP TIME ");
 		  // ACCEL limits the time setting to the acceleration phase and sits between "RAMP TIME"
 		  // and the axis pairs.
-		  __sb__.Append("ACCEL ");
+		  commandText.Append("ACCEL ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -285,18 +285,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -309,11 +309,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("RAMP TIME ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("RAMP TIME ");
 		  // DECEL limits the time setting to the deceleration phase and sits between "RAMP TIME"
 		  // and the axis pairs.
-		  __sb__.Append("DECEL ");
+		  commandText.Append("DECEL ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -325,18 +325,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -349,11 +349,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("POSOFFSET ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("POSOFFSET ");
 		  // The SET keyword goes before the axis/value pairs, for example "POSOFFSET SET <axis> 5
 		  // ".
-		  __sb__.Append("SET ");
+		  commandText.Append("SET ");
 		  if (axisEnumerator.Count <= 0)
 		  {
 			 throw new ArgumentOutOfRangeException(axisEnumerator.ArgumentName, Garvaren.A3200.Properties.Resources.AtLeastOneAxisMustBeSelected);
@@ -366,18 +366,18 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
-			 __sb__.Append(ToString(Value[as_i]));
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
+			 commandText.Append(ToString(Value[as_i]));
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 
@@ -389,11 +389,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
 	   {
 		  var axisEnumerator = AxisEnumerator;
 		  
-		  var __sb__ = new System.Text.StringBuilder();
-		  __sb__.Append("POSOFFSET ");
+		  var commandText = new System.Text.StringBuilder();
+		  commandText.Append("POSOFFSET ");
 		  // CLEAR takes axis names only, with no values, so there is no array to check against the
 		  // selection.
-		  __sb__.Append("CLEAR ");
+		  commandText.Append("CLEAR ");
 		  // An empty selection still throws here instead of clearing nothing.
 		  if (axisEnumerator.Count <= 0)
 		  {
@@ -402,16 +402,16 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  
 		  for (int as_i = 0; as_i < axisEnumerator.Count; as_i++)
 		  {
-			 __sb__.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
-			 __sb__.Append(" ");
+			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
+			 commandText.Append(" ");
 		  }
 		  if (executeInBgThread == false)
 		  {
-			 Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
 		  else
 		  {
-			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString())));
+			 InternalUtilities.ExecuteAsynch(new System.Threading.ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString())));
 		  }
 	   }
 

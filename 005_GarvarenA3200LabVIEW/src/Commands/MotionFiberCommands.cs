@@ -19,15 +19,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public void Centroid1D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
+			var commandText= new StringBuilder();
 			// With no argument the text keeps its trailing space, so it is "FIBER CENTROID "
 			// rather than "FIBER CENTROID".
-			__sb__.Append("FIBER CENTROID "); 
+			commandText.Append("FIBER CENTROID "); 
 			if(!executeInBgThread)
 			{
 				// On the synchronous path the call blocks until ExecuteInternal returns, and any
 				// exception it throws reaches the caller.
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				// Without this return the same command would be sent a second time on the
 				// background path.
 				return;
@@ -35,220 +35,220 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			// The lambda captures the builder, not a string, so the text is produced on the
 			// background thread. The builder is never changed after this point, so it holds the
 			// same text. This method returns without waiting for the command to run.
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command centers the fiber or laser beam alignment on the configured sensor axis.
 /// </summary>
 		public void Centroid1DControllerVariable(bool executeInBgThread, double ControllerVariable)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER CENTROID "); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER CENTROID "); 
 			// The trailing space in the keyword above separates it from this argument. If the
 			// value is formatted as "3", the text sent is "FIBER CENTROID 3".
-			__sb__.Append(this.ToString(ControllerVariable));
+			commandText.Append(this.ToString(ControllerVariable));
 			if(!executeInBgThread)
 			{
 				// The argument is already in the builder here, so both paths send the keyword
 				// together with the formatted value.
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
 			// The captured builder already holds the value, so ControllerVariable is not read
 			// again on the background thread.
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command centers the fiber or laser beam alignment on the configured sensor axes.
 /// </summary>
 		public void Centroid2D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER CENTROID2D "); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER CENTROID2D "); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command centers the fiber or laser beam alignment on the configured sensor axes.
 /// </summary>
 		public void Centroid2DControllerVariable(bool executeInBgThread, double ControllerVariable)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER CENTROID2D "); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER CENTROID2D "); 
 			// Same layout as the 1D form: keyword, one space, then the value formatted by the
 			// category's ToString.
-			__sb__.Append(this.ToString(ControllerVariable));
+			commandText.Append(this.ToString(ControllerVariable));
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command centers the fiber or laser beam alignment along 3 axes.
 /// </summary>
 		public void Centroid3D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER CENTROID3D "); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER CENTROID3D "); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command centers the fiber or laser beam alignment along 3 axes.
 /// </summary>
 		public void Centroid3DControllerVariable(bool executeInBgThread, double ControllerVariable)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER CENTROID3D "); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER CENTROID3D "); 
 			// Same layout as the other centroid overloads: keyword, one space, then the formatted
 			// value.
-			__sb__.Append(this.ToString(ControllerVariable));
+			commandText.Append(this.ToString(ControllerVariable));
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command aligns the fiber or laser beam to its sensor using two axes.
 /// </summary>
 		public void FastAlign2D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
+			var commandText= new StringBuilder();
 			// Unlike the centroid keywords, this one has no trailing space, because nothing is
 			// ever appended after it.
-			__sb__.Append("FIBER FASTALIGN"); 
+			commandText.Append("FIBER FASTALIGN"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
 			// The command is queued to the same TaskNumber as the synchronous path. Only the
 			// calling thread differs.
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command aligns the fiber or the laser beam and sensor, while simultaneously moving the axes along three axes.
 /// </summary>
 		public void FastAlign3D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER FASTALIGN3D"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER FASTALIGN3D"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command aligns the fiber or the laser beam and sensor, while simultaneously moving the axes along four axes.
 /// </summary>
 		public void FastAlign4D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER FASTALIGN4D"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER FASTALIGN4D"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command aligns the fiber or the laser beam and sensor, while simultaneously moving the axes along five axes.
 /// </summary>
 		public void FastAlign5D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER FASTALIGN5D"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER FASTALIGN5D"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command aligns the fiber or the laser beam and sensor, while simultaneously moving the axes along six axes.
 /// </summary>
 		public void FastAlign6D(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER FASTALIGN6D"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER FASTALIGN6D"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command uses the maximum values of two sensor readings to obtain a position that maximizes the response along two axes.
 /// </summary>
 		public void GeoCenter(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER GEOCENTER"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER GEOCENTER"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command uses the statistical best fit of a parabola fitted along a single axis to maximize the signal.
 /// </summary>
 		public void HillClimb(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER HILLCLIMB"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER HILLCLIMB"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command performs calculations to find the spiral starting position of an Archimedes spiral.
 /// </summary>
 		public void SpiralRough(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER SPROUGH"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER SPROUGH"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command performs calculations to allow for an accurate alignment via an Archimedes spiral.
 /// </summary>
 		public void SpiralFine(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("FIBER SPFINE"); 
+			var commandText= new StringBuilder();
+			commandText.Append("FIBER SPFINE"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}
 	}/// <summary>
 /// A set of text-based commands used to work with units of measure.
@@ -265,63 +265,63 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public void Primary(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
+			var commandText= new StringBuilder();
 			// The mode is sent to TaskNumber only. Other tasks on the same controller are not sent
 			// this command.
-			__sb__.Append("PRIMARY"); 
+			commandText.Append("PRIMARY"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
 			// A later command issued synchronously can reach the controller before this one, so
 			// the units it uses depend on timing.
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command sets the units to secondary units.
 /// </summary>
 		public void Secondary(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("SECONDARY"); 
+			var commandText= new StringBuilder();
+			commandText.Append("SECONDARY"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command sets the time units to minutes.
 /// </summary>
 		public void Minutes(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
+			var commandText= new StringBuilder();
 			// The mode is sent to TaskNumber only, the same as the linear-units commands.
-			__sb__.Append("MINUTES"); 
+			commandText.Append("MINUTES"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
 			// As with Primary, a command sent synchronously right after this one may run before
 			// the time units change.
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}/// <summary>
 /// This command sets the time units to seconds.
 /// </summary>
 		public void Seconds(bool executeInBgThread)
 		{   
 			var queryAxes = AxisEnumerator;
-			var __sb__= new StringBuilder();
-			__sb__.Append("SECONDS"); 
+			var commandText= new StringBuilder();
+			commandText.Append("SECONDS"); 
 			if(!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				return;
 			}
-			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());});
+			InternalUtilities.ExecuteAsynch(()=> {Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());});
 		}
 	}
 }

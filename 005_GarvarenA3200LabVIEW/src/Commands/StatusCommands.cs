@@ -31,20 +31,20 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = AXISSTATUS(");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = AXISSTATUS(");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
 				// The call blocks until the controller answers. Its reply is cast to double so
 				// every status query has the same return type.
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
@@ -56,7 +56,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 					// The lambda captures the builder, not a finished string, so the text is read
 					// only when the background call runs. The builder is never changed after the
 					// query is built.
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -73,24 +73,24 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = AXISSTATUS(");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = AXISSTATUS(");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -107,28 +107,28 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = AXISSTATUS(");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = AXISSTATUS(");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
             // The extra data is sent as a float, the same way the other numeric arguments are
             // written.
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(")");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -145,26 +145,26 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = AXISSTATUS(");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = AXISSTATUS(");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -177,24 +177,24 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double TaskStatus(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem)
 		{
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = TASKSTATUS(");
-			__sb__.Append(ToString(EnumToBase(Task)));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = TASKSTATUS(");
+			commandText.Append(ToString(EnumToBase(Task)));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -206,26 +206,26 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double TaskStatus(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem, Int32 AdditionalData)
 		{
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = TASKSTATUS(");
-			__sb__.Append(ToString(EnumToBase(Task)));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = TASKSTATUS(");
+			commandText.Append(ToString(EnumToBase(Task)));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -237,22 +237,22 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double SystemStatus(Boolean executeInBgThread, Garvaren.A3200.Status.SystemStatusSignal DataItem)
 		{
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = SYSTEMSTATUS(");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = SYSTEMSTATUS(");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -264,24 +264,24 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double SystemStatus(Boolean executeInBgThread, Garvaren.A3200.Status.SystemStatusSignal DataItem, Int32 AdditionalData)
 		{
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RET");
-			__sb__.Append(" = SYSTEMSTATUS(");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(")");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RET");
+			commandText.Append(" = SYSTEMSTATUS(");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(")");
 			
 			
 			if (! executeInBgThread)
 			{
-				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				return (double)base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 				
 				return 0;
@@ -299,32 +299,32 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
+			var commandText = new System.Text.StringBuilder();
 			// The fast form has no "RET =" prefix and returns nothing. The sampled values go into
 			// the controller variable named by ControllerVariable, at SampleRate.
-			__sb__.Append("AXISSTATUSFAST ");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(ControllerVariable));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)SampleRate));
+			commandText.Append("AXISSTATUSFAST ");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(", ");
+			commandText.Append(ToString(ControllerVariable));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)SampleRate));
 			
 			
 			// When run in the foreground, the call waits for the controller and then discards the
 			// reply.
 			if (! executeInBgThread)
 			{
-				base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 			}
 		}
@@ -339,28 +339,28 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("AXISSTATUSFAST ");
-			__sb__.Append(ToString(axisValueAxis));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(ControllerVariable));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)SampleRate));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("AXISSTATUSFAST ");
+			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(", ");
+			commandText.Append(ToString(ControllerVariable));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)SampleRate));
 			
 			
 			if (! executeInBgThread)
 			{
-				base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 			}
 		}
@@ -371,28 +371,28 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public void TaskStatusFast(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem, Int32 AdditionalData, System.String ControllerVariable, Int32 SampleRate)
 		{
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("TASKSTATUSFAST ");
-			__sb__.Append(ToString(EnumToBase(Task)));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(EnumToBase(DataItem)));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)AdditionalData));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(ControllerVariable));
-			__sb__.Append(", ");
-            __sb__.Append(ToString((float)SampleRate));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("TASKSTATUSFAST ");
+			commandText.Append(ToString(EnumToBase(Task)));
+			commandText.Append(", ");
+			commandText.Append(ToString(EnumToBase(DataItem)));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)AdditionalData));
+			commandText.Append(", ");
+			commandText.Append(ToString(ControllerVariable));
+			commandText.Append(", ");
+            commandText.Append(ToString((float)SampleRate));
 			
 			
 			if (! executeInBgThread)
 			{
-				base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());
+				base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				InternalUtilities.ExecuteAsynch(() => 
 				{
-					base.Controller.Commands.ExecuteInternal(base.TaskNumber, __sb__.ToString());		
+					base.Controller.Commands.ExecuteInternal(base.TaskNumber, commandText.ToString());		
 				});
 			}
 		}
