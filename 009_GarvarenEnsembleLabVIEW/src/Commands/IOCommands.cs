@@ -46,31 +46,31 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // The script declares RET and then assigns the AIN result to it. With Axis 2 and Channel 1
       // the text is "DIM RET As DOUBLE\nRET = AIN(@2, 1)", with the numbers written as ToString
       // renders them.
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As DOUBLE\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As DOUBLE\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = AIN(");
+      commandText.Append("RET");
+      commandText.Append(" = AIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndexIn));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndexIn));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Channel));
+      commandText.Append(ToString(Channel));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       // The result is unboxed straight to double, so InvalidCastException is thrown if
       // ExecuteInternal hands back a boxed value of any other type. Keep the DIM type and this
       // cast in step.
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (double)val;
       }
       else
@@ -79,7 +79,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         // script is fully built before the thread can start.
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -106,35 +106,35 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // name therefore fails here and nothing is sent.
       int axisIndex = ((INamedConstantCollection<AxisInfo, string>)Controller.Information.Axes)[Axis].Number;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As DOUBLE\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As DOUBLE\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = AIN(");
+      commandText.Append("RET");
+      commandText.Append(" = AIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Channel));
+      commandText.Append(ToString(Channel));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (double)val;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -162,14 +162,14 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       int axisIndexTmp = Axis;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("AOUT ");
+      commandText.Append("AOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndexTmp));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndexTmp));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
       int axisCnt;
 
@@ -189,27 +189,27 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // @axis, ".
       for (int axisIndex2 = 0; axisIndex2 < axisCnt; axisIndex2++)
       {
-        __sb__.Append(ToString(Channel[axisIndex2]));
+        commandText.Append(ToString(Channel[axisIndex2]));
 
-        __sb__.Append(":");
+        commandText.Append(":");
 
-        __sb__.Append(ToString(Value[axisIndex2]));
+        commandText.Append(ToString(Value[axisIndex2]));
 
         // The separator goes between pairs only, so the list never ends in a comma.
         if (axisIndex2 + 1 != axisCnt)
-          __sb__.Append(", ");
+          commandText.Append(", ");
       }
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -230,14 +230,14 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // Same text as the numeric overload, after the name has been resolved to an axis number.
       int axisIndex = ((INamedConstantCollection<AxisInfo, string>)Controller.Information.Axes)[Axis].Number;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("AOUT ");
+      commandText.Append("AOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
       int axisCnt;
 
@@ -251,26 +251,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       for (int index = 0; index < axisCnt; index++)
       {
-        __sb__.Append(ToString(Channel[index]));
+        commandText.Append(ToString(Channel[index]));
 
-        __sb__.Append(":");
+        commandText.Append(":");
 
-        __sb__.Append(ToString(Value[index]));
+        commandText.Append(ToString(Value[index]));
 
         if (index + 1 != axisCnt)
-          __sb__.Append(", ");
+          commandText.Append(", ");
       }
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -298,28 +298,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       int axisIndex2 = Axis;
 
       // With Axis 0 and Port 1 the text is "DIM RET As INTEGER\nRET = DIN(@0, 1)".
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As INTEGER\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As INTEGER\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = DIN(");
+      commandText.Append("RET");
+      commandText.Append(" = DIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (int)val;
         
       }
@@ -327,7 +327,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -354,28 +354,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       int axisIndex2 = axisIndex;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As INTEGER\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As INTEGER\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = DIN(");
+      commandText.Append("RET");
+      commandText.Append(" = DIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (int)val;
 
       }
@@ -383,7 +383,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -409,32 +409,32 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       // DIN takes a third argument here, which selects a single bit. Axis 1, Port 0, Bit 5 gives
       // "RET = DIN(@1, 0, 5)" after the DIM line.
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As INTEGER\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As INTEGER\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = DIN(");
+      commandText.Append("RET");
+      commandText.Append(" = DIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Bit));
+      commandText.Append(ToString(Bit));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (int)val;
 
       }
@@ -442,7 +442,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -469,32 +469,32 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       int axisIndex2 = axisIndex;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As INTEGER\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As INTEGER\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = DIN(");
+      commandText.Append("RET");
+      commandText.Append(" = DIN(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Bit));
+      commandText.Append(ToString(Bit));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (int)val;
 
       }
@@ -502,7 +502,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -530,33 +530,33 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       // With Axis 2, Port 0 and Value 255 the text is "DOUT @2, 0, 255", which writes the whole
       // port in one command.
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DOUT ");
+      commandText.Append("DOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Value));
+      commandText.Append(ToString(Value));
 
       // This overload has no return value. In background mode it returns before the controller has
       // applied the output.
       if (!executeInBgThread)
       {
-        Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -576,31 +576,31 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       int axisIndex = ((INamedConstantCollection<AxisInfo, string>)Controller.Information.Axes)[Axis].Number;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DOUT ");
+      commandText.Append("DOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Value));
+      commandText.Append(ToString(Value));
 
       if (!executeInBgThread)
       {
-        Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -623,18 +623,18 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       // Builds "DOUT @axis, port, bit:value,bit:value". Unlike AOUT, the pairs are joined by ","
       // with no space: Bits {0, 3} and Values {1, 0} on axis 1, port 0 give "DOUT @1, 0, 0:1,3:0".
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DOUT ");
+      commandText.Append("DOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndexTmp));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndexTmp));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
       int axisCnt;
 
@@ -651,26 +651,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // An empty Bits array sends only "DOUT @axis, port, " with no pairs.
       for (int axisIndex2 = 0; axisIndex2 < axisCnt; axisIndex2++)
       {
-        __sb__.Append(ToString(Bits[axisIndex2]));
+        commandText.Append(ToString(Bits[axisIndex2]));
 
-        __sb__.Append(":");
+        commandText.Append(":");
 
-        __sb__.Append(ToString(Values[axisIndex2]));
+        commandText.Append(ToString(Values[axisIndex2]));
 
         if (axisIndex2 + 1 != axisCnt)
-          __sb__.Append(",");
+          commandText.Append(",");
       }
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -693,18 +693,18 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // overload.
       int axisIndex = ((INamedConstantCollection<AxisInfo, string>)Controller.Information.Axes)[Axis].Number;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DOUT ");
+      commandText.Append("DOUT ");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
-      __sb__.Append(ToString(Port));
+      commandText.Append(ToString(Port));
 
-      __sb__.Append(", ");
+      commandText.Append(", ");
 
       int axisCnt;
 
@@ -718,26 +718,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       for (int index = 0; index < axisCnt; index++)
       {
-        __sb__.Append(ToString(Bits[index]));
+        commandText.Append(ToString(Bits[index]));
 
-        __sb__.Append(":");
+        commandText.Append(":");
 
-        __sb__.Append(ToString(Values[index]));
+        commandText.Append(ToString(Values[index]));
 
         if (index + 1 != axisCnt)
-          __sb__.Append(",");
+          commandText.Append(",");
       }
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -762,8 +762,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // Axis entries are appended directly rather than through ToString, so the text is whatever
       // the enumerator's elements render as.
       AxisSelectionEnumerator axis = new AxisSelectionEnumerator(this.Controller, axisIndexes, "axisIndexes");
-      StringBuilder __sb__ = new StringBuilder();
-      __sb__.Append("BRAKE ");
+      StringBuilder commandText = new StringBuilder();
+      commandText.Append("BRAKE ");
 
       // An empty selection throws before anything is sent, so BRAKE never goes out without an
       // axis.
@@ -774,25 +774,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // text, with two spaces before it because of the extra append below.
       for (int index = 0; index < axis.Count; index++)
       {
-        __sb__.Append("@");
-        __sb__.Append(axis[index]);
-        __sb__.Append(" ");
+        commandText.Append("@");
+        commandText.Append(axis[index]);
+        commandText.Append(" ");
       }
 
-      __sb__.Append(" ");
+      commandText.Append(" ");
 
-      __sb__.Append(ToString(OnOff));
+      commandText.Append(ToString(OnOff));
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -812,8 +812,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // A single index is wrapped in a one-element array so the same enumerator validation
       // applies.
       AxisSelectionEnumerator axis = new AxisSelectionEnumerator(this.Controller, new[] {axisIndex }, "axisIndex");
-      StringBuilder __sb__ = new StringBuilder();
-      __sb__.Append("BRAKE ");
+      StringBuilder commandText = new StringBuilder();
+      commandText.Append("BRAKE ");
 
       // This overload sends exactly one axis. The exception names "AxisMask" rather than
       // axisIndex.
@@ -821,22 +821,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
         throw new ArgumentOutOfRangeException("AxisMask", Garvaren.Ensemble.Properties.Resources.ExactlyOneAxisMustBeSelected);
 
       // Only one space precedes the OnOff text here, unlike the multi-axis overloads.
-      __sb__.Append("@");
-      __sb__.Append(axis[0]);
-      __sb__.Append(" ");
+      commandText.Append("@");
+      commandText.Append(axis[0]);
+      commandText.Append(" ");
 
-      __sb__.Append(ToString(OnOff));
+      commandText.Append(ToString(OnOff));
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -853,33 +853,33 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       // Names are resolved through the enumerator, and an empty selection is rejected below.
       AxisSelectionEnumerator axis = new AxisSelectionEnumerator(this.Controller, axisNames, "axisNames");
-      StringBuilder __sb__ = new StringBuilder();
-      __sb__.Append("BRAKE ");
+      StringBuilder commandText = new StringBuilder();
+      commandText.Append("BRAKE ");
 
       if (axis.Count <= 0)
         throw new ArgumentOutOfRangeException(axis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
 
       for (int index = 0; index < axis.Count; index++)
       {
-        __sb__.Append("@");
-        __sb__.Append(axis[index]);
-        __sb__.Append(" ");
+        commandText.Append("@");
+        commandText.Append(axis[index]);
+        commandText.Append(" ");
       }
 
-      __sb__.Append(" ");
+      commandText.Append(" ");
 
-      __sb__.Append(ToString(OnOff));
+      commandText.Append(ToString(OnOff));
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -899,28 +899,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // A single name is wrapped in an array so it is validated the same way as the multi-name
       // overload.
       AxisSelectionEnumerator axis = new AxisSelectionEnumerator(this.Controller, new[] {axisName}, "axisName");
-      StringBuilder __sb__ = new StringBuilder();
-      __sb__.Append("BRAKE ");
+      StringBuilder commandText = new StringBuilder();
+      commandText.Append("BRAKE ");
 
       if (axis.Count != 1)
         throw new ArgumentOutOfRangeException("AxisMask", Garvaren.Ensemble.Properties.Resources.ExactlyOneAxisMustBeSelected);
 
-      __sb__.Append("@");
-      __sb__.Append(axis[0]);
-      __sb__.Append(" ");
+      commandText.Append("@");
+      commandText.Append(axis[0]);
+      commandText.Append(" ");
 
-      __sb__.Append(ToString(OnOff));
+      commandText.Append(ToString(OnOff));
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -939,33 +939,33 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // The mask is expanded by the enumerator into individual axes, each sent as "@n". A mask
       // that selects no axes throws at the count check.
       AxisSelectionEnumerator axis = new AxisSelectionEnumerator(this.Controller, axisMask, "axisMask");
-      StringBuilder __sb__ = new StringBuilder();
-      __sb__.Append("BRAKE ");
+      StringBuilder commandText = new StringBuilder();
+      commandText.Append("BRAKE ");
 
       if (axis.Count <= 0)
         throw new ArgumentOutOfRangeException(axis.ArgumentName, Garvaren.Ensemble.Properties.Resources.AtLeastOneAxisMustBeSelected);
 
       for (int index = 0; index < axis.Count; index++)
       {
-        __sb__.Append("@");
-        __sb__.Append(axis[index]);
-        __sb__.Append(" ");
+        commandText.Append("@");
+        commandText.Append(axis[index]);
+        commandText.Append(" ");
       }
 
-      __sb__.Append(" ");
+      commandText.Append(" ");
 
-      __sb__.Append(ToString(OnOff));
+      commandText.Append(ToString(OnOff));
 
       if (!executeInBgThread)
       {
-        this.Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        this.Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return;
       }
       else
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);

@@ -37,27 +37,27 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Plane(bool executeInBgThread, [Units(Units.Pure)] int PlaneNumber)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("PLANE ");
-			__sb__.Append(ToString(PlaneNumber));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("PLANE ");
+			commandText.Append(ToString(PlaneNumber));
 
 			// The command text is built before the delegate is made and is read only when it runs;
 			// in background mode, any exception from the send happens on the other thread, not in
 			// this call.
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			// In the foreground path the call blocks until the command completes and its
 			// exceptions reach the caller directly.
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Scurve.
@@ -68,22 +68,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Scurve(bool executeInBgThread, [Units(Units.Time)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SCURVE ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SCURVE ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Absolute.
@@ -93,21 +93,21 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Absolute(bool executeInBgThread)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("ABS");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("ABS");
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Incremental.
@@ -117,21 +117,21 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Incremental(bool executeInBgThread)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("INC");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("INC");
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -142,22 +142,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampMode(bool executeInBgThread, RampMode Mode)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
-			__sb__.Append(ToString(Mode));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -172,8 +172,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// so two axes 0 and 2 give "RAMP MODE @0 @2 " followed by the mode text; the mode
 			// applies to all listed axes at once.
 			var axes = new AxisSelectionEnumerator(Controller, axisIndexes, "axisIndexes");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
 			// The count is checked after the selection is built, so an empty axis list is rejected
 			// here before any command text reaches the controller.
 			if (axes.Count <= 0)
@@ -181,24 +181,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
-			__sb__.Append(ToString(Mode));
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -212,30 +212,30 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// A single index is wrapped in a one-element array so the same selection and
 			// validation path is used as for the array overloads.
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisIndex }, "axisIndex");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
 			// Exactly one axis must come out of the selection; the exception names "AxisMask" as
 			// the argument even though the caller passed an index.
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Mode));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -249,31 +249,31 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Names are resolved to axes by the selection enumerator, so an unknown name fails
 			// during construction rather than when the command runs.
 			var axes = new AxisSelectionEnumerator(Controller, axisNames, "axisNames");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
-			__sb__.Append(ToString(Mode));
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -287,28 +287,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The single name is wrapped in an array so it goes through the same name resolution
 			// as the array overload.
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisName }, "axisName");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Mode));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampMode.
@@ -322,31 +322,31 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Each set bit of the mask becomes one selected axis; a mask with no bits set yields
 			// zero axes and is rejected by the count check below.
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP MODE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP MODE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
-			__sb__.Append(ToString(Mode));
+			commandText.Append(ToString(Mode));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -357,22 +357,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampDist(bool executeInBgThread, [Units(Units.Distance)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -384,23 +384,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampDistAccel(bool executeInBgThread, [Units(Units.Distance)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
-			__sb__.Append("ACCEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
+			commandText.Append("ACCEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -412,23 +412,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampDistDecel(bool executeInBgThread, [Units(Units.Distance)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
-			__sb__.Append("DECEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
+			commandText.Append("DECEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -442,8 +442,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The array overloads pair each axis with the value at the same position, so the order
 			// of axisIndexes decides which distance each axis receives.
 			var axes = new AxisSelectionEnumerator(Controller, axisIndexes, "axisIndexes");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// Values are matched to axes by position, so the lengths must be equal; for axes 1 and
@@ -456,25 +456,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// space; the controller receives it unchanged.
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -488,28 +488,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The one-axis overloads write the value right after the axis with no trailing space,
 			// unlike the array form.
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisIndex }, "axisIndex");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -523,8 +523,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Duplicate or unknown names are handled by the selection enumerator; the checks here
 			// only cover an empty result and a length mismatch.
 			var axes = new AxisSelectionEnumerator(Controller, axisNames, "axisNames");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			// The count compared is the resolved axis count, so if the enumerator ever merged or
@@ -534,25 +534,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -564,28 +564,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampDist(bool executeInBgThread, [ItemsSource(typeof(AxisItemsSource))] string axisName, [Units(Units.Distance)] double Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisName }, "axisName");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -599,8 +599,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// With a mask the axis order comes from the enumerator, not from the caller, so the
 			// values must be listed in that order.
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -608,25 +608,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampDist.
@@ -640,28 +640,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// This overload takes a mask but a single value, so the mask must select exactly one
 			// axis; a mask with several bits set is rejected.
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP DIST ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP DIST ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -672,22 +672,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRate(bool executeInBgThread, [Units(Units.VelocityUnits)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -699,23 +699,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRateAccel(bool executeInBgThread, [Units(Units.AccelerationUnits)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
-			__sb__.Append("ACCEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
+			commandText.Append("ACCEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -727,23 +727,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRateDecel(bool executeInBgThread, [Units(Units.AccelerationUnits)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
-			__sb__.Append("DECEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
+			commandText.Append("DECEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -757,8 +757,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Same pairing rule as the distance form: one rate per selected axis, matched by
 			// position.
 			var axes = new AxisSelectionEnumerator(Controller, axisIndexes, "axisIndexes");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -766,25 +766,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -796,28 +796,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRate(bool executeInBgThread, [Units(Units.AxisNumber)] int axisIndex, [Units(Units.VelocityUnits)] double Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisIndex }, "axisIndex");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -829,8 +829,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRate(bool executeInBgThread, [Length(1, Int32.MaxValue), ItemsSource(typeof(AxisItemsSource))] string[] axisNames, [Length(1, Int32.MaxValue), Units(Units.VelocityUnits)] double[] Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisNames, "axisNames");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -838,25 +838,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -868,28 +868,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRate(bool executeInBgThread, [ItemsSource(typeof(AxisItemsSource))] string axisName, [Units(Units.VelocityUnits)] double Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisName }, "axisName");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -901,8 +901,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampRate(bool executeInBgThread, AxisMask axisMask, [Length(1, Int32.MaxValue), Units(Units.VelocityUnits)] double[] Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -910,25 +910,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampRate.
@@ -942,28 +942,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Only a single-bit mask is accepted here; use the array overload to give several axes
 			// the same or different rates.
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP RATE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP RATE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -974,22 +974,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTime(bool executeInBgThread, [Units(Units.Time)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1001,23 +1001,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTimeAccel(bool executeInBgThread, [Units(Units.Time)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
-			__sb__.Append("ACCEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
+			commandText.Append("ACCEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1029,23 +1029,23 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTimeDecel(bool executeInBgThread, [Units(Units.Time)] double Value)
 		{
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
-			__sb__.Append("DECEL ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
+			commandText.Append("DECEL ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1059,8 +1059,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Same pairing rule as the distance form: one time per selected axis, matched by
 			// position.
 			var axes = new AxisSelectionEnumerator(Controller, axisIndexes, "axisIndexes");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -1068,25 +1068,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1098,28 +1098,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTime(bool executeInBgThread, [Units(Units.AxisNumber)] int axisIndex, [Units(Units.Time)] double Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisIndex }, "axisIndex");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1131,8 +1131,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTime(bool executeInBgThread, [Length(1, Int32.MaxValue), ItemsSource(typeof(AxisItemsSource))] string[] axisNames, [Length(1, Int32.MaxValue), Units(Units.Time)] double[] Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisNames, "axisNames");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -1140,25 +1140,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1170,28 +1170,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTime(bool executeInBgThread, [ItemsSource(typeof(AxisItemsSource))] string axisName, [Units(Units.Time)] double Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisName }, "axisName");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1203,8 +1203,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void RampTime(bool executeInBgThread, AxisMask axisMask, [Length(1, Int32.MaxValue), Units(Units.Time)] double[] Value)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 			if (Value.Length != axes.Count)
@@ -1212,25 +1212,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
-				__sb__.Append(ToString(Value[i]));
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Value[i]));
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command RampTime.
@@ -1243,28 +1243,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		{
 			// Only a single-bit mask is accepted here; several axes need the array overload.
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RAMP TIME ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RAMP TIME ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
-			__sb__.Append(" ");
-			__sb__.Append(ToString(Value));
+			commandText.Append("@");
+			commandText.Append(axes[0]);
+			commandText.Append(" ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command SetExtPos.
@@ -1279,27 +1279,27 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// selection enumerator, so no range or count check is made here before the text is
 			// sent.
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SETEXTPOS ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SETEXTPOS ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
 			// The axis and the value are separated by a comma in this command, unlike the
 			// space-separated ramp commands.
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command SetExtPos.
@@ -1313,25 +1313,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The name is looked up in the controller's axis table and only its number is used;
 			// how an unknown name is handled is up to that indexer.
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SETEXTPOS ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SETEXTPOS ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command PosOffsetSet.
@@ -1346,26 +1346,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// As with SetExtPos, the axis number is passed through unchecked and separated from
 			// the value by a comma.
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("POSOFFSET ");
-			__sb__.Append("SET ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("POSOFFSET ");
+			commandText.Append("SET ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command PosOffsetSet.
@@ -1380,26 +1380,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The name is turned into its axis number here, so the command text is the same as for
 			// the numeric overload.
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("POSOFFSET ");
-			__sb__.Append("SET ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("POSOFFSET ");
+			commandText.Append("SET ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command PosOffsetClear.
@@ -1413,24 +1413,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The default is ParameterManager.AllAxes; the documented rule is that a negative
 			// number clears the offset on all axes, and that number is written as is after "@".
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("POSOFFSET ");
-			__sb__.Append("CLEAR ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("POSOFFSET ");
+			commandText.Append("CLEAR ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command PosOffsetClear.
@@ -1444,24 +1444,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The default is an empty name, which the all-axes item source offers; the axis table
 			// maps the name to the number that is sent.
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("POSOFFSET ");
-			__sb__.Append("CLEAR ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("POSOFFSET ");
+			commandText.Append("CLEAR ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command ScaleFactorSet.
@@ -1476,26 +1476,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The value defaults to 1.0 in the editor through the Value attribute; it is still
 			// sent as given, with no range check here.
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SCALEFACTOR ");
-			__sb__.Append("SET ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SCALEFACTOR ");
+			commandText.Append("SET ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command ScaleFactorSet.
@@ -1508,26 +1508,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void ScaleFactorSet(bool executeInBgThread, [ItemsSource(typeof(AxisItemsSource))] string Axis, [Value(1.0)] double Value)
 		{
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SCALEFACTOR ");
-			__sb__.Append("SET ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(", ");
-			__sb__.Append(ToString(Value));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SCALEFACTOR ");
+			commandText.Append("SET ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(", ");
+			commandText.Append(ToString(Value));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command ScaleFactorClear.
@@ -1540,24 +1540,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		{
 			// Same all-axes default and negative-number rule as PosOffsetClear.
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SCALEFACTOR ");
-			__sb__.Append("CLEAR ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SCALEFACTOR ");
+			commandText.Append("CLEAR ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command ScaleFactorClear.
@@ -1571,24 +1571,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// Same empty-name default as the string PosOffsetClear; the number comes from the axis
 			// table.
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SCALEFACTOR ");
-			__sb__.Append("CLEAR ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SCALEFACTOR ");
+			commandText.Append("CLEAR ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Reconcile.
@@ -1600,30 +1600,30 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		{
 			// Reconcile takes no value, so each selected axis only adds its "@n " prefix.
 			var axes = new AxisSelectionEnumerator(Controller, axisIndexes, "axisIndexes");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RECONCILE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RECONCILE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Reconcile.
@@ -1634,28 +1634,28 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Reconcile(bool executeInBgThread, [Units(Units.AxisNumber)] int axisIndex)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisIndex }, "axisIndex");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RECONCILE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RECONCILE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
 			// The single-axis form adds no trailing space after the axis, unlike the multi-axis
 			// loop.
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
+			commandText.Append("@");
+			commandText.Append(axes[0]);
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Reconcile.
@@ -1666,30 +1666,30 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Reconcile(bool executeInBgThread, [Length(1, Int32.MaxValue), ItemsSource(typeof(AxisItemsSource))] string[] axisNames)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisNames, "axisNames");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RECONCILE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RECONCILE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Reconcile.
@@ -1700,26 +1700,26 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Reconcile(bool executeInBgThread, [ItemsSource(typeof(AxisItemsSource))] string axisName)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, new [] { axisName }, "axisName");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RECONCILE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RECONCILE ");
 			if (axes.Count != 1)
 				throw new ArgumentOutOfRangeException("AxisMask", Resources.ExactlyOneAxisMustBeSelected);
 
-			__sb__.Append("@");
-			__sb__.Append(axes[0]);
+			commandText.Append("@");
+			commandText.Append(axes[0]);
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Reconcile.
@@ -1730,30 +1730,30 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		public void Reconcile(bool executeInBgThread, AxisMask axisMask)
 		{
 			var axes = new AxisSelectionEnumerator(Controller, axisMask, "axisMask");
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("RECONCILE ");
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("RECONCILE ");
 			if (axes.Count <= 0)
 				throw new ArgumentOutOfRangeException(axes.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
 
 			for (int i = 0; i < axes.Count; i++)
 			{
-				__sb__.Append("@");
-				__sb__.Append(axes[i]);
-				__sb__.Append(" ");
+				commandText.Append("@");
+				commandText.Append(axes[i]);
+				commandText.Append(" ");
 			}
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command TimeScale.
@@ -1767,22 +1767,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// TimeScale takes no axis; the documented range is 0.1 to 32767 percent and the editor
 			// default is 100, but the value is not checked here.
 			var axes = AxisEnumerator;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("TIMESCALE ");
-			__sb__.Append(ToString(Percentage));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("TIMESCALE ");
+			commandText.Append(ToString(Percentage));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Servo.
@@ -1796,25 +1796,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 		{
 			// The axis number is sent unchecked; the on/off state follows after a space.
 			var axes = Axis;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SERVO ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(" ");
-			__sb__.Append(ToString(OnOff));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SERVO ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(" ");
+			commandText.Append(ToString(OnOff));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 		/// <summary>
         /// LabVIEW wrapper for calling the command Servo.
@@ -1829,25 +1829,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// The name is resolved to its number before building the command, so both overloads
 			// produce the same text.
 			var axes = Controller.Information.Axes[Axis].Number;
-			var __sb__ = new System.Text.StringBuilder();
-			__sb__.Append("SERVO ");
-			__sb__.Append("@");
-			__sb__.Append(ToString(axes));
-			__sb__.Append(" ");
-			__sb__.Append(ToString(OnOff));
+			var commandText = new System.Text.StringBuilder();
+			commandText.Append("SERVO ");
+			commandText.Append("@");
+			commandText.Append(ToString(axes));
+			commandText.Append(" ");
+			commandText.Append(ToString(OnOff));
 
-			ThreadStart __callback__ = delegate
+			ThreadStart callback = delegate
 				{
-					Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+					Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 				};
 
 			if (!executeInBgThread)
 			{
-				__callback__();
+				callback();
 				return;
 			}
 
-			InternalUtilities.ExecuteAsynch(__callback__);
+			InternalUtilities.ExecuteAsynch(callback);
 		}
 	}
 }

@@ -40,24 +40,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
       // With Axis 4 the text is "DIM RET As DOUBLE\nRET = PMRKLATCH(@4)". The result is unboxed to
       // double, so a boxed value of another type throws InvalidCastException.
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As DOUBLE\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As DOUBLE\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = PMRKLATCH(");
+      commandText.Append("RET");
+      commandText.Append(" = PMRKLATCH(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (double)val;
 
       }
@@ -65,7 +65,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -90,24 +90,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       int axisIndex2 = axisIndex;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As DOUBLE\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As DOUBLE\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = PMRKLATCH(");
+      commandText.Append("RET");
+      commandText.Append(" = PMRKLATCH(");
 
-      __sb__.Append("@");
-      __sb__.Append(ToString(axisIndex2));
+      commandText.Append("@");
+      commandText.Append(ToString(axisIndex2));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (double)val;
 
       }
@@ -115,7 +115,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -141,20 +141,20 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       // The category's axis selection is read here, but ETHERSTATUS takes no axis argument.
       AxisSelectionEnumerator axis = AxisEnumerator;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
       // The declared name is lower-case "ret" while the assignment uses "RET". The two refer to
       // the same variable only if the controller's names are case-insensitive.
-      __sb__.Append("DIM ret As Integer");
-      __sb__.Append("\n");
+      commandText.Append("DIM ret As Integer");
+      commandText.Append("\n");
 
 
-      __sb__.Append("RET");
-      __sb__.Append(" = ETHERSTATUS()");
+      commandText.Append("RET");
+      commandText.Append(" = ETHERSTATUS()");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         // The raw value goes through BaseToEthernetStatus rather than a direct cast, so the
         // mapping lives in one place.
         return BaseToEthernetStatus(val);
@@ -164,7 +164,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
       InternalUtilities.ExecuteAsynch(threadStart);
@@ -190,25 +190,25 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       ThreadStart threadStart = null;
       AxisSelectionEnumerator axis = AxisEnumerator;
 
-      StringBuilder __sb__ = new StringBuilder();
+      StringBuilder commandText = new StringBuilder();
 
-      __sb__.Append("DIM ");
-      __sb__.Append("RET");
-      __sb__.Append(" As DOUBLE\n");
+      commandText.Append("DIM ");
+      commandText.Append("RET");
+      commandText.Append(" As DOUBLE\n");
 
 
-      __sb__.Append("RET");
+      commandText.Append("RET");
       // The mode argument is converted with EnumToBase before formatting, so the controller
       // receives the enum's mapped value rather than its member name.
-      __sb__.Append(" = GETMODE(");
+      commandText.Append(" = GETMODE(");
 
-      __sb__.Append(ToString(EnumToBase(ModeType)));
+      commandText.Append(ToString(EnumToBase(ModeType)));
 
-      __sb__.Append(")");
+      commandText.Append(")");
 
       if (!executeInBgThread)
       {
-        val = Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+        val = Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         return (double)val;
 
       }
@@ -216,7 +216,7 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
       {
         threadStart = threadStart ?? (() =>
         {
-          Controller.Commands.ExecuteInternal(TaskNumber, __sb__.ToString());
+          Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
         });
       }
 
