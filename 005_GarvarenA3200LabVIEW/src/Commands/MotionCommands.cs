@@ -55,15 +55,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // The int overloads turn an index into the controller's configured axis name. The
             // index is passed straight to the Axes indexer with no range check, so that indexer
             // decides what an out-of-range index does, before any text is built.
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" R ");
@@ -117,15 +117,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
 
         public void CWCenter(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Axis1Center, double Axis2Center)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" I ");
@@ -173,15 +173,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void CWRadius(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Radius, double CoordinatedSpeed)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" R ");
@@ -228,15 +228,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
 
         public void CWCenter(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Axis1Center, double Axis2Center, double CoordinatedSpeed)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" I ");
@@ -291,15 +291,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void CCWRadius(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Radius)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CCW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" R ");
@@ -342,15 +342,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
 
         public void CCWCenter(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Axis1Center, double Axis2Center)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CCW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" I ");
@@ -400,15 +400,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void CCWRadius(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Radius, double CoordinatedSpeed)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CCW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" R ");
@@ -455,15 +455,15 @@ namespace Garvaren.A3200.LabVIEW.Commands
 
         public void CCWCenter(bool executeInBgThread, int Axis1, double Axis1Endpoint, int Axis2, double Axis2Endpoint, double Axis1Center, double Axis2Center, double CoordinatedSpeed)
         {
-            string text = base.Controller.Information.Axes[Axis1].Name;
-            string text2 = base.Controller.Information.Axes[Axis2].Name;
+            string axisName = base.Controller.Information.Axes[Axis1].Name;
+            string axisName2 = base.Controller.Information.Axes[Axis2].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("CCW ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis1Endpoint));
             stringBuilder.Append(" ");
-            stringBuilder.Append(ToString(text2));
+            stringBuilder.Append(ToString(axisName2));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Axis2Endpoint));
             stringBuilder.Append(" I ");
@@ -531,9 +531,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
             
             // Each selected axis is written by its configured name followed by a space. The text
             // therefore ends in a space, e.g. "DISABLE X Y ".
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -584,9 +584,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -635,9 +635,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -664,9 +664,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -716,9 +716,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -767,9 +767,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -795,9 +795,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -846,9 +846,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -897,9 +897,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -917,10 +917,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void SlaveOffset(bool executeInBgThread, int SlaveAxis, double OffsetUnits)
         {
-            string text = base.Controller.Information.Axes[SlaveAxis].Name;
+            string axisName = base.Controller.Information.Axes[SlaveAxis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("SLAVEOFFSET ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(OffsetUnits));
             if (!executeInBgThread)
@@ -957,10 +957,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void FreeRun(bool executeInBgThread, int Axis, double Velocity)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("FREERUN ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Velocity));
             if (!executeInBgThread)
@@ -998,10 +998,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void FreeRunStop(bool executeInBgThread, int Axis)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("FREERUN ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append("STOP");
             if (!executeInBgThread)
@@ -1046,9 +1046,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1097,9 +1097,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1148,9 +1148,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1177,9 +1177,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1232,9 +1232,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1285,9 +1285,9 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException(axisSelectionEnumerator.ArgumentName, Resources.AtLeastOneAxisMustBeSelected);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(' ');
             }
             
@@ -1323,14 +1323,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            // Distance[num] goes with the num-th axis as the enumerator yields it. If the
+            // Distance[i] goes with the i-th axis as the enumerator yields it. If the
             // enumerator orders axes differently from the caller's array, the pairing follows the
             // enumerator.
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1386,11 +1386,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1447,11 +1447,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1509,11 +1509,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1575,11 +1575,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1640,11 +1640,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1693,10 +1693,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void MoveInc(bool executeInBgThread, int Axis, double Distance, double Speed)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("MOVEINC ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Distance));
             stringBuilder.Append(" ");
@@ -1738,10 +1738,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void MoveAbs(bool executeInBgThread, int Axis, double Position, double Speed)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("MOVEABS ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Position));
             stringBuilder.Append(" ");
@@ -1796,11 +1796,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1856,11 +1856,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1916,11 +1916,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -1978,11 +1978,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -2081,11 +2081,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -2171,11 +2171,11 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 throw new ArgumentOutOfRangeException("Distance", Resources.ArraySizeMustMatchNumberOfAxes);
             }
             
-            for (int num = 0;num < axisSelectionEnumerator.Count; ++num)
+            for (int i = 0;i < axisSelectionEnumerator.Count; ++i)
             {
-                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[num]].Name);
+                stringBuilder.Append(base.Controller.Information.Axes[axisSelectionEnumerator[i]].Name);
                 stringBuilder.Append(" ");
-                stringBuilder.Append(ToString(Distance[num]));
+                stringBuilder.Append(ToString(Distance[i]));
                 stringBuilder.Append(" ");
             }
             
@@ -2247,10 +2247,10 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void AutoFocus(bool executeInBgThread, int Axis, OnOff OnOff)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("AUTOFOCUS ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(OnOff));
             if (!executeInBgThread)
@@ -2330,12 +2330,12 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void SafeZoneSet(bool executeInBgThread, int Zone, int Axis, double Low, double High)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("SAFEZONE ");
             stringBuilder.Append(ToString(Zone));
             stringBuilder.Append(" SET ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             stringBuilder.Append(" ");
             stringBuilder.Append(ToString(Low));
             // Low and High are positional and separated by a comma. Swapping the two arguments
@@ -2400,12 +2400,12 @@ namespace Garvaren.A3200.LabVIEW.Commands
         /// </summary>
         public void SafeZoneClear(bool executeInBgThread, int Zone, int Axis)
         {
-            string text = base.Controller.Information.Axes[Axis].Name;
+            string axisName = base.Controller.Information.Axes[Axis].Name;
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("SAFEZONE ");
             stringBuilder.Append(ToString(Zone));
             stringBuilder.Append(" CLEAR ");
-            stringBuilder.Append(ToString(text));
+            stringBuilder.Append(ToString(axisName));
             if (!executeInBgThread)
             {
                 base.Controller.Commands.ExecuteInternal(base.TaskNumber, stringBuilder.ToString());
