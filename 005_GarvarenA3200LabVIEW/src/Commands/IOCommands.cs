@@ -32,7 +32,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Controller.Information.Axes[Axis].Name;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $AI[");
 			// The channel number goes through the float overload of ToString, so channel 3 becomes
 			// whatever that overload writes for 3.0f; integers above 16777216 cannot all be held
@@ -72,7 +72,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Axis;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $AI[");
 			commandString.Append(ToString((float)Channel));
 			commandString.Append("].");
@@ -165,7 +165,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Controller.Information.Axes[Axis].Name;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $WI[");
 			commandString.Append(ToString((float)Word));
 			commandString.Append("].");
@@ -197,7 +197,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Axis;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $WI[");
 			commandString.Append(ToString((float)Word));
 			commandString.Append("].");
@@ -284,7 +284,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Controller.Information.Axes[Axis].Name;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $DI[");
 			commandString.Append(ToString((float)Bit));
 			commandString.Append("].");
@@ -313,7 +313,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             string axisString = Axis;
             StringBuilder commandString = new StringBuilder();
 			
-			commandString.Append("RET");
+			commandString.Append(Global.ImmediateCommandsReturnVariableName);
 			commandString.Append(" = $DI[");
 			commandString.Append(ToString((float)Bit));
 			commandString.Append("].");

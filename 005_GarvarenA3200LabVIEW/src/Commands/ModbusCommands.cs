@@ -174,7 +174,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGINT16(<type>, <number>)". It is written as an assignment
             // so that running it yields the value. A 16-bit result always fits the int return.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT16(");
             sb.Append(ToString(RegName));
             sb.Append(", ");
@@ -238,7 +238,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGINT16(<connection>, <type>, <number>)". The leading
             // field is the only difference from the controller-level read.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT16(");
             sb.Append(ToString(ConnectionNumber));
             sb.Append(", ");
@@ -433,7 +433,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // "RET = MODBUSREGINT16(<axis>, <type>, <number>)".
             var AxisString = Controller.Information.Axes[Axis].Name;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT16(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -497,7 +497,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // "RET = MODBUSREGINT16(<axis>, <type>, <number>)".
             var AxisString = Axis;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT16(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -674,7 +674,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGINT32(<type>, <number>)", the assignment form that makes
             // the read yield a value.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT32(");
             sb.Append(ToString(RegName));
             sb.Append(", ");
@@ -735,7 +735,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGINT32(<connection>, <type>, <number>)". The leading
             // field selects the connection.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT32(");
             sb.Append(ToString(ConnectionNumber));
             sb.Append(", ");
@@ -928,7 +928,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGINT32(<axis>, <type>, <number>)".
             var AxisString = Controller.Information.Axes[Axis].Name;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT32(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -992,7 +992,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGINT32(<axis>, <type>, <number>)".
             var AxisString = Axis;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGINT32(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -1169,7 +1169,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGSINGLE(<type>, <number>)", the assignment form of the
             // float read.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGSINGLE(");
             sb.Append(ToString(RegName));
             sb.Append(", ");
@@ -1230,7 +1230,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGSINGLE(<connection>, <type>, <number>)". The leading
             // field selects the connection.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGSINGLE(");
             sb.Append(ToString(ConnectionNumber));
             sb.Append(", ");
@@ -1423,7 +1423,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGSINGLE(<axis>, <type>, <number>)".
             var AxisString = Controller.Information.Axes[Axis].Name;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGSINGLE(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -1486,7 +1486,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGSINGLE(<axis>, <type>, <number>)".
             var AxisString = Axis;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGSINGLE(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -1663,7 +1663,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGDOUBLE(<type>, <number>)", the assignment form of the
             // double read.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGDOUBLE(");
             sb.Append(ToString(RegName));
             sb.Append(", ");
@@ -1724,7 +1724,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSREGDOUBLE(<connection>, <type>, <number>)". The leading
             // field selects the connection.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGDOUBLE(");
             sb.Append(ToString(ConnectionNumber));
             sb.Append(", ");
@@ -1917,7 +1917,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGDOUBLE(<axis>, <type>, <number>)".
             var AxisString = Controller.Information.Axes[Axis].Name;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGDOUBLE(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -1980,7 +1980,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSREGDOUBLE(<axis>, <type>, <number>)".
             var AxisString = Axis;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSREGDOUBLE(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -2156,7 +2156,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             var axes = this.AxisEnumerator;
             // This builds "RET = MODBUSBIT(<type>, <bit>)", the assignment form of the bit read.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSBIT(");
             sb.Append(ToString(BitName));
             sb.Append(", ");
@@ -2217,7 +2217,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // This builds "RET = MODBUSBIT(<connection>, <type>, <bit>)". The leading field
             // selects the connection.
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSBIT(");
             sb.Append(ToString(ConnectionNumber));
             sb.Append(", ");
@@ -2410,7 +2410,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // <type>, <bit>)".
             var AxisString = Controller.Information.Axes[Axis].Name;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSBIT(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");
@@ -2473,7 +2473,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // MODBUSBIT(<axis>, <type>, <bit>)".
             var AxisString = Axis;
             var sb = new System.Text.StringBuilder();
-            sb.Append("RET");
+            sb.Append(Global.ImmediateCommandsReturnVariableName);
             sb.Append(" = MODBUSBIT(");
             sb.Append(ToString(AxisString));
             sb.Append(", ");

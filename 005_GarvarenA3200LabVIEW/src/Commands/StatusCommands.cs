@@ -32,7 +32,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
 			commandText.Append(ToString(axisValueAxis));
 			commandText.Append(", ");
@@ -74,7 +74,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
 			commandText.Append(ToString(axisValueAxis));
 			commandText.Append(", ");
@@ -108,7 +108,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
 			commandText.Append(ToString(axisValueAxis));
 			commandText.Append(", ");
@@ -146,7 +146,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			
 			
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
 			commandText.Append(ToString(axisValueAxis));
 			commandText.Append(", ");
@@ -178,7 +178,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public double TaskStatus(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem)
 		{
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = TASKSTATUS(");
 			commandText.Append(ToString(EnumToBase(Task)));
 			commandText.Append(", ");
@@ -207,7 +207,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public double TaskStatus(Boolean executeInBgThread, TaskId Task, Garvaren.A3200.Status.TaskStatusSignal DataItem, Int32 AdditionalData)
 		{
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = TASKSTATUS(");
 			commandText.Append(ToString(EnumToBase(Task)));
 			commandText.Append(", ");
@@ -238,7 +238,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public double SystemStatus(Boolean executeInBgThread, Garvaren.A3200.Status.SystemStatusSignal DataItem)
 		{
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = SYSTEMSTATUS(");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(")");
@@ -265,7 +265,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		public double SystemStatus(Boolean executeInBgThread, Garvaren.A3200.Status.SystemStatusSignal DataItem, Int32 AdditionalData)
 		{
 			var commandText = new System.Text.StringBuilder();
-			commandText.Append("RET");
+			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = SYSTEMSTATUS(");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(", ");
