@@ -62,12 +62,12 @@ namespace Garvaren.A3200.LabVIEW
         /// </summary>
         public static string AlwaysEnUsToString(object obj)
         {
-            CultureInfo often = CultureInfo.CreateSpecificCulture("en-US");
+            CultureInfo enUsCulture = CultureInfo.CreateSpecificCulture("en-US");
             
             if (obj is double)
-                return ((double)obj).ToString(often);
+                return ((double)obj).ToString(enUsCulture);
             if (obj is float)
-                return ((float)obj).ToString(often);
+                return ((float)obj).ToString(enUsCulture);
 
             return obj.ToString();
         }
