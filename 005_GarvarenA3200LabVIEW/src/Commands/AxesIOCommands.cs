@@ -40,7 +40,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  // OnOff goes through EnumToBase before formatting, unlike the ramp enums, which are
 		  // passed straight to ToString.
 		  commandText.Append(ToString(EnumToBase(OnOff)));
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }

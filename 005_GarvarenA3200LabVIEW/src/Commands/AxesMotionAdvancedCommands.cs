@@ -33,7 +33,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -70,7 +70,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		  commandText.Append(" ");
 		  // This is the only difference from HomeAsync: the trailing CONDITIONAL keyword.
 		  commandText.Append("CONDITIONAL");
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }

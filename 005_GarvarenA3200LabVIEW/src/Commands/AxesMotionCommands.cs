@@ -69,7 +69,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(((Garvaren.Common.Collections.INamedConstantCollection<AxisInfo, string>)Controller.Information.Axes)[axisEnumerator[x]].Name);
                 sb.Append(" ");
             }
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -103,7 +103,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(" ");
             }
 
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -136,7 +136,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(" ");
             }
 
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -168,7 +168,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(" ");
             }
 
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -201,7 +201,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // The leading space plus the space after the last axis gives two spaces, for example
             // "HOME X Y  CONDITIONAL".
             sb.Append(" CONDITIONAL");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -247,7 +247,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(ToString(Distance[x]));
                 sb.Append(" ");
             }
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -290,7 +290,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             // The speed is one coordinated feedrate for the whole move, not a speed for each axis.
             sb.Append(" F ");
             sb.Append(ToString(CoordinatedSpeed));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -333,7 +333,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(ToString(Distance[x]));
                 sb.Append(" ");
             }
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -395,7 +395,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
                 sb.Append(ToString(Speed[x]));
                 sb.Append(" ");
             }
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }

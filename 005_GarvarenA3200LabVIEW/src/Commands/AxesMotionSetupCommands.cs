@@ -42,7 +42,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 // Run synchronously, any error from the controller surfaces to the caller here.
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
@@ -82,7 +82,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -123,7 +123,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 // The synchronous path lets controller errors propagate to the caller.
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
@@ -168,7 +168,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -210,7 +210,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -250,7 +250,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -290,7 +290,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -330,7 +330,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -371,7 +371,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(ToString(Value[as_i]));
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }
@@ -405,7 +405,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			 commandText.Append(Controller.Information.Axes[axisEnumerator[as_i]].Name);
 			 commandText.Append(" ");
 		  }
-		  if (executeInBgThread == false)
+		  if (!executeInBgThread)
 		  {
 			 Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 		  }

@@ -65,7 +65,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -130,7 +130,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -180,7 +180,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the register value. The result of running the
                 // RET assignment is cast to int, and any error from the run or the cast reaches
@@ -246,7 +246,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the connection register's value. The result is
                 // cast to int, and errors from the run or the cast surface here.
@@ -318,7 +318,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -382,7 +382,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -441,7 +441,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the drive register's value, cast to int.
                 // Errors from the run or the cast reach this caller.
@@ -505,7 +505,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the drive register's value, cast to int.
                 // Errors surface here.
@@ -566,7 +566,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -630,7 +630,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -680,7 +680,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the 32-bit value, cast to int. Errors from
                 // the run or the cast reach this caller.
@@ -743,7 +743,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the connection register's 32-bit value. Errors
                 // surface here.
@@ -813,7 +813,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -877,7 +877,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -936,7 +936,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the drive's 32-bit value, cast to int. Errors
                 // reach this caller.
@@ -1000,7 +1000,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the drive's 32-bit value. Errors from the run
                 // or the cast surface here.
@@ -1061,7 +1061,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1125,7 +1125,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1175,7 +1175,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the register value. The result is cast to
                 // float, and errors from the run or the cast reach this caller.
@@ -1238,7 +1238,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the connection register's float value. Errors
                 // surface here.
@@ -1308,7 +1308,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1372,7 +1372,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1431,7 +1431,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the drive register's value, cast to float.
                 // Errors reach this caller.
@@ -1494,7 +1494,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the drive's float value. Errors from the run
                 // or the cast surface here.
@@ -1555,7 +1555,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1619,7 +1619,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1669,7 +1669,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the register value. The result is cast to
                 // double, and errors from the run or the cast reach this caller.
@@ -1732,7 +1732,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the connection register's double value. Errors
                 // surface here.
@@ -1802,7 +1802,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1866,7 +1866,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(RegNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -1925,7 +1925,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the drive register's value, cast to double.
                 // Errors reach this caller.
@@ -1988,7 +1988,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(RegNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the drive's double value. Errors from the run
                 // or the cast surface here.
@@ -2049,7 +2049,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(BitNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -2113,7 +2113,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(BitNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -2162,7 +2162,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(BitNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the bit's state, cast to int. Errors from the
                 // run or the cast reach this caller.
@@ -2225,7 +2225,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(BitNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the connection bit's state. Errors surface
                 // here.
@@ -2295,7 +2295,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(BitNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -2359,7 +2359,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(ToString(BitNumber));
             sb.Append(", ");
             sb.Append(ToString(Value));
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands)Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }
@@ -2418,7 +2418,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(BitNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that returns the drive bit's state, cast to int. Errors
                 // reach this caller.
@@ -2481,7 +2481,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             sb.Append(", ");
             sb.Append(ToString(BitNumber));
             sb.Append(")");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 // This is the only path that yields the drive bit's state. Errors from the run or
                 // the cast surface here.

@@ -25,7 +25,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
             AxisSelectionEnumerator axes = AxisEnumerator;
             StringBuilder sb = new StringBuilder();
             sb.Append("ACKNOWLEDGEALL");
-            if (executeInBgThread == false)
+            if (!executeInBgThread)
             {
                 ((Garvaren.A3200.Commands.RootCommands) Controller.Commands).ExecuteInternal(TaskNumber, sb.ToString());
             }

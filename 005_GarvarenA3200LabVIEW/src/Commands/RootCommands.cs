@@ -29,7 +29,7 @@ using Garvaren.A3200.Information;
         /// </summary>
         public object Exicute(string code, bool returnImmediately)
         {
-            if (returnImmediately == false)
+            if (!returnImmediately)
             {
                 return Controller.Commands[TaskNumber].Execute(code);
             }

@@ -133,7 +133,7 @@ namespace Garvaren.Common.Threading
                             }
                             catch
                             {
-                                if(stopOnExceptions == true)
+                                if(stopOnExceptions)
                                 {
                                     // With StopOnExceptions set, the first failing item ends the
                                     // thread for good; later Adds still queue but never run, and
