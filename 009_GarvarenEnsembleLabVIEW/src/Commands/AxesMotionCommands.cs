@@ -63,8 +63,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("DISABLE ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("DISABLE ");
 
 			// Checked before anything is appended or sent, so an empty selection throws with the
 			// enumerator's ArgumentName instead of sending a command with no axes. A negative
@@ -76,9 +76,9 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
 
 			// With executeInBgThread false, the command runs on the caller's thread and exceptions
@@ -87,13 +87,13 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			// call site. Every command method below follows this pattern.
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
 				// The builder is captured, and ToString runs only when the delegate is invoked.
-				// Nothing appends to cb after this point, so the text matches what was built.
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				// Nothing appends to commandText after this point, so the text matches what was built.
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -116,8 +116,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("ENABLE ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("ENABLE ");
 
 			if (e.Count <= 0)
 			{
@@ -126,18 +126,18 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -156,8 +156,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("FAULTACK ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("FAULTACK ");
 
 			if (e.Count <= 0)
 			{
@@ -166,18 +166,18 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -203,8 +203,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("FREERUN ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("FREERUN ");
 
 			// The empty-selection check runs before the length check, so an empty selection is the
 			// error reported even when Speed is also wrong.
@@ -223,22 +223,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 				// Each speed follows its own axis. For axes A and B with Speed {5, 2.5}, the text
 				// is "FREERUN @A 5 @B 2.5 ", with the numbers formatted in en-US.
-				cb.Append(ToString(Speed[i]));
-				cb.Append(" ");
+				commandText.Append(ToString(Speed[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -263,10 +263,10 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
 			// Uses the FREERUN keyword. The stop is expressed by the STOP word after each axis,
 			// and no speed array is taken.
-			cb.Append("FREERUN ");
+			commandText.Append("FREERUN ");
 
 			if (e.Count <= 0)
 			{
@@ -275,22 +275,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 				// STOP is repeated after every axis rather than written once at the end, e.g.
 				// "FREERUN @A STOP @B STOP ".
-				cb.Append("STOP");
-				cb.Append(" ");
+				commandText.Append("STOP");
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -310,8 +310,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("HOME ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("HOME ");
 
 			if (e.Count <= 0)
 			{
@@ -320,18 +320,18 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -351,8 +351,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("HOME ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("HOME ");
 
 			if (e.Count <= 0)
 			{
@@ -361,22 +361,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
 
 			// Appended once after the whole list. Because the loop leaves a trailing space, two
 			// axes give "HOME @A @B  CONDITIONAL", with two spaces before the keyword.
-			cb.Append(" CONDITIONAL");
+			commandText.Append(" CONDITIONAL");
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -397,8 +397,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("LINEAR ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("LINEAR ");
 
 			if (e.Count <= 0)
 			{
@@ -414,20 +414,20 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -454,8 +454,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("LINEAR ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("LINEAR ");
 
 			if (e.Count <= 0)
 			{
@@ -469,24 +469,24 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
 			// The coordinated speed is appended once, after all distances, not per axis. Distance
 			// {1, 5} with speed 10 on axes A and B gives "LINEAR @A 1 @B 5  F 10".
-			cb.Append(" F ");
-			cb.Append(ToString(CoordinatedSpeed));
+			commandText.Append(" F ");
+			commandText.Append(ToString(CoordinatedSpeed));
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -510,8 +510,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("MOVEINC ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("MOVEINC ");
 
 			if (e.Count <= 0)
 			{
@@ -525,20 +525,20 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -565,8 +565,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("MOVEINC ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("MOVEINC ");
 
 			if (e.Count <= 0)
 			{
@@ -580,13 +580,13 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
-			cb.Append(" ");
+			commandText.Append(" ");
 
 			if (e.Count <= 0)
 			{
@@ -602,22 +602,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
+				commandText.Append("@");
+				commandText.Append(e[i]);
 				// "F" is written with no space before the speed value, unlike the single
 				// coordinated speed in Linear, which is written as " F 10".
-				cb.Append(" F");
-				cb.Append(ToString(Speed[i]));
-				cb.Append(" ");
+				commandText.Append(" F");
+				commandText.Append(ToString(Speed[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -640,8 +640,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("MOVEABS ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("MOVEABS ");
 
 			if (e.Count <= 0)
 			{
@@ -655,20 +655,20 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -694,8 +694,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("MOVEABS ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("MOVEABS ");
 
 			if (e.Count <= 0)
 			{
@@ -709,13 +709,13 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
-				cb.Append(ToString(Distance[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
+				commandText.Append(ToString(Distance[i]));
+				commandText.Append(" ");
 			}
-			cb.Append(" ");
+			commandText.Append(" ");
 
 			if (e.Count <= 0)
 			{
@@ -731,20 +731,20 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" F");
-				cb.Append(ToString(Speed[i]));
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" F");
+				commandText.Append(ToString(Speed[i]));
+				commandText.Append(" ");
 			}
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -766,8 +766,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 			ThreadStart thread = null;
 			AxisSelectionEnumerator e = AxisEnumerator;
 
-			System.Text.StringBuilder cb = new System.Text.StringBuilder();
-			cb.Append("BLOCKMOTION ");
+			System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+			commandText.Append("BLOCKMOTION ");
 
 			if (e.Count <= 0)
 			{
@@ -776,22 +776,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
 			for (int i = 0; i < e.Count; i++)
 			{
-				cb.Append("@");
-				cb.Append(e[i]);
-				cb.Append(" ");
+				commandText.Append("@");
+				commandText.Append(e[i]);
+				commandText.Append(" ");
 			}
-			cb.Append(" ");
+			commandText.Append(" ");
 			// The OnOff value is formatted with the same en-US helper and appended once, after the
 			// axis list and an extra space.
-			cb.Append(ToString(OnOff));
+			commandText.Append(ToString(OnOff));
 
 			if (!executeInBgThread)
 			{
-				Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+				Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
 			}
 			else
 			{
-				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+				if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
 			}
 
 			if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
@@ -808,8 +808,8 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
             ThreadStart thread = null;
             AxisSelectionEnumerator e = AxisEnumerator;
 
-            System.Text.StringBuilder cb = new System.Text.StringBuilder();
-            cb.Append("AUTOFOCUS ");
+            System.Text.StringBuilder commandText = new System.Text.StringBuilder();
+            commandText.Append("AUTOFOCUS ");
 
             // At least one axis must be selected, even though the command takes a single OnOff
             // value.
@@ -820,22 +820,22 @@ namespace Garvaren.Ensemble.LabVIEW.Commands
 
             for (int i = 0; i < e.Count; i++)
             {
-                cb.Append("@");
-                cb.Append(e[i]);
-                cb.Append(" ");
+                commandText.Append("@");
+                commandText.Append(e[i]);
+                commandText.Append(" ");
             }
-            cb.Append(" ");
+            commandText.Append(" ");
             // Same layout as BlockMotion: the axis list, an extra space, then the OnOff value
             // once.
-            cb.Append(ToString(OnOff));
+            commandText.Append(ToString(OnOff));
 
             if (!executeInBgThread)
             {
-                Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString());
+                Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString());
             }
             else
             {
-                if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, cb.ToString()));
+                if (thread == null) thread = new ThreadStart(() => Controller.Commands.ExecuteInternal(TaskNumber, commandText.ToString()));
             }
 
             if (executeInBgThread) LVSubVI.InternalUtilities.ExecuteAsynch(thread);
