@@ -26,7 +26,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		{
 			// The axis index is turned into the axis name, so this overload sends the same text as
 			// the name overload. The index must be valid for Information.Axes.
-			var axisValueAxis = base.Controller.Information.Axes[Axis].Name;
+			var axisName = base.Controller.Information.Axes[Axis].Name;
 			
 			
 			
@@ -34,7 +34,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			var commandText = new System.Text.StringBuilder();
 			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(")");
@@ -68,7 +68,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double AxisStatus(Boolean executeInBgThread, System.String Axis, Garvaren.A3200.Status.AxisStatusSignal DataItem)
 		{
-			var axisValueAxis = Axis;
+			var axisName = Axis;
 			
 			
 			
@@ -76,7 +76,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			var commandText = new System.Text.StringBuilder();
 			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(")");
@@ -102,7 +102,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double AxisStatus(Boolean executeInBgThread, System.Int32 Axis, Garvaren.A3200.Status.AxisStatusSignal DataItem, Int32 AdditionalData)
 		{
-			var axisValueAxis = base.Controller.Information.Axes[Axis].Name;
+			var axisName = base.Controller.Information.Axes[Axis].Name;
 			
 			
 			
@@ -110,7 +110,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			var commandText = new System.Text.StringBuilder();
 			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(", ");
@@ -140,7 +140,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public double AxisStatus(Boolean executeInBgThread, System.String Axis, Garvaren.A3200.Status.AxisStatusSignal DataItem, Int32 AdditionalData)
 		{
-			var axisValueAxis = Axis;
+			var axisName = Axis;
 			
 			
 			
@@ -148,7 +148,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			var commandText = new System.Text.StringBuilder();
 			commandText.Append(Global.ImmediateCommandsReturnVariableName);
 			commandText.Append(" = AXISSTATUS(");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(", ");
@@ -294,7 +294,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public void AxisStatusFast(Boolean executeInBgThread, System.Int32 Axis, Garvaren.A3200.Status.AxisStatusSignal DataItem, Int32 AdditionalData, System.String ControllerVariable, Int32 SampleRate)
 		{
-			var axisValueAxis = base.Controller.Information.Axes[Axis].Name;
+			var axisName = base.Controller.Information.Axes[Axis].Name;
 			
 			
 			
@@ -303,7 +303,7 @@ namespace Garvaren.A3200.LabVIEW.Commands
 			// The fast form has no "RET =" prefix and returns nothing. The sampled values go into
 			// the controller variable named by ControllerVariable, at SampleRate.
 			commandText.Append("AXISSTATUSFAST ");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(", ");
@@ -334,14 +334,14 @@ namespace Garvaren.A3200.LabVIEW.Commands
 		/// </summary>
 		public void AxisStatusFast(Boolean executeInBgThread, System.String Axis, Garvaren.A3200.Status.AxisStatusSignal DataItem, Int32 AdditionalData, System.String ControllerVariable, Int32 SampleRate)
 		{
-			var axisValueAxis = Axis;
+			var axisName = Axis;
 			
 			
 			
 			
 			var commandText = new System.Text.StringBuilder();
 			commandText.Append("AXISSTATUSFAST ");
-			commandText.Append(ToString(axisValueAxis));
+			commandText.Append(ToString(axisName));
 			commandText.Append(", ");
 			commandText.Append(ToString(EnumToBase(DataItem)));
 			commandText.Append(", ");
