@@ -1,5 +1,5 @@
 // Example for part 002 (Garvaren.A3200): a controller session through the native stand-in
-// (stubs/002_GarvarenA3200/native): connects, enables an axis and moves it, reads status and a
+// (stubs/Garvaren.A3200/native): connects, enables an axis and moves it, reads status and a
 // diagnostics packet, sets a global variable and reads it back, runs a task program, starts a data
 // collection, registers a callback, and disconnects, printing what came back.
 using System;

@@ -3,7 +3,7 @@
 // (RootCommands for all axes, AxesRootCommands for chosen axes), runs a command of each category
 // (axis enable, a move, an I/O read, a status read, ...), polls one diagnostics packet through
 // DiagPacketPoller and disconnects, printing what came back. The controller here is the native
-// stand-in in stubs/002_GarvarenA3200/native.
+// stand-in in stubs/Garvaren.A3200/native.
 using System;
 using OnOff = Garvaren.A3200.Commands.OnOff;
 using PsoMode = Garvaren.A3200.Commands.PsoMode;

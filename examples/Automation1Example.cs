@@ -1,5 +1,5 @@
 // Example for part 004 (Garvaren.Automation1.DotNet), which talks to the controller through part
-// 003: connects to the controller stand-in (stubs/003_GarvarenAutomation1/ControllerStandIn) at
+// 003: connects to the controller stand-in (stubs/Garvaren.Automation1/ControllerStandIn) at
 // 127.0.0.1 and the port given, reads its information and status, runs commands for an axis,
 // reads, changes, writes and reads back the configured parameters, sets a global variable and
 // reads it back, writes, lists, reads and deletes a user file, collects data and disconnects,

@@ -2,7 +2,7 @@
 // the Compiler compiles a small AeroScript program file, and AeroScriptSymbols reads the same
 // program's symbols, printing what came back. The controller is an offline one made from an empty
 // machine controller definition that holds the program file; the compiler is the plain native
-// stand-in in stubs/004_GarvarenAutomation1DotNet/native (libautomation1compiler.so beside the
+// stand-in in stubs/Garvaren.Automation1.DotNet/native (libautomation1compiler.so beside the
 // assemblies, with the dllmap in Garvaren.Automation1.DotNetInternal.dll.config). The stand-in
 // compiles any source to an empty result and answers symbol queries empty.
 using System;

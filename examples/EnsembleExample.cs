@@ -1,5 +1,5 @@
 // Example for part 006 (Garvaren.Ensemble): connects to the controller through the native
-// stand-in (stubs/006_GarvarenEnsemble/native), names and enables its axes, reads their status,
+// stand-in (stubs/Garvaren.Ensemble/native), names and enables its axes, reads their status,
 // sets a global variable and reads it back, and disconnects, printing what came back.
 using System;
 using Garvaren.Ensemble;

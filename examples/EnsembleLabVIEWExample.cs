@@ -2,7 +2,7 @@
 // the LabVIEW-facing controller as LabVIEW would, runs a command of each command category (axis
 // enable, moves, I/O and register reads, a status read, ...), reads one diagnostics packet and
 // disconnects, printing what came back. The controller here is the native stand-in in
-// stubs/006_GarvarenEnsemble/native (libEnsembleCore64.so beside Garvaren.Ensemble.dll, with the
+// stubs/Garvaren.Ensemble/native (libEnsembleCore64.so beside Garvaren.Ensemble.dll, with the
 // dllmap in Garvaren.Ensemble.dll.config).
 using System;
 using OnOff = Garvaren.Ensemble.Commands.OnOff;

@@ -1,6 +1,6 @@
 /*
- * value_table.h: the table of values that the plain native stand-ins (stubs/002_GarvarenA3200/native,
- * stubs/006_GarvarenEnsemble/native) keep of what was set through them, so that it reads back: a
+ * value_table.h: the table of values that the plain native stand-ins (stubs/Garvaren.A3200/native,
+ * stubs/Garvaren.Ensemble/native) keep of what was set through them, so that it reads back: a
  * key and the bytes last set under it. The including file defines `lock`, the mutex guarding it.
  */
 typedef struct Entry {

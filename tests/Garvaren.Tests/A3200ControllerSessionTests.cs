@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Garvaren.Tests
 {
-    // Part 002's controller session through the native stand-in (stubs/002_GarvarenA3200/native),
+    // Part 002's controller session through the native stand-in (stubs/Garvaren.A3200/native),
     // which reports 32 drives of one axis each, none of them named yet. The library's connection is
     // one per process, so the tests that connect share one collection.
     [Collection("A3200 stand-in")]

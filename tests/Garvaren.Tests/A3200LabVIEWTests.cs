@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Garvaren.Tests
 {
-    // Runs against the native stand-in for part 002's controller library (stubs/002_GarvarenA3200/native),
+    // Runs against the native stand-in for part 002's controller library (stubs/Garvaren.A3200/native),
     // built into the test output with its dllmap. The library's connection is one per process, so tests
     // that connect share one collection and do not run side by side.
     [Collection("A3200 stand-in")]

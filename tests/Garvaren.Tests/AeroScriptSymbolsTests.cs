@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Garvaren.Tests
 {
-	// Runs against the compiler stand-in (stubs/004_GarvarenAutomation1DotNet/native).
+	// Runs against the compiler stand-in (stubs/Garvaren.Automation1.DotNet/native).
 	public class AeroScriptSymbolsTests
 	{
 		[Fact]

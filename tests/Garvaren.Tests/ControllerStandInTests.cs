@@ -9,7 +9,7 @@ using Xunit;
 namespace Garvaren.Tests
 {
 	/// <summary>
-	/// Parts 003 and 004 against the controller stand-in (stubs/003_GarvarenAutomation1/ControllerStandIn),
+	/// Parts 003 and 004 against the controller stand-in (stubs/Garvaren.Automation1/ControllerStandIn),
 	/// started here on a free port.
 	/// </summary>
 	public class ControllerStandInTests

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Garvaren.Tests
 {
-    // Part 006's controller session through the native stand-in (stubs/006_GarvarenEnsemble/native),
+    // Part 006's controller session through the native stand-in (stubs/Garvaren.Ensemble/native),
     // which reports one controller with two drives of one axis each.
     [Collection("Ensemble stand-in")]
     public class EnsembleControllerSessionTests : IDisposable

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Garvaren.Tests
 {
-    // Runs against the native stand-in for EnsembleCore64 (stubs/006_GarvarenEnsemble/native), built
+    // Runs against the native stand-in for EnsembleCore64 (stubs/Garvaren.Ensemble/native), built
     // into the test output with its Garvaren.Ensemble.dll.config. The library's connection is one per
     // process, so tests that connect share one collection and do not run side by side.
     [Collection("Ensemble stand-in")]

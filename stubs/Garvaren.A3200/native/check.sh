@@ -7,7 +7,7 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 library=${1:?usage: check.sh LIBRARY [NATIVEMETHODS_CS]}
-declarations=${2:-$here/../../../002_GarvarenA3200/src/SystemDLLWrapper/NativeMethods.cs}
+declarations=${2:-$here/../../../Garvaren.A3200/src/SystemDLLWrapper/NativeMethods.cs}
 work=$(mktemp -d)
 trap 'rm -rf "$work"' EXIT
 

@@ -7,7 +7,7 @@
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 library=${1:?usage: check.sh LIBRARY [WRAPPER_CS]}
-wrapper=${2:-$here/../../../006_GarvarenEnsemble/src/Core/Wrapper.cs}
+wrapper=${2:-$here/../../../Garvaren.Ensemble/src/Core/Wrapper.cs}
 work=$(mktemp -d)
 trap 'rm -rf "$work"' EXIT
 

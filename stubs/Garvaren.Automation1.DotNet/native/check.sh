@@ -9,8 +9,8 @@ root=$here/../../..
 work=$(mktemp -d)
 trap 'rm -rf "$work"' EXIT
 
-grep -h 'DllImport(' "$root/004_GarvarenAutomation1DotNet/src/CompilerPInvokeInterface.cs" \
-	"$root/010_GarvarenAutomation1DotNetInterna/src/AeroScriptSymbolsWrapper.cs" \
+grep -h 'DllImport(' "$root/Garvaren.Automation1.DotNet/src/CompilerPInvokeInterface.cs" \
+	"$root/Garvaren.Automation1.DotNetInternal/src/AeroScriptSymbolsWrapper.cs" \
 	| sed -n 's/.*EntryPoint = "\([^"]*\)".*/\1/p' | sort -u > "$work/declared"
 nm -D --defined-only "$library" | awk '$2 == "T" { print $3 }' | sort -u > "$work/defined"
 missing=$(comm -23 "$work/declared" "$work/defined")
