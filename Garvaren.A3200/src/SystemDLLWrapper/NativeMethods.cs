@@ -1497,10 +1497,10 @@ namespace Garvaren.A3200.SystemDLLWrapper
 		private static extern ErrorData AerParameterFileGetValuex86(IntPtr hXmlDoc_, int parameterID_, int index_, ref double value_);
 
 		[DllImport(DllNamex64, EntryPoint = "AerParameterFileGetValueString", CallingConvention = CallingConvention.Cdecl)]
-		private static extern ErrorData AerParameterFileGetValueStringx64(IntPtr hXmlDoc_, int parameterID_, int index_, string value_, int valueSize_);
+		private static extern ErrorData AerParameterFileGetValueStringx64(IntPtr hXmlDoc_, int parameterID_, int index_, StringBuilder value_, int valueSize_);
 
 		[DllImport(DllNamex86, EntryPoint = "AerParameterFileGetValueString", CallingConvention = CallingConvention.Cdecl)]
-		private static extern ErrorData AerParameterFileGetValueStringx86(IntPtr hXmlDoc_, int parameterID_, int index_, string value_, int valueSize_);
+		private static extern ErrorData AerParameterFileGetValueStringx86(IntPtr hXmlDoc_, int parameterID_, int index_, StringBuilder value_, int valueSize_);
 
 		[DllImport(DllNamex64, EntryPoint = "AerParameterFileOpen", CallingConvention = CallingConvention.Cdecl)]
 		private static extern ErrorData AerParameterFileOpenx64(string fileName_, ref IntPtr hXmlDoc_);

@@ -1309,10 +1309,10 @@ namespace Garvaren.A3200
             /// <param name="hXmlDoc_">An open parameter file document or <c>NULL</c> to access the current working document.</param>
             /// <param name="parameterID_">Parameter ID.</param>
             /// <param name="index_">Index into the value array.</param>
-            /// <param name="value_">A string buffer to contain the value.</param>
+            /// <param name="value_">A <see cref="StringBuilder"/> to contain the value.</param>
             /// <param name="valueSize_">Size of the string buffer.</param>
             /// <returns><see cref="ErrorData"/></returns>
-            public static ErrorData AerParameterFileGetValueString(IntPtr hXmlDoc_, int parameterID_, int index_, string value_, int valueSize_)
+            public static ErrorData AerParameterFileGetValueString(IntPtr hXmlDoc_, int parameterID_, int index_, StringBuilder value_, int valueSize_)
             {
                 // hXmlDoc_ may be IntPtr.Zero to address the current working document, per the
                 // parameter notes. valueSize_ is forwarded as given.

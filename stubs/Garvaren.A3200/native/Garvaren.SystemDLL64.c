@@ -927,10 +927,11 @@ EXPORT ErrorData AerParameterFileGetValue(void *hXmlDoc, int32_t parameterID, in
 	return NO_ERROR;
 }
 
-/* The value is declared as an input string: nothing can be handed back through it. */
 EXPORT ErrorData AerParameterFileGetValueString(void *hXmlDoc, int32_t parameterID, int32_t index,
-	const char *value, int32_t valueSize)
+	char *value, int32_t valueSize)
 {
+	KEY(key, "%sstring/%d/%d", document(hXmlDoc), parameterID, index);
+	get_string(key, value, valueSize > 0 ? (size_t)valueSize : 0);
 	return NO_ERROR;
 }
 
