@@ -45,7 +45,7 @@ namespace Garvaren.Automation1.DotNet
 		/// <summary>
 		/// Compiles the specified controller file into a compiled program or library.
 		/// </summary>
-		/// <exception cref="Automation1Exception">Thrown if the AeroScript source file did not compile.</exception>
+		/// <exception cref="CompileException">Thrown if the AeroScript source file did not compile.</exception>
 		/// <exception cref="ArgumentNullException">Thrown if <paramref name="controllerFileName"/> is null.</exception>
 		/// <param name="controllerFileName">The controller filename to the AeroScript program or library source file.</param>
 		/// <returns>The compiled AeroScript program or library.</returns>
@@ -59,7 +59,7 @@ namespace Garvaren.Automation1.DotNet
 		/// <summary>
 		/// Compiles the specified controller file into a compiled program or library.
 		/// </summary>
-		/// <exception cref="Automation1Exception">Thrown if the AeroScript source file did not compile.</exception>
+		/// <exception cref="CompileException">Thrown if the AeroScript source file did not compile.</exception>
 		/// <exception cref="ArgumentNullException">Thrown if <paramref name="controllerFileName"/> is null.</exception>
 		/// <param name="controllerFileName">The controller filename to the AeroScript program or library source file.</param>
 		/// <param name="compileWithDebugInformation">Whether to compile the script with debugging symbols. If this is false, then the compiled script will not support changing programs after it has started running (without power cycling the controller).</param>
@@ -137,7 +137,7 @@ namespace Garvaren.Automation1.DotNet
 			return Compile(null, stringBytes, true, false, this.controllerFiles, refreshableAxisSet.Value, refreshableCompilerIncludeAndImportCache.Value);
 		}
 
-		/// <exception cref="Automation1Exception">Thrown if the AeroScript source file did not compile.</exception>
+		/// <exception cref="CompileException">Thrown if the AeroScript source file did not compile.</exception>
 		internal static CompiledAeroScript Compile(string aeroscriptSourceFileName, byte[] stringBytes, bool isAeroScriptLibrary, bool compileWithDebuggingSymbols, IFileResolver fileResolver, AxisSet axisSet, CompilerIncludeAndImportCache compilerIncludeAndImportCache)
 		{
 			// Need using statement to ensure disposal of compiler, which releases resource acquired in native code.
