@@ -729,8 +729,8 @@ namespace Garvaren.Ensemble.Core {
 		/// </summary>
 		/// <param name="argument1">Pointer to the DriveAllocationInfo structure returned by the DLLGetDriveInfoAll function.</param>
 		public static void dllFreeDriveInfoAll(out IntPtr argument1) {
-			// The pointer is declared out, so the native call sets argument1 and nothing the
-			// caller holds is passed in.
+			// The pointer is declared out, but being blittable it is passed by address: the native
+			// call frees the pointer the caller holds and then sets argument1.
 			ErrorCode result;
 			StringBuilder errorString = new StringBuilder(10000);
 			if (IntPtr.Size == 4) {
