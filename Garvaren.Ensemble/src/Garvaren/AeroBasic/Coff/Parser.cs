@@ -258,7 +258,8 @@ namespace Garvaren.AeroBasic.Coff
 			}
 
 			// Each pass registers every structure whose dependencies already resolve. A cycle, or
-			// a tag that never resolves, leaves the list unchanged, so this loop never ends.
+			// a tag that never resolves, leaves the list unchanged, and those structures stay
+			// unregistered.
 			while (unsatisfied.Count != 0) {
 				List<KeyValuePair<System.Xml.XmlElement, List<string>>> changed = new List<KeyValuePair<System.Xml.XmlElement, List<string>>>(unsatisfied.Count);
 				foreach (KeyValuePair<System.Xml.XmlElement, List<String>> pair in unsatisfied) {//Loop through each type
@@ -292,6 +293,9 @@ namespace Garvaren.AeroBasic.Coff
 				// is not modified.
 				foreach (KeyValuePair<System.Xml.XmlElement, List<String>> pair in changed) {//Remove completed items from list
 					unsatisfied.Remove(pair);
+				}
+				if (changed.Count == 0) {
+					break;
 				}
 			}
 		}
