@@ -64,7 +64,7 @@ namespace Garvaren.Ensemble.Tasks {
 
 			for (int i = 0; i < names.Length; i++) {
 				allTasks[i] = new Task(controller, (int)names[i]);
-				// The default task is left as a null slot in the public collection but stays
+				// The library task is left as a null slot in the public collection but stays
 				// reachable through AllTasks.
 				if (names[i] != TaskId.TLibrary) {
 					tasks[i] = allTasks[i];
